@@ -1,0 +1,3431 @@
+using DriverCore.Model;
+using DriverCore.Properties;
+using DriverCore.Utils;
+using DriverCore.View;
+using howto_floodfill;
+using KeyMapping;
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace DriverCore.ViewModel
+{
+	public class DevicePageViewModelV2
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DevicePageViewModelV2()
+		{
+			this.dicEffect = new Dictionary<string, string>();
+			this.device = new Device();
+			this.keyNameMapper = new KeyNameMapper();
+			this.existIDList = new ushort[255];
+			this.existSizeList = new uint[255];
+			this.macroRepeatCount = 1;
+			this.curButtonID = "";
+			this.strCustomerUIImageFolder = "";
+			this.strDeviceMode = "";
+			this.listNtf = new List<string>();
+			// The DPI buttons are 100 px apart, starting at x 49. Enabled stages sit at y 196 and
+			// disabled ones at y 296.
+			this.nEnableDPILine = 196;
+			this.nDisableDPILineY = 296;
+			this.nDPI1OffsetX = 49;
+			this.nDPI2OffsetX = 149;
+			this.nDPI3OffsetX = 249;
+			this.nDPI4OffsetX = 349;
+			this.nDPI5OffsetX = 449;
+			this.nDPI6OffsetX = 549;
+			this.strDPIColors = "";
+			this.strDefaultSleepTime = "";
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public string GetDeviceID(string devicePath)
+		{
+			// The device ID is the third '#'-separated field, and only for paths with exactly four
+			// fields. Any other path gives an empty string.
+			if (devicePath.Split(new char[]
+			{
+				'#'
+			}).Length == 4)
+			{
+				return devicePath.Split(new char[]
+				{
+					'#'
+				})[2];
+			}
+			return "";
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void FloodFillImage(DevicePageV2 devicePage, int x, int y, Color bg)
+		{
+			// The bitmap has to be locked before filling and unlocked before the page repaints.
+			this.FloodBitmap.LockBitmap();
+			this.FloodBitmap.FloodFill(x, y, bg);
+			this.FloodBitmap.UnlockBitmap();
+			devicePage.Refresh();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void ExchangeLowHighArray(ref byte[] arr)
+		{
+			for (int i = 0; i < arr.Length; i += 2)
+			{
+				byte b = arr[i];
+				arr[i] = arr[i + 1];
+				arr[i + 1] = b;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void InitUI(DevicePageV2 devicePage, byte profileID = 0)
+		{
+			devicePage.picDeviceLight.Visible = false;
+			devicePage.picDeviceDetails.Visible = false;
+			devicePage.chkHyperMode.Enabled = true;
+			devicePage.tabControl.Visible = true;
+			devicePage.gboxProfileSelect.FillColor = Color.Transparent;
+			this.listNtf.Clear();
+			// A full collection runs here so the bitmaps replaced on the previous page load are
+			// released before new ones are loaded.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			GC.WaitForFullGCComplete();
+			try
+			{
+				string str = "";
+				// Images are looked up in a per-device subfolder named EID_ plus the hex EID, with
+				// gHasHold appended when it is neither 0 nor 255. An EID of 255 with no usable
+				// gHasHold uses the base folder.
+				bool flag = devicePage.gEID == byte.MaxValue;
+				if (flag)
+				{
+					bool flag2 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
+					if (flag2)
+					{
+						str = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
+					}
+					else
+					{
+						str = "";
+					}
+				}
+				else
+				{
+					bool flag3 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
+					if (flag3)
+					{
+						str = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
+					}
+					else
+					{
+						str = "\\EID_" + devicePage.gEID.ToString("X2");
+					}
+				}
+				Bitmap bitmap = new Bitmap(this.strCustomerUIImageFolder + str + "\\Device.png");
+				devicePage.picDeviceDetails.Image = bitmap;
+				devicePage.picDeviceDetails.BackgroundImageLayout = ImageLayout.Zoom;
+				bool flag4 = this.strDeviceMode == "Wired";
+				if (flag4)
+				{
+					devicePage.picDeviceLight.BackgroundImage = bitmap;
+				}
+				else
+				{
+					string str2 = "";
+					// For this PID, the receiver image comes from an EID_ subfolder given by the
+					// receiver's own EID. Other devices use Receiver.png from the base folder.
+					bool flag5 = this.device.PID == 43128;
+					if (flag5)
+					{
+						byte receiverEID = this.device.fwProtocol.GetReceiverEID(1);
+						string str3 = "\\EID_" + receiverEID.ToString("X2");
+						str2 = this.strCustomerUIImageFolder + str3 + "\\Receiver.png";
+					}
+					else
+					{
+						str2 = this.strCustomerUIImageFolder + "\\Receiver.png";
+					}
+					Bitmap backgroundImage = new Bitmap(str2);
+					devicePage.picDeviceLight.BackgroundImage = backgroundImage;
+				}
+				devicePage.picDeviceLight.BackgroundImageLayout = ImageLayout.Zoom;
+				string str4 = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
+				string backgroundKey = this.strCustomerUIImageFolder + str + "\\Device_Key.png";
+				devicePage.picDeviceKey.BackgroundImage = new Bitmap(backgroundKey);
+				devicePage.picDeviceKey.BackgroundImageLayout = ImageLayout.Zoom;
+				bool flag6 = IniLanguageData.getInstance().strReceiverKeyBind == "1";
+				if (flag6)
+				{
+					string backgroundReceiverKey = this.strCustomerUIImageFolder + str + "\\Receiver_Key.png";
+					devicePage.picReceiverKey.BackgroundImage = new Bitmap(backgroundReceiverKey);
+					devicePage.picReceiverKey.BackgroundImageLayout = ImageLayout.Zoom;
+				}
+				devicePage.picDongle.Visible = true;
+				bool flag7 = this.strDeviceMode != "Wireless" && this.strDeviceMode != "无线";
+				if (flag7)
+				{
+					Bitmap bitmap2 = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wired.png");
+					devicePage.picDongle.BackgroundImage = bitmap2;
+				}
+				else
+				{
+					Bitmap bitmap3 = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wireless.png");
+					devicePage.picDongle.BackgroundImage = bitmap3;
+				}
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+			}
+			devicePage.picDeviceLight.Visible = true;
+			devicePage.picDeviceDetails.Visible = true;
+			// The polling-rate handler is detached until the list and the current value are filled
+			// in, and re-attached after, so loading does not write the rate back.
+			devicePage.comboxPollingRate.SelectedIndexChanged -= new EventHandler(devicePage.comboxPollingRate_SelectedIndexChanged);
+			devicePage.lbCustomerEN.Text = this.device.CustomerEN;
+			bool flag8 = this.strDeviceMode == "Wired";
+			if (flag8)
+			{
+				devicePage.lbReceiverFWVer.Visible = false;
+			}
+			else
+			{
+				devicePage.lbReceiverFWVer.Visible = false;
+			}
+			bool flag9 = IniLanguageData.getInstance().strLanguage == "EN";
+			if (flag9)
+			{
+				devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
+				devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
+			}
+			else
+			{
+				bool flag10 = IniLanguageData.getInstance().strLanguage == "CN";
+				if (flag10)
+				{
+					devicePage.lbFWVer.Text = "鼠标固件版本: v" + this.device.GetDeviceFWVer();
+					devicePage.lbReceiverFWVer.Text = "接收器固件版本: v" + this.device.GetDongleFWVer();
+				}
+				else
+				{
+					bool flag11 = IniLanguageData.getInstance().strLanguage == "JP";
+					if (flag11)
+					{
+						devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
+						devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
+					}
+					else
+					{
+						bool flag12 = IniLanguageData.getInstance().strLanguage == "KR";
+						if (flag12)
+						{
+							devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
+							devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
+						}
+					}
+				}
+			}
+			devicePage.lbPnpID.Text = this.device.pnpID;
+			devicePage.lbHidPath.Text = this.device.targetDev.DevicePath;
+			this.RefreshBat(devicePage);
+			bool flag13 = profileID == 0;
+			if (flag13)
+			{
+				// The handler is detached while the profile list is rebuilt. Otherwise clearing
+				// and selecting items would fire a profile switch back to the device.
+				devicePage.comboxProfile.SelectedIndexChanged -= new EventHandler(devicePage.comboxProfile_SelectedIndexChanged);
+				devicePage.comboxProfile.Items.Clear();
+				UnicodeEncoding unicodeEncoding = new UnicodeEncoding();
+				byte[] array = new byte[56];
+				this.device.fwProtocol.GetProfileName(1, ref array);
+				// A 100 ms pause follows each profile-name read before the next device command is
+				// sent.
+				Thread.Sleep(100);
+				// Profile names are 56 bytes of UTF-16, which is 28 characters. Trailing NUL
+				// characters are trimmed. The default names are replaced by the localized "Profile
+				// n" label.
+				string @string = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
+				bool flag15 = @string == "Profile 1" || @string == "倀爀漀昀椀氀攀\u2000\u3100";
+				if (flag15)
+				{
+					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 1");
+				}
+				else
+				{
+					devicePage.comboxProfile.Items.Add(@string ?? "");
+				}
+				Array.Clear(array, 0, array.Length);
+				this.device.fwProtocol.GetProfileName(2, ref array);
+				Thread.Sleep(100);
+				string string2 = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
+				bool flag16 = string2 == "Profile 2" || string2 == "倀爀漀昀椀氀攀\u2000㈀";
+				if (flag16)
+				{
+					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 2");
+				}
+				else
+				{
+					devicePage.comboxProfile.Items.Add(string2 ?? "");
+				}
+				Array.Clear(array, 0, array.Length);
+				this.device.fwProtocol.GetProfileName(3, ref array);
+				Thread.Sleep(100);
+				string string3 = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
+				bool flag17 = string3 == "Profile 3" || string3 == "倀爀漀昀椀氀攀\u2000㌀";
+				if (flag17)
+				{
+					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 3");
+				}
+				else
+				{
+					devicePage.comboxProfile.Items.Add(string3 ?? "");
+				}
+				// profileID 0 means "read the active profile from the device". The device reports
+				// it 1-based, so it is converted to a combo index by subtracting 1.
+				this.device.GetProfileID(ref profileID);
+				bool flag18 = profileID != 0;
+				if (flag18)
+				{
+					devicePage.comboxProfile.SelectedIndex = (int)(profileID - 1);
+				}
+				else
+				{
+					devicePage.comboxProfile.SelectedIndex = 0;
+				}
+				devicePage.comboxProfile.SelectedIndexChanged += new EventHandler(devicePage.comboxProfile_SelectedIndexChanged);
+			}
+			else
+			{
+				// A non-zero profileID is written to the device as the new active profile instead
+				// of being read.
+				this.device.SetProfileID(ref profileID);
+			}
+			this.RefreshSleepTime(devicePage);
+			devicePage.comboxPollingRate.Items.Clear();
+			foreach (KeyValuePair<byte, int> keyValuePair in this.device.dicPollingRate)
+			{
+				devicePage.comboxPollingRate.Items.Add(keyValuePair.Value.ToString() + IniLanguageData.getInstance().strHz);
+				// Every rate in dicPollingRate must have a matching "btn{rate}Hz" control in the
+				// flow panel. A missing one makes the indexer return null, and this line then
+				// throws.
+				devicePage.flowLayoutPanelPollingRate.Controls[string.Format("btn{0}Hz", keyValuePair.Value)].Visible = true;
+			}
+			byte b = 0;
+			this.device.GetPollingRate(profileID, ref b);
+			bool flag19 = this.device.dicPollingRate.ContainsKey(b);
+			if (flag19)
+			{
+				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[b].ToString() + IniLanguageData.getInstance().strHz;
+				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[b].ToString() + "Hz"] as UIButton;
+				uibutton.FillColor = uibutton.RectColor;
+			}
+			else
+			{
+				devicePage.comboxPollingRate.Text = "";
+			}
+			devicePage.comboxPollingRate.SelectedIndexChanged += new EventHandler(devicePage.comboxPollingRate_SelectedIndexChanged);
+			this.RefreshLiftOffDis(devicePage);
+			devicePage.btnLeft.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Left", "");
+			devicePage.btnRight.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Right", "");
+			devicePage.btnMiddle.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Middle", "");
+			devicePage.btnBackward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Backward", "");
+			devicePage.btnForward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Forward", "");
+			bool flag20 = IniLanguageData.getInstance().strReceiverKeyBind == "1";
+			if (flag20)
+			{
+				devicePage.btnReceiverPollingRate.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverPollingRate", "");
+				devicePage.btnReceiverDPI.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverDPI", "");
+				// Receiver key labels get an order prefix: "01.", "02." or "03.". Checking
+				// Contains first keeps a repeated refresh from adding the prefix twice.
+				bool flag21 = !devicePage.btnReceiverDPI.Text.Contains("02.");
+				if (flag21)
+				{
+					devicePage.btnReceiverDPI.Text = "02." + devicePage.btnReceiverDPI.Text;
+				}
+				devicePage.btnReceiverLOD.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverLOD", "");
+				// In UI folders containing "YING", the polling-rate and LOD receiver buttons swap
+				// sides (x 787 and x 25) and also swap their 01 and 03 prefixes.
+				bool flag22 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
+				if (flag22)
+				{
+					devicePage.btnReceiverPollingRate.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					bool flag23 = !devicePage.btnReceiverLOD.Text.Contains("01.");
+					if (flag23)
+					{
+						devicePage.btnReceiverLOD.Text = "01." + devicePage.btnReceiverLOD.Text;
+					}
+					bool flag24 = !devicePage.btnReceiverPollingRate.Text.Contains("03.");
+					if (flag24)
+					{
+						devicePage.btnReceiverPollingRate.Text = "03." + devicePage.btnReceiverPollingRate.Text;
+					}
+				}
+				else
+				{
+					devicePage.btnReceiverPollingRate.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					bool flag25 = !devicePage.btnReceiverLOD.Text.Contains("03.");
+					if (flag25)
+					{
+						devicePage.btnReceiverLOD.Text = "03." + devicePage.btnReceiverLOD.Text;
+					}
+					bool flag26 = !devicePage.btnReceiverPollingRate.Text.Contains("01.");
+					if (flag26)
+					{
+						devicePage.btnReceiverPollingRate.Text = "01." + devicePage.btnReceiverPollingRate.Text;
+					}
+				}
+			}
+			devicePage.btnDPILoopUp.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "DPI", "");
+			this.RefreshMacro(devicePage);
+			// Each handler is removed before it is added so that calling InitUI again does not
+			// attach it a second time.
+			devicePage.btnDPI1.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI2.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI3.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI4.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI5.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI6.MouseUp -= new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI1.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI2.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI3.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI4.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI5.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			devicePage.btnDPI6.MouseUp += new MouseEventHandler(devicePage.btnDPI6_MouseUp);
+			// All six DPI buttons start on the disabled row, filled WhiteSmoke. RefreshDPI and the
+			// page reset then move the active stages back up.
+			devicePage.btnDPI1.Location = new Point(49, this.nDisableDPILineY);
+			devicePage.btnDPI2.Location = new Point(149, this.nDisableDPILineY);
+			devicePage.btnDPI3.Location = new Point(249, this.nDisableDPILineY);
+			devicePage.btnDPI4.Location = new Point(349, this.nDisableDPILineY);
+			devicePage.btnDPI5.Location = new Point(449, this.nDisableDPILineY);
+			devicePage.btnDPI6.Location = new Point(549, this.nDisableDPILineY);
+			devicePage.btnDPI1.FillColor = Color.WhiteSmoke;
+			devicePage.btnDPI2.FillColor = Color.WhiteSmoke;
+			devicePage.btnDPI3.FillColor = Color.WhiteSmoke;
+			devicePage.btnDPI4.FillColor = Color.WhiteSmoke;
+			devicePage.btnDPI5.FillColor = Color.WhiteSmoke;
+			devicePage.btnDPI6.FillColor = Color.WhiteSmoke;
+			this.RefreshDPI(devicePage, null);
+			devicePage.backgroundWorkerNtf.RunWorkerAsync();
+			this.RefreshDebounceTime(devicePage);
+			// The switch handlers stay detached while their states are loaded from the device, so
+			// setting Active does not send each value back.
+			devicePage.chkDeviceLightControlMouseMove.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkDeviceLightControlMouseMove_ValueChanged);
+			devicePage.chkMotionSync.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkMotionSync_ValueChanged);
+			devicePage.chkAngleSnap.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkAngleSnap_ValueChanged);
+			devicePage.chkButtonCombine.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkButtonCombine_ValueChanged);
+			devicePage.chkDPIXY.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkEnableXY_ValueChanged);
+			devicePage.chkRippleControl.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkRippleControl_ValueChanged);
+			devicePage.chkHyperMode.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkHyperMode_ValueChanged);
+			devicePage.chkTrackingMode.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkTrackingMode_ValueChanged);
+			byte b2 = 0;
+			b2 = 0;
+			this.device.fwProtocol.GetHyperModeOnOff(profileID, ref b2);
+			// The tracking-mode switch can only be used while hyper mode is on.
+			bool flag27 = b2 == 1;
+			if (flag27)
+			{
+				devicePage.chkHyperMode.Active = true;
+				devicePage.chkTrackingMode.Enabled = true;
+			}
+			else
+			{
+				devicePage.chkHyperMode.Active = false;
+				devicePage.chkTrackingMode.Enabled = false;
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetTrackingModeOnOff(profileID, ref b2);
+			bool flag28 = b2 == 1;
+			if (flag28)
+			{
+				devicePage.chkTrackingMode.Active = true;
+			}
+			else
+			{
+				devicePage.chkTrackingMode.Active = false;
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetAngleSnapOnOff(profileID, ref b2);
+			bool flag29 = b2 == 1;
+			if (flag29)
+			{
+				devicePage.chkAngleSnap.Active = true;
+			}
+			else
+			{
+				devicePage.chkAngleSnap.Active = false;
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetDPIXYOnOff(profileID, ref b2);
+			bool flag30 = b2 == 1;
+			if (flag30)
+			{
+				devicePage.chkDPIXY.Active = true;
+				devicePage.ResetUIEnableXY(true);
+			}
+			else
+			{
+				devicePage.chkDPIXY.Active = false;
+				devicePage.ResetUIEnableXY(false);
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetButtonCombineOnOff(profileID, ref b2);
+			bool flag31 = b2 == 1;
+			if (flag31)
+			{
+				devicePage.chkButtonCombine.Active = true;
+			}
+			else
+			{
+				devicePage.chkButtonCombine.Active = false;
+			}
+			// b2 is not reset before this read. If the call leaves it unchanged, the
+			// button-combine value is reused.
+			this.device.fwProtocol.GetRippleControlOnOff(profileID, ref b2);
+			bool flag32 = b2 == 1;
+			if (flag32)
+			{
+				devicePage.chkRippleControl.Active = true;
+			}
+			else
+			{
+				devicePage.chkRippleControl.Active = false;
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetMotionSyncOnOff(profileID, ref b2);
+			bool flag33 = b2 == 1;
+			if (flag33)
+			{
+				devicePage.chkMotionSync.Active = true;
+			}
+			else
+			{
+				devicePage.chkMotionSync.Active = false;
+			}
+			b2 = 0;
+			this.device.fwProtocol.GetDeviceLightControlRelatedMouseMove(profileID, ref b2);
+			bool flag34 = b2 == 1;
+			if (flag34)
+			{
+				devicePage.chkDeviceLightControlMouseMove.Active = true;
+			}
+			else
+			{
+				devicePage.chkDeviceLightControlMouseMove.Active = false;
+			}
+			devicePage.chkDeviceLightControlMouseMove.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkDeviceLightControlMouseMove_ValueChanged);
+			devicePage.chkMotionSync.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkMotionSync_ValueChanged);
+			devicePage.chkAngleSnap.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkAngleSnap_ValueChanged);
+			devicePage.chkButtonCombine.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkButtonCombine_ValueChanged);
+			devicePage.chkDPIXY.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkEnableXY_ValueChanged);
+			devicePage.chkRippleControl.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkRippleControl_ValueChanged);
+			devicePage.chkHyperMode.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkHyperMode_ValueChanged);
+			devicePage.chkTrackingMode.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkTrackingMode_ValueChanged);
+			bool flag35 = devicePage.lbCustomerModel.Text.Contains("ML903") || devicePage.lbCustomerModel.Text.Contains("Model O Wireless");
+			if (flag35)
+			{
+				devicePage.chkDeviceLightControlMouseMove.Visible = true;
+				devicePage.lbDeviceLightControlMouseMove.Visible = true;
+			}
+			else
+			{
+				devicePage.chkDeviceLightControlMouseMove.Visible = false;
+				devicePage.lbDeviceLightControlMouseMove.Visible = false;
+			}
+			devicePage.comboxEffect.SelectedIndexChanged -= new EventHandler(devicePage.comboxEffect_SelectedIndexChanged);
+			devicePage.comboxEffect.Items.Clear();
+			int num = 0;
+			int num2 = 0;
+			byte b3 = byte.MaxValue;
+			byte b4 = 0;
+			byte b5 = 0;
+			byte[] array2 = new byte[21];
+			// The second field of strLighting decides the lighting device ID: "2" means ID 2,
+			// otherwise the decimal strLightDeviceID is used. A value without "_" throws here.
+			int num3 = (Sunny.UI.StringEx.Split(IniLanguageData.getInstance().strLighting, "_", false)[1].Trim() == "2") ? 2 : 1;
+			byte b6;
+			if (num3 == 2)
+			{
+				b6 = 2;
+			}
+			else
+			{
+				b6 = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+			}
+			this.device.fwProtocol.GetLightingEffect(b6, ref profileID, ref b3, ref this.effect, ref b4, ref b5, ref array2, ref num2);
+			Console.WriteLine(((Device.EffectList)this.effect).ToString());
+			// Effect code 0 is matched to dicEffect key "8", and codes 1 to 8 to keys "0" to "7".
+			// This is the reverse of the index-to-code table in RefreshLightUI.
+			bool flag36 = this.effect == 0;
+			if (flag36)
+			{
+				num = 8;
+			}
+			else
+			{
+				bool flag37 = this.effect >= 1 && this.effect <= 8;
+				if (flag37)
+				{
+					num = (int)(this.effect - 1);
+				}
+			}
+			this.dicEffect.Clear();
+			bool flag38 = (IniLanguageData.getInstance().strCustomerMode ?? "") != "";
+			if (flag38)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				// Each INI entry adds its display name to the combo box and records index→name in
+				// dicEffect. Two entries with the same index would make Add throw.
+				this.dicEffect.Add(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag39 = (IniLanguageData.getInstance().strSeamlessBreathing ?? "") != "";
+			if (flag39)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag40 = (IniLanguageData.getInstance().strBreathingRGB ?? "") != "";
+			if (flag40)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag41 = (IniLanguageData.getInstance().strSingleColor ?? "") != "";
+			if (flag41)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag42 = (IniLanguageData.getInstance().strBreathingSingleColor ?? "") != "";
+			if (flag42)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag43 = (IniLanguageData.getInstance().strTail ?? "") != "";
+			if (flag43)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag44 = (IniLanguageData.getInstance().strRave ?? "") != "";
+			if (flag44)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag45 = (IniLanguageData.getInstance().strWave ?? "") != "";
+			if (flag45)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			bool flag46 = (IniLanguageData.getInstance().strOFF ?? "") != "";
+			if (flag46)
+			{
+				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strOFF.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+				this.dicEffect.Add(IniLanguageData.getInstance().strOFF.Split(new char[]
+				{
+					'_'
+				})[1] ?? "", IniLanguageData.getInstance().strOFF.Split(new char[]
+				{
+					'_'
+				})[0] ?? "");
+			}
+			devicePage.comboxEffect.SelectedIndexChanged += new EventHandler(devicePage.comboxEffect_SelectedIndexChanged);
+			int num5 = 0;
+			while (num5 < this.dicEffect.Count)
+			{
+				// Finds the dicEffect entry whose key equals the effect index. The combo box items
+				// were added in the same order as dicEffect, so the position found here is also
+				// the item index.
+				bool flag47 = this.dicEffect.Keys.ToArray<string>()[num5] == num.ToString();
+				if (flag47)
+				{
+					break;
+				}
+				num5++;
+			}
+			// If no key matches, num5 equals the item count.
+			devicePage.comboxEffect.SelectedIndex = num5;
+			devicePage.lbLODLow.Text = (IniLanguageData.getInstance().strLODLeft ?? "");
+			devicePage.lbLODHigh.Text = (IniLanguageData.getInstance().strLODRight ?? "");
+			devicePage.listView_MacroRecord.Items.Clear();
+			devicePage.listView_MacroRecord.Refresh();
+			devicePage.comboxInsertType.Items.Clear();
+			devicePage.comboxInsertSingleEvent.Items.Clear();
+			devicePage.comboxInsertSingleEvent.SelectedIndexChanged -= new EventHandler(devicePage.comboxInsertSingleEvent_SelectedIndexChanged);
+			bool flag48 = IniLanguageData.getInstance().strLanguage == "EN";
+			if (flag48)
+			{
+				devicePage.lbInsert.Text = "Insert";
+				devicePage.comboxInsertType.Items.Add("a delay before this");
+				devicePage.comboxInsertType.Items.Add("a delay after this");
+				devicePage.comboxInsertType.Items.Add("record before this");
+				devicePage.comboxInsertType.Items.Add("record after this");
+				devicePage.comboxInsertType.Items.Add("x to left before this");
+				devicePage.comboxInsertType.Items.Add("x to right before this");
+				devicePage.comboxInsertType.Items.Add("y to top before this");
+				devicePage.comboxInsertType.Items.Add("y to bottom before this");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Press");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Release");
+				devicePage.comboxInsertSingleEvent.Items.Add("Delay");
+				devicePage.comboxInsertSingleEvent.Items.Add("Left Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Right Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Middle Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Forward Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Backward Key");
+			}
+			bool flag49 = IniLanguageData.getInstance().strLanguage == "CN";
+			if (flag49)
+			{
+				devicePage.lbInsert.Text = "插入";
+				devicePage.comboxInsertType.Items.Add("在此之前插入延迟");
+				devicePage.comboxInsertType.Items.Add("在此之后插入延迟");
+				devicePage.comboxInsertType.Items.Add("在此之前继续录制");
+				devicePage.comboxInsertType.Items.Add("在此之后继续录制");
+				devicePage.comboxInsertType.Items.Add("在此之前x左移");
+				devicePage.comboxInsertType.Items.Add("在此之前x右移");
+				devicePage.comboxInsertType.Items.Add("在此之前y上移");
+				devicePage.comboxInsertType.Items.Add("在此之前y下移");
+				devicePage.comboxInsertSingleEvent.Items.Add("按键按下");
+				devicePage.comboxInsertSingleEvent.Items.Add("按键释放");
+				devicePage.comboxInsertSingleEvent.Items.Add("延迟");
+				devicePage.comboxInsertSingleEvent.Items.Add("左键");
+				devicePage.comboxInsertSingleEvent.Items.Add("右键");
+				devicePage.comboxInsertSingleEvent.Items.Add("中键");
+				devicePage.comboxInsertSingleEvent.Items.Add("前进键");
+				devicePage.comboxInsertSingleEvent.Items.Add("后退键");
+			}
+			bool flag50 = IniLanguageData.getInstance().strLanguage == "JP";
+			if (flag50)
+			{
+				devicePage.lbInsert.Text = "挿入します";
+				devicePage.comboxInsertType.Items.Add("その前に遅延を挿入");
+				devicePage.comboxInsertType.Items.Add("その後、遅延を挿入");
+				devicePage.comboxInsertType.Items.Add("それまで録画を続けます");
+				devicePage.comboxInsertType.Items.Add("その後も収録を続けます");
+				devicePage.comboxInsertType.Items.Add("その前にxを左にシフトします");
+				devicePage.comboxInsertType.Items.Add("その前にxが右にシフトします");
+				devicePage.comboxInsertType.Items.Add("その前にyが上がります");
+				devicePage.comboxInsertType.Items.Add("それまではyが下がります");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Press");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Release");
+				devicePage.comboxInsertSingleEvent.Items.Add("Delay");
+				devicePage.comboxInsertSingleEvent.Items.Add("Left Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Right Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Middle Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Forward Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Backward Key");
+			}
+			bool flag51 = IniLanguageData.getInstance().strLanguage == "KR";
+			if (flag51)
+			{
+				devicePage.lbInsert.Text = "삽입";
+				devicePage.comboxInsertType.Items.Add("그 전에 지연을 삽입합니다");
+				devicePage.comboxInsertType.Items.Add("그 다음에 지연을 삽입한다");
+				devicePage.comboxInsertType.Items.Add("이에 앞서 녹화는 계속된다");
+				devicePage.comboxInsertType.Items.Add("이후 녹화는 계속된다");
+				devicePage.comboxInsertType.Items.Add("그 이전에 왼쪽으로 이동한다");
+				devicePage.comboxInsertType.Items.Add("그 이전에 x를 오른쪽으로 이동한다");
+				devicePage.comboxInsertType.Items.Add("그 이전에 y 가 상승하였다");
+				devicePage.comboxInsertType.Items.Add("그 이전에 y를 아래로 이동한다");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Press");
+				devicePage.comboxInsertSingleEvent.Items.Add("Key Release");
+				devicePage.comboxInsertSingleEvent.Items.Add("Delay");
+				devicePage.comboxInsertSingleEvent.Items.Add("Left Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Right Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Middle Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Forward Key");
+				devicePage.comboxInsertSingleEvent.Items.Add("Backward Key");
+			}
+			devicePage.comboxInsertType.SelectedIndex = -1;
+			devicePage.comboxInsertSingleEvent.SelectedIndex = -1;
+			devicePage.comboxInsertSingleEvent.SelectedIndexChanged += new EventHandler(devicePage.comboxInsertSingleEvent_SelectedIndexChanged);
+			devicePage.EnableInsertMacroBtns(false);
+			// Customer folders containing "Evririo" hide DPI stage 6 and the sleep switch.
+			bool flag52 = this.strCustomerUIImageFolder.Contains("Evririo");
+			if (flag52)
+			{
+				devicePage.btnDPI6.Visible = false;
+				devicePage.chkSleepEnable.Visible = false;
+			}
+			devicePage.lbHyperModeTips.Visible = true;
+			devicePage.lbHyperModeTips.Refresh();
+			devicePage.Invalidate(true);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public string[] GetDPIStageInfo(DevicePageV2 devicePage, string profileID, byte stageNum, ref byte activeStage)
+		{
+			byte profileID2 = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] dpistageInfo = this.device.GetDPIStageInfo(profileID2, 6, ref activeStage);
+			List<string> list = new List<string>();
+			for (int i = 0; i < (int)dpistageInfo[8]; i++)
+			{
+				// Each stage record is 4 bytes and the records start at offset 9. The stage count
+				// is at offset 8. X is big-endian in the first two bytes of a record; for example,
+				// bytes 0x06 0x40 give 1600. Stages whose X is 0 are left out, so the returned
+				// array can be shorter than the count byte.
+				int num = (int)(((int)dpistageInfo[9 + 4 * i] << 8) + (int)dpistageInfo[10 + 4 * i]);
+				bool flag = num != 0;
+				if (flag)
+				{
+					list.Add(num.ToString());
+				}
+			}
+			return list.ToArray();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void GetDPIStageInfoDPIXY(DevicePageV2 devicePage, string profileID, byte stageNum, ref byte activeStage, ref List<string> dpisX, ref List<string> dpisY)
+		{
+			byte profileID2 = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] dpistageInfo = this.device.GetDPIStageInfo(profileID2, 6, ref activeStage);
+			for (int i = 0; i < (int)dpistageInfo[8]; i++)
+			{
+				// Same record layout as GetDPIStageInfo: X is at offsets 9+4i and 10+4i, and Y at
+				// 11+4i and 12+4i, both big-endian. A zero X or zero Y is skipped on its own, so
+				// dpisX and dpisY can end up with different lengths.
+				int num = (int)(((int)dpistageInfo[9 + 4 * i] << 8) + (int)dpistageInfo[10 + 4 * i]);
+				int num2 = (int)(((int)dpistageInfo[11 + 4 * i] << 8) + (int)dpistageInfo[12 + 4 * i]);
+				bool flag = num != 0;
+				if (flag)
+				{
+					dpisX.Add(num.ToString());
+				}
+				bool flag2 = num2 != 0;
+				if (flag2)
+				{
+					dpisY.Add(num2.ToString());
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool ExistDPIStage(DevicePageV2 devicePage, string dpi)
+		{
+			byte b = 0;
+			string[] arrayDPIList = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+			foreach (string b2 in arrayDPIList)
+			{
+				bool flag = b2 == dpi;
+				if (flag)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool IsMatchingValue(int value, int target)
+		{
+			if (value == 0)
+			{
+				return false;
+			}
+			if (value == target)
+			{
+				return true;
+			}
+			return false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void HideDPIGrade(DriverCore.Utils.UIButtonEx btnDPI)
+		{
+			// Only stages filled WhiteSmoke or Transparent are hidden. A stage with a colour stays
+			// visible.
+			bool flag = btnDPI.FillColor != Color.WhiteSmoke && btnDPI.FillColor != Color.Transparent;
+			if (!flag)
+			{
+				btnDPI.Visible = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshDPI(DevicePageV2 devicePage, UIButton btn = null)
+		{
+			devicePage.btnDPI1.TipsText = "";
+			devicePage.btnDPI1.ShowTips = false;
+			devicePage.btnDPI2.TipsText = "";
+			devicePage.btnDPI2.ShowTips = false;
+			devicePage.btnDPI3.TipsText = "";
+			devicePage.btnDPI3.ShowTips = false;
+			devicePage.btnDPI4.TipsText = "";
+			devicePage.btnDPI4.ShowTips = false;
+			devicePage.btnDPI5.TipsText = "";
+			devicePage.btnDPI5.ShowTips = false;
+			devicePage.btnDPI6.TipsText = "";
+			devicePage.btnDPI6.ShowTips = false;
+			devicePage.comboxDPIStageInfo.Clear();
+			byte b = 0;
+			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			string[] dpistageInfo = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+			devicePage.comboxDPIGrade.TextChanged -= new EventHandler(devicePage.comboxDPIGrade_TextChanged);
+			devicePage.comboxDPIGrade.Items.Clear();
+			for (int i = 0; i < 6; i++)
+			{
+				devicePage.comboxDPIGrade.Items.Add(i + 1);
+			}
+			// The grade combo holds the numbers 1 to 6, so the stage count n selects index n-1. An
+			// empty stage list gives -1, which clears the selection.
+			devicePage.comboxDPIGrade.SelectedIndex = dpistageInfo.Length - 1;
+			devicePage.comboxDPIGrade.TextChanged += new EventHandler(devicePage.comboxDPIGrade_TextChanged);
+			// When the device reports an active stage beyond the stages that have a value, the
+			// active stage is pulled back. It goes to 1 when only one stage exists, otherwise to
+			// the last stage. For example, with 4 stages and active stage 6, the active stage is
+			// set to 4.
+			bool flag = dpistageInfo.Length < (int)b;
+			if (flag)
+			{
+				bool flag2 = dpistageInfo.Length == 1;
+				if (flag2)
+				{
+					this.device.fwProtocol.SetActiveDPI(profileID, 1);
+				}
+				else
+				{
+					byte b2 = 0;
+					this.device.fwProtocol.GetActiveDPI(ref profileID, ref b2);
+					bool flag3 = (int)b2 > dpistageInfo.Length;
+					if (flag3)
+					{
+						b2 = (byte)dpistageInfo.Length;
+						this.device.fwProtocol.SetActiveDPI(profileID, b2);
+					}
+					else
+					{
+						this.device.fwProtocol.SetActiveDPI(profileID, b2);
+					}
+				}
+				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+			}
+			// An active stage of 0 with a single stage is corrected to stage 1.
+			bool flag4 = b == 0 && dpistageInfo.Length == 1;
+			if (flag4)
+			{
+				this.device.fwProtocol.SetActiveDPI(profileID, 1);
+				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+			}
+			devicePage.ResetUIDPIStages();
+			devicePage.ResetUIDPIColors();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshMacro(DevicePageV2 devicePage)
+		{
+			this.bInsertMacro = false;
+			devicePage.comboxExistIDList.Items.Clear();
+			devicePage.listBoxExistMacroID.Items.Clear();
+			this.macroCnt = 0;
+			Array.Clear(this.existIDList, 0, this.existIDList.Length);
+			Array.Clear(this.existSizeList, 0, this.existSizeList.Length);
+			// The ID and size arrays are cleared first so no IDs from an earlier read are left
+			// over. Both hold 255 entries.
+			this.device.fwProtocol.GetExistMacroInfo(ref this.macroCnt, this.existIDList, this.existSizeList);
+			devicePage.tbMacroCnt.Text = this.macroCnt.ToString();
+			bool flag = this.macroCnt != 0;
+			if (flag)
+			{
+				ushort[] existIDList = this.existIDList;
+				int num = 0;
+				while (num < existIDList.Length)
+				{
+					ushort num2 = existIDList[num];
+					devicePage.comboxExistIDList.Items.Add(num2.ToString(""));
+					devicePage.listBoxExistMacroID.Items.Add(num2.ToString(""));
+					// Stops once macroCnt IDs have been listed. The 255-entry array is not ended
+					// by a zero, so the count is what marks the end.
+					bool flag2 = devicePage.comboxExistIDList.Items.Count == (int)this.macroCnt;
+					if (flag2)
+					{
+						break;
+					}
+					num++;
+				}
+				bool flag3 = devicePage.comboxExistIDList.Items.Count > 0;
+				if (flag3)
+				{
+					devicePage.comboxExistIDList.SelectedIndex = 0;
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshSleepTime(DevicePageV2 devicePage)
+		{
+			devicePage.trackBarSleepTime.Maximum = 1800;
+			devicePage.trackBarSleepTime.Minimum = 60;
+			ushort num = 0;
+			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			this.device.GetSleepTime(profileID, ref num);
+			// Sleep time is in seconds, from 60 to 1800. 0, 0xFF00 and 0xFFFF all mean sleep is
+			// off. The label shows whole minutes, so 90 shows as 1.
+			bool flag = num != ushort.MaxValue && num != 65280 && num > 0;
+			if (flag)
+			{
+				devicePage.trackBarSleepTime.Value = (int)num;
+				devicePage.lbSleepTime1.Text = (num / 60).ToString() + IniLanguageData.getInstance().strMins;
+				devicePage.chkSleepEnable.Active = true;
+				devicePage.trackBarSleepTime.Visible = true;
+				devicePage.lbSleepTime1.Visible = true;
+			}
+			else
+			{
+				devicePage.chkSleepEnable.Active = false;
+				devicePage.trackBarSleepTime.Visible = false;
+				devicePage.lbSleepTime1.Visible = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshPollingRate(DevicePageV2 devicePage)
+		{
+			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte b = 0;
+			this.device.GetPollingRate(profileID, ref b);
+			bool flag = this.device.dicPollingRate.ContainsKey(b);
+			if (flag)
+			{
+				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[b].ToString() + IniLanguageData.getInstance().strHz;
+				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[b].ToString() + "Hz"] as UIButton;
+				uibutton.FillColor = uibutton.RectColor;
+			}
+			else
+			{
+				devicePage.comboxPollingRate.Text = "";
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshLiftOffDis(DevicePageV2 devicePage)
+		{
+			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			// Both radios share one handler, which is detached while the stored value is applied
+			// so the device is not written to again.
+			devicePage.radioBtn_1mm.CheckedChanged -= new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+			devicePage.radioBtn_2mm.CheckedChanged -= new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+			devicePage.radioBtn_0Dot7mm.CheckedChanged -= new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+			devicePage.trackBarLiftOffDis.Maximum = 2;
+			devicePage.trackBarLiftOffDis.Minimum = 0;
+			byte b = 0;
+			this.device.GetLiftOffDis(profileID, ref b);
+			devicePage.trackBarLiftOffDis.Value = (int)b;
+			devicePage.lbLiftOffDis.Text = b.ToString() + IniLanguageData.getInstance().strMm;
+			byte b2 = b;
+			byte b3 = b2;
+			if (b3 != 0)
+			{
+				// A raw value of 135 selects the 0.7 mm radio. Other non-zero values look for a
+				// radio named radioBtn_{value}mm, and nothing is checked when no such radio
+				// exists. A value of 0 leaves every radio unchanged.
+				if (b3 == 135)
+				{
+					devicePage.radioBtn_0Dot7mm.Checked = true;
+				}
+				else
+				{
+					UIRadioButton uiradioButton = devicePage.gboxLOD.Controls[string.Format("radioBtn_{0}mm", b)] as UIRadioButton;
+					if (uiradioButton != null)
+					{
+						(uiradioButton as UIRadioButton).Checked = true;
+					}
+				}
+			}
+			devicePage.radioBtn_1mm.CheckedChanged += new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+			devicePage.radioBtn_2mm.CheckedChanged += new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+			devicePage.radioBtn_0Dot7mm.CheckedChanged += new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshDebounceTime(DevicePageV2 devicePage)
+		{
+			// The debounce slider runs from 0 to 15 ms. Its minimum is left at the control's
+			// default.
+			devicePage.trackBarDebounceTime.Maximum = 15;
+			byte b = 0;
+			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			this.device.GetDebouceTime(ref profile, ref b);
+			devicePage.trackBarDebounceTime.Value = (int)b;
+			devicePage.lbDebounceTime.Text = b.ToString() + IniLanguageData.getInstance().strMs;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshBat(DevicePageV2 devicePage)
+		{
+			byte b = 0;
+			byte b2 = 0;
+			// The first value is the charging flag (1 means charging) and the second is the
+			// percentage. The ranges are 1-20, 21-40, 41-60, 61-80 and 81-99, each with a charging
+			// and a not-charging icon. At 100 the same icon shows whether charging or not. At 0
+			// the icon is left unchanged.
+			this.device.GetBat(ref b, ref b2);
+			devicePage.lbBatPer.Text = ((int)b2).ToString("F0") + "%";
+			bool flag = (int)b2 > 0 && b2 <= 20;
+			if (flag)
+			{
+				bool flag2 = b == 1;
+				if (flag2)
+				{
+					devicePage.picBat.Image = Resources.Charge0To20();
+				}
+				else
+				{
+					devicePage.picBat.Image = Resources.Battery20();
+				}
+			}
+			else
+			{
+				bool flag3 = (int)b2 > 20 && b2 <= 40;
+				if (flag3)
+				{
+					bool flag4 = b == 1;
+					if (flag4)
+					{
+						devicePage.picBat.Image = Resources.Charge20To40();
+					}
+					else
+					{
+						devicePage.picBat.Image = Resources.Battery40();
+					}
+				}
+				else
+				{
+					bool flag5 = (int)b2 > 40 && b2 <= 60;
+					if (flag5)
+					{
+						bool flag6 = b == 1;
+						if (flag6)
+						{
+							devicePage.picBat.Image = Resources.Charge40To60();
+						}
+						else
+						{
+							devicePage.picBat.Image = Resources.Battery60();
+						}
+					}
+					else
+					{
+						bool flag7 = (int)b2 > 60 && b2 <= 80;
+						if (flag7)
+						{
+							bool flag8 = b == 1;
+							if (flag8)
+							{
+								devicePage.picBat.Image = Resources.Charge60To80();
+							}
+							else
+							{
+								devicePage.picBat.Image = Resources.Battery80();
+							}
+						}
+						else
+						{
+							bool flag9 = (int)b2 > 80 && b2 < 100;
+							if (flag9)
+							{
+								bool flag10 = b == 1;
+								if (flag10)
+								{
+									devicePage.picBat.Image = Resources.Charge80To100();
+								}
+								else
+								{
+									devicePage.picBat.Image = Resources.BatteryFull();
+								}
+							}
+							else
+							{
+								bool flag11 = (int)b2 == 100;
+								if (flag11)
+								{
+									devicePage.picBat.Image = Resources.Battery100Percent();
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshButton(DevicePageV2 devicePage)
+		{
+			devicePage.btnLeft.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Left", "");
+			devicePage.btnRight.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Right", "");
+			devicePage.btnMiddle.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Middle", "");
+			devicePage.btnBackward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Backward", "");
+			devicePage.btnForward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Forward", "");
+			devicePage.btnDPILoopUp.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "DPI", "");
+			bool flag = IniLanguageData.getInstance().strReceiverKeyBind == "1";
+			if (flag)
+			{
+				devicePage.btnReceiverPollingRate.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverPollingRate", "");
+				devicePage.btnReceiverDPI.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverDPI", "");
+				bool flag2 = !devicePage.btnReceiverDPI.Text.Contains("02.");
+				if (flag2)
+				{
+					devicePage.btnReceiverDPI.Text = "02." + devicePage.btnReceiverDPI.Text;
+				}
+				devicePage.btnReceiverLOD.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverLOD", "");
+				bool flag3 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
+				if (flag3)
+				{
+					devicePage.btnReceiverPollingRate.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					bool flag4 = !devicePage.btnReceiverLOD.Text.Contains("01.");
+					if (flag4)
+					{
+						devicePage.btnReceiverLOD.Text = "01." + devicePage.btnReceiverLOD.Text;
+					}
+					bool flag5 = !devicePage.btnReceiverPollingRate.Text.Contains("03.");
+					if (flag5)
+					{
+						devicePage.btnReceiverPollingRate.Text = "03." + devicePage.btnReceiverPollingRate.Text;
+					}
+				}
+				else
+				{
+					devicePage.btnReceiverPollingRate.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					bool flag6 = !devicePage.btnReceiverLOD.Text.Contains("03.");
+					if (flag6)
+					{
+						devicePage.btnReceiverLOD.Text = "03." + devicePage.btnReceiverLOD.Text;
+					}
+					bool flag7 = !devicePage.btnReceiverPollingRate.Text.Contains("01.");
+					if (flag7)
+					{
+						devicePage.btnReceiverPollingRate.Text = "01." + devicePage.btnReceiverPollingRate.Text;
+					}
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte GetFunctionID(string functionID, ref byte[] dataP, ref byte dataPSize)
+		{
+			byte b = 0;
+			switch (functionID)
+			{
+			case "disableToolStripMenuItem":
+				b = 0;
+				dataPSize = 0;
+				break;
+			case "ButtonCode":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 0;
+				break;
+			case "lDoubleClickToolStripMenuItem":
+				b = 2;
+				dataPSize = 5;
+				dataP[0] = 1;
+				dataP[1] = 1;
+				dataP[2] = 2;
+				dataP[3] = 0;
+				dataP[4] = 100;
+				break;
+			case "leftButtonToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 1;
+				break;
+			case "rightButtonToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 2;
+				break;
+			case "middleButtonToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 3;
+				break;
+			case "backwardToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 4;
+				break;
+			case "forwardToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 5;
+				break;
+			case "scrollUpToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 16;
+				break;
+			case "scrollDownToolStripMenuItem":
+				b = 1;
+				dataPSize = 1;
+				dataP[0] = 17;
+				break;
+			case "profileToolStripMenuItem":
+				b = 8;
+				dataPSize = 1;
+				dataP[0] = 3;
+				break;
+			case "pollingRateToolStripMenuItem":
+				b = 13;
+				dataPSize = 1;
+				dataP[0] = 3;
+				break;
+			case "lODToolStripMenuItem":
+				b = 14;
+				dataPSize = 1;
+				dataP[0] = 3;
+				break;
+			case "dPILoopToolStripMenuItem":
+				b = 7;
+				dataPSize = 1;
+				dataP[0] = 6;
+				break;
+			case "dPILoopDownToolStripMenuItem":
+				b = 7;
+				dataPSize = 1;
+				dataP[0] = 2;
+				break;
+			case "dPILoopUpToolStripMenuItem":
+				b = 7;
+				dataPSize = 1;
+				dataP[0] = 1;
+				break;
+			case "dPILockToolStripMenuItem":
+				b = 7;
+				dataPSize = 5;
+				dataP[0] = 5;
+				// The lock DPI goes out big-endian and is written twice, once for X and once for
+				// Y. For example, 1600 = 0x0640 gives dataP = 05 06 40 06 40.
+				byte[] bytes2 = BitConverter.GetBytes(this.dpiLockDPI);
+				dataP[1] = bytes2[1];
+				dataP[2] = bytes2[0];
+				dataP[3] = bytes2[1];
+				dataP[4] = bytes2[0];
+				break;
+			case "multiMediaPlayerToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 131;
+				break;
+			case "playPauseToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 205;
+				break;
+			case "nextToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 181;
+				break;
+			case "previousToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 182;
+				break;
+			case "volumeUpToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 233;
+				break;
+			case "volumeDownToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 234;
+				break;
+			case "muteToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 226;
+				break;
+			case "stopToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 183;
+				break;
+			case "calculatorToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 146;
+				break;
+			case "myPCToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 148;
+				break;
+			case "homeToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 2;
+				dataP[1] = 35;
+				break;
+			case "refreshToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 2;
+				dataP[1] = 39;
+				break;
+			case "emailToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 138;
+				break;
+			case "explorerToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 150;
+				break;
+			case "lightingUpToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 111;
+				break;
+			case "lightingDownToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 0;
+				dataP[1] = 112;
+				break;
+			case "switchAppsToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 1;
+				dataP[1] = 163;
+				break;
+			case "copyToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 2;
+				dataP[1] = 27;
+				break;
+			case "cutToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 2;
+				dataP[1] = 28;
+				break;
+			case "pasteToolStripMenuItem":
+				b = 5;
+				dataPSize = 2;
+				dataP[0] = 2;
+				dataP[1] = 29;
+				break;
+			case "keyboardCodeToolStripMenuItem":
+				b = 4;
+				dataPSize = 2;
+				dataP[0] = this.byteModifier;
+				dataP[1] = this.byteKeyCode;
+				break;
+			case "Macro":
+				b = 16;
+				dataPSize = 3;
+				// The macro ID is sent high byte first. For example, ID 258 gives dataP 01 02,
+				// followed by a repeat count of 1.
+				byte[] bytes = BitConverter.GetBytes(this.macroID);
+				dataP[0] = bytes[1];
+				dataP[1] = bytes[0];
+				dataP[2] = 1;
+				break;
+			case "Macro1":
+				b = 16;
+				dataPSize = 3;
+				byte[] bytes3 = BitConverter.GetBytes(this.macroID);
+				dataP[0] = bytes3[1];
+				dataP[1] = bytes3[0];
+				// Same as "Macro", but the repeat count comes from macroRepeatCount, which starts
+				// at 1 in the constructor.
+				dataP[2] = this.macroRepeatCount;
+				break;
+			case "Macro2":
+				b = 17;
+				dataPSize = 2;
+				byte[] bytes4 = BitConverter.GetBytes(this.macroID);
+				dataP[0] = bytes4[1];
+				dataP[1] = bytes4[0];
+				break;
+			case "Macro3":
+				b = 18;
+				dataPSize = 2;
+				byte[] bytes5 = BitConverter.GetBytes(this.macroID);
+				dataP[0] = bytes5[1];
+				dataP[1] = bytes5[0];
+				break;
+			// Any name not listed here returns 255. SetButton treats 255 as "write nothing", and
+			// GetButton passes an empty function string, so it always takes this branch.
+			default:
+				b = byte.MaxValue;
+				dataPSize = 10;
+				break;
+			}
+			return b;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte GetButtonID(string buttonID)
+		{
+			byte b = 0;
+			// The checks are order-sensitive because they use Contains. "ReceiverDPI" must be
+			// matched before the plain "DPI" test, and "DPILoopDown" must be matched before "DPI"
+			// too, or both would map to 20. A name matching none of these returns 0.
+			bool flag = buttonID.Contains("Left");
+			if (flag)
+			{
+				b = 1;
+			}
+			else
+			{
+				bool flag2 = buttonID.Contains("Right");
+				if (flag2)
+				{
+					b = 2;
+				}
+				else
+				{
+					bool flag3 = buttonID.Contains("Middle");
+					if (flag3)
+					{
+						b = 3;
+					}
+					else
+					{
+						bool flag4 = buttonID.Contains("Backward");
+						if (flag4)
+						{
+							b = 4;
+						}
+						else
+						{
+							bool flag5 = buttonID.Contains("Forward");
+							if (flag5)
+							{
+								b = 5;
+							}
+							else
+							{
+								bool flag6 = buttonID.Contains("ReceiverPollingRate");
+								if (flag6)
+								{
+									b = 48;
+								}
+								else
+								{
+									bool flag7 = buttonID.Contains("ReceiverDPI");
+									if (flag7)
+									{
+										b = 49;
+									}
+									else
+									{
+										bool flag8 = buttonID.Contains("ReceiverLOD");
+										if (flag8)
+										{
+											b = 50;
+										}
+										else
+										{
+											bool flag9 = buttonID.Contains("DPILoopDown");
+											if (flag9)
+											{
+												b = 21;
+											}
+											else
+											{
+												bool flag10 = buttonID.Contains("DPI");
+												if (flag10)
+												{
+													b = 20;
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			return b;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void SetButton(DevicePageV2 devicePage, string profileID, string buttonID, string functionID)
+		{
+			// The profile is the combo box index plus 1. The profileID string argument is not
+			// used.
+			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] array = new byte[255];
+			byte b2 = 0;
+			byte buttonID2 = this.GetButtonID(buttonID);
+			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
+			bool flag = functionID2 != byte.MaxValue;
+			if (flag)
+			{
+				// Receiver buttons are written through the device-ID command, using the decimal
+				// device ID from the language INI. All other buttons go through Device.SetButton.
+				bool flag2 = buttonID.Contains("Receiver");
+				if (flag2)
+				{
+					byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+					this.device.fwProtocol.SetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
+				}
+				else
+				{
+					this.device.SetButton(b, buttonID2, functionID2, array, b2);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public string GetButton(DevicePageV2 devicePage, string profileID, string buttonID, string functionID)
+		{
+			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] array = new byte[255];
+			byte b2 = 0;
+			byte buttonID2 = this.GetButtonID(buttonID);
+			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
+			byte[] array2 = new byte[65];
+			byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+			bool flag = buttonID.Contains("Receiver");
+			if (flag)
+			{
+				array2 = this.device.fwProtocol.GetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
+			}
+			else
+			{
+				array2 = this.device.GetButton(b, buttonID2, functionID2, array, b2);
+			}
+			// In the reply, byte 10 holds the function ID and its parameters start at byte 12.
+			// Each branch below reads only the bytes that its function uses.
+			Device.FunctionID functionID3 = (Device.FunctionID)array2[10];
+			bool flag2 = functionID3 == Device.FunctionID.ButtonCode;
+			string result;
+			if (flag2)
+			{
+				Device.ButtonID buttonID3 = (Device.ButtonID)array2[12];
+				bool flag3 = buttonID3 == Device.ButtonID.LeftButton;
+				if (flag3)
+				{
+					result = IniLanguageData.getInstance().strLeftButton;
+				}
+				else
+				{
+					bool flag4 = buttonID3 == Device.ButtonID.RightButton;
+					if (flag4)
+					{
+						result = IniLanguageData.getInstance().strRightButton;
+					}
+					else
+					{
+						bool flag5 = buttonID3 == Device.ButtonID.MiddleButton;
+						if (flag5)
+						{
+							result = IniLanguageData.getInstance().strMiddleButton;
+						}
+						else
+						{
+							bool flag6 = buttonID3 == Device.ButtonID.ForwardButton;
+							if (flag6)
+							{
+								result = IniLanguageData.getInstance().strForward;
+							}
+							else
+							{
+								bool flag7 = buttonID3 == Device.ButtonID.BackwardButton;
+								if (flag7)
+								{
+									result = IniLanguageData.getInstance().strBackward;
+								}
+								else
+								{
+									bool flag8 = buttonID3 == Device.ButtonID.ScrollUp;
+									if (flag8)
+									{
+										result = IniLanguageData.getInstance().strScrollUp;
+									}
+									else
+									{
+										bool flag9 = buttonID3 == Device.ButtonID.ScrollDown;
+										if (flag9)
+										{
+											result = IniLanguageData.getInstance().strScrollDown;
+										}
+										else
+										{
+											result = buttonID3.ToString().Replace("Button", " Button");
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				bool flag10 = functionID3 == Device.FunctionID.OFF;
+				if (flag10)
+				{
+					result = IniLanguageData.getInstance().strDisable;
+				}
+				else
+				{
+					bool flag11 = functionID3 == Device.FunctionID.X_Click;
+					if (flag11)
+					{
+						Device.ButtonID buttonID3 = (Device.ButtonID)array2[13];
+						string text = "";
+						bool flag12 = buttonID3 == Device.ButtonID.LeftButton;
+						if (flag12)
+						{
+							text = IniLanguageData.getInstance().strLeftButton;
+						}
+						else
+						{
+							bool flag13 = buttonID3 == Device.ButtonID.RightButton;
+							if (flag13)
+							{
+								text = IniLanguageData.getInstance().strRightButton;
+							}
+							else
+							{
+								bool flag14 = buttonID3 == Device.ButtonID.MiddleButton;
+								if (flag14)
+								{
+									text = IniLanguageData.getInstance().strMiddleButton;
+								}
+								else
+								{
+									bool flag15 = buttonID3 == Device.ButtonID.ForwardButton;
+									if (flag15)
+									{
+										text = IniLanguageData.getInstance().strForward;
+									}
+									else
+									{
+										bool flag16 = buttonID3 == Device.ButtonID.BackwardButton;
+										if (flag16)
+										{
+											text = IniLanguageData.getInstance().strBackward;
+										}
+										else
+										{
+											text = buttonID3.ToString().Replace("Button", " Button");
+										}
+									}
+								}
+							}
+						}
+						result = text + " " + IniLanguageData.getInstance().strXClick;
+					}
+					else
+					{
+						bool flag17 = functionID3 == Device.FunctionID.KeyboardCode;
+						if (flag17)
+						{
+							Device.Modifier arg = (Device.Modifier)array2[12];
+							string arg2 = this.keyNameMapper.GetUsageKeyName(array2[13]);
+							bool flag18 = arg == Device.Modifier.L_GUI;
+							if (flag18)
+							{
+								result = "L_Win " + arg2;
+							}
+							else
+							{
+								bool flag19 = arg == Device.Modifier.R_GUI;
+								if (flag19)
+								{
+									result = "R_Win " + arg2;
+								}
+								else
+								{
+									bool flag20 = arg == Device.Modifier.NOMODIFIER;
+									if (flag20)
+									{
+										result = (arg2 ?? "");
+									}
+									else
+									{
+										result = string.Format("{0} {1}", arg, arg2);
+									}
+								}
+							}
+						}
+						else
+						{
+							bool flag21 = functionID3 == Device.FunctionID.ConsumerKeys;
+							if (flag21)
+							{
+								// Consumer keys are two bytes, high byte first. For example, bytes
+								// 0x00 0xE9 give 0x00E9. An unknown code leaves the label empty.
+								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((int)((int)array2[12] << 8) + (int)array2[13]);
+								string text2 = "";
+								bool flag22 = consumerKey == Device.ConsumerKey.MediaSelect;
+								if (flag22)
+								{
+									text2 = IniLanguageData.getInstance().strMediaPlayer;
+								}
+								else
+								{
+									bool flag23 = consumerKey == Device.ConsumerKey.MediaPlayPause;
+									if (flag23)
+									{
+										text2 = IniLanguageData.getInstance().strMediaPlayPause;
+									}
+									else
+									{
+										bool flag24 = consumerKey == Device.ConsumerKey.NextTrack;
+										if (flag24)
+										{
+											text2 = IniLanguageData.getInstance().strMediaNext;
+										}
+										else
+										{
+											bool flag25 = consumerKey == Device.ConsumerKey.PreviousTrack;
+											if (flag25)
+											{
+												text2 = IniLanguageData.getInstance().strMediaPrevious;
+											}
+											else
+											{
+												bool flag26 = consumerKey == Device.ConsumerKey.VolumeUp;
+												if (flag26)
+												{
+													text2 = IniLanguageData.getInstance().strVolUp;
+												}
+												else
+												{
+													bool flag27 = consumerKey == Device.ConsumerKey.VolumeDown;
+													if (flag27)
+													{
+														text2 = IniLanguageData.getInstance().strVolDown;
+													}
+													else
+													{
+														bool flag28 = consumerKey == Device.ConsumerKey.MuteSound;
+														if (flag28)
+														{
+															text2 = IniLanguageData.getInstance().strMute;
+														}
+														else
+														{
+															bool flag29 = consumerKey == Device.ConsumerKey.MediaStop;
+															if (flag29)
+															{
+																text2 = IniLanguageData.getInstance().strMediaStop;
+															}
+															else
+															{
+																bool flag30 = consumerKey == Device.ConsumerKey.Calc;
+																if (flag30)
+																{
+																	text2 = IniLanguageData.getInstance().strCalc;
+																}
+																else
+																{
+																	bool flag31 = consumerKey == Device.ConsumerKey.MyComputer;
+																	if (flag31)
+																	{
+																		text2 = IniLanguageData.getInstance().strMyPC;
+																	}
+																	else
+																	{
+																		bool flag32 = consumerKey == Device.ConsumerKey.WWWHome;
+																		if (flag32)
+																		{
+																			text2 = IniLanguageData.getInstance().strShortCutHome;
+																		}
+																		else
+																		{
+																			bool flag33 = consumerKey == Device.ConsumerKey.WWWRefresh;
+																			if (flag33)
+																			{
+																				text2 = IniLanguageData.getInstance().strRefresh;
+																			}
+																			else
+																			{
+																				bool flag34 = consumerKey == Device.ConsumerKey.MyExplorer;
+																				if (flag34)
+																				{
+																					text2 = IniLanguageData.getInstance().strExplorer;
+																				}
+																				else
+																				{
+																					bool flag35 = consumerKey == Device.ConsumerKey.MyMail;
+																					if (flag35)
+																					{
+																						text2 = IniLanguageData.getInstance().strEmail;
+																					}
+																					else
+																					{
+																						bool flag36 = consumerKey == Device.ConsumerKey.LightingUp;
+																						if (flag36)
+																						{
+																							text2 = IniLanguageData.getInstance().strLightUp;
+																						}
+																						else
+																						{
+																							bool flag37 = consumerKey == Device.ConsumerKey.LightingDown;
+																							if (flag37)
+																							{
+																								text2 = IniLanguageData.getInstance().strLightDown;
+																							}
+																							else
+																							{
+																								bool flag38 = consumerKey == Device.ConsumerKey.SelectApp;
+																								if (flag38)
+																								{
+																									text2 = IniLanguageData.getInstance().strSwitchApp;
+																								}
+																								else
+																								{
+																									bool flag39 = consumerKey == Device.ConsumerKey.MyCopy;
+																									if (flag39)
+																									{
+																										text2 = IniLanguageData.getInstance().strCopy;
+																									}
+																									else
+																									{
+																										bool flag40 = consumerKey == Device.ConsumerKey.MyCut;
+																										if (flag40)
+																										{
+																											text2 = IniLanguageData.getInstance().strCut;
+																										}
+																										else
+																										{
+																											bool flag41 = consumerKey == Device.ConsumerKey.MyPaste;
+																											if (flag41)
+																											{
+																												text2 = IniLanguageData.getInstance().strPaste;
+																											}
+																										}
+																									}
+																								}
+																							}
+																						}
+																					}
+																				}
+																			}
+																		}
+																	}
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+								result = text2;
+							}
+							else
+							{
+								bool flag42 = functionID3 == Device.FunctionID.PowerKeys;
+								if (flag42)
+								{
+									Device.PowerKey powerKey = (Device.PowerKey)array2[12];
+									result = powerKey.ToString();
+								}
+								else
+								{
+									bool flag43 = functionID3 == Device.FunctionID.DPI;
+									if (flag43)
+									{
+										Device.DPI dpi = (Device.DPI)array2[12];
+										bool flag44 = IniLanguageData.getInstance().strLanguage == "EN";
+										if (flag44)
+										{
+											bool flag45 = dpi == Device.DPI.DPIStageLock;
+											if (flag45)
+											{
+												// The lock DPI comes back big-endian in bytes 13 and
+												// 14. For example, 0x06 0x40 shows "… Lock 1600".
+												result = IniLanguageData.getInstance().strDPI + " Lock" + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+											}
+											else
+											{
+												bool flag46 = dpi == Device.DPI.DPIStageCycleUp;
+												if (flag46)
+												{
+													result = IniLanguageData.getInstance().strDPILoop;
+												}
+												else
+												{
+													bool flag47 = dpi == Device.DPI.DPIStageDown;
+													if (flag47)
+													{
+														result = IniLanguageData.getInstance().strDPILoopDown;
+													}
+													else
+													{
+														bool flag48 = dpi == Device.DPI.DPIStageUp;
+														if (flag48)
+														{
+															result = IniLanguageData.getInstance().strDPILoopUp;
+														}
+														else
+														{
+															result = IniLanguageData.getInstance().strDPI;
+														}
+													}
+												}
+											}
+										}
+										else
+										{
+											bool flag49 = IniLanguageData.getInstance().strLanguage == "CN";
+											if (flag49)
+											{
+												bool flag50 = dpi == Device.DPI.DPIStageLock;
+												if (flag50)
+												{
+													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+												}
+												else
+												{
+													bool flag51 = dpi == Device.DPI.DPIStageCycleUp;
+													if (flag51)
+													{
+														result = IniLanguageData.getInstance().strDPILoop;
+													}
+													else
+													{
+														bool flag52 = dpi == Device.DPI.DPIStageDown;
+														if (flag52)
+														{
+															result = IniLanguageData.getInstance().strDPILoopDown;
+														}
+														else
+														{
+															bool flag53 = dpi == Device.DPI.DPIStageUp;
+															if (flag53)
+															{
+																result = IniLanguageData.getInstance().strDPILoopUp;
+															}
+															else
+															{
+																result = IniLanguageData.getInstance().strDPI;
+															}
+														}
+													}
+												}
+											}
+											else
+											{
+												bool flag54 = dpi == Device.DPI.DPIStageLock;
+												if (flag54)
+												{
+													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+												}
+												else
+												{
+													bool flag55 = dpi == Device.DPI.DPIStageCycleUp;
+													if (flag55)
+													{
+														result = IniLanguageData.getInstance().strDPILoop;
+													}
+													else
+													{
+														bool flag56 = dpi == Device.DPI.DPIStageDown;
+														if (flag56)
+														{
+															result = IniLanguageData.getInstance().strDPILoopDown;
+														}
+														else
+														{
+															bool flag57 = dpi == Device.DPI.DPIStageUp;
+															if (flag57)
+															{
+																result = IniLanguageData.getInstance().strDPILoopUp;
+															}
+															else
+															{
+																result = IniLanguageData.getInstance().strDPI;
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+									else
+									{
+										bool flag58 = functionID3 == Device.FunctionID.Profile;
+										if (flag58)
+										{
+											result = IniLanguageData.getInstance().strProfile;
+										}
+										else
+										{
+											bool flag59 = functionID3 == Device.FunctionID.ReportRate;
+											if (flag59)
+											{
+												Device.PollingRate pollingRate = (Device.PollingRate)array2[12];
+												bool flag60 = pollingRate == Device.PollingRate.LoopUp;
+												if (flag60)
+												{
+													result = IniLanguageData.getInstance().strPollingRate;
+												}
+												else
+												{
+													result = pollingRate.ToString();
+												}
+											}
+											else
+											{
+												bool flag61 = functionID3 == Device.FunctionID.LOD;
+												if (flag61)
+												{
+													Device.LOD lod = (Device.LOD)array2[12];
+													bool flag62 = lod == Device.LOD.LoopUp;
+													if (flag62)
+													{
+														result = IniLanguageData.getInstance().strLiftOffDistance;
+													}
+													else
+													{
+														result = lod.ToString();
+													}
+												}
+												else
+												{
+													bool flag63 = functionID3 == Device.FunctionID.BatButton;
+													if (flag63)
+													{
+														Device.BatButton batButton = (Device.BatButton)array2[12];
+														result = batButton.ToString();
+													}
+													else
+													{
+														bool flag64 = functionID3 == Device.FunctionID.MacroI;
+														if (flag64)
+														{
+															// The macro ID is big-endian in bytes 12 and 13. The
+															// prefix I, II or III tells the three macro function
+															// types apart.
+															ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+															result = string.Format("{0} I-{1}", IniLanguageData.getInstance().strMacro, num);
+														}
+														else
+														{
+															bool flag65 = functionID3 == Device.FunctionID.MacroII;
+															if (flag65)
+															{
+																ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+																result = string.Format("{0} II-{1}", IniLanguageData.getInstance().strMacro, num);
+															}
+															else
+															{
+																bool flag66 = functionID3 == Device.FunctionID.MacroIII;
+																if (flag66)
+																{
+																	ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+																	result = string.Format("{0} III-{1}", IniLanguageData.getInstance().strMacro, num);
+																}
+																else
+																{
+																	// Any function ID not handled above is shown as the
+																	// text "Error" instead of throwing.
+																	result = "Error";
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool DeleteMacro(DevicePageV2 devicePage)
+		{
+			// The macro ID box must hold a decimal number from 0 to 65535, or Convert throws.
+			return this.device.fwProtocol.DeleteMacro(Convert.ToUInt16(devicePage.tbMacroID.Text, 10));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddRGB(Color color, int index, byte[] dataColor)
+		{
+			// ColorTranslator.ToHtml gives "#RRGGBB" for an unnamed ARGB colour. The three hex
+			// pairs become consecutive bytes starting at index, so stage n takes bytes 3(n-1) to
+			// 3(n-1)+2.
+			string value = ColorTranslator.ToHtml(color);
+			dataColor[index++] = Convert.ToByte(value.Substring(1, 2), 16);
+			dataColor[index++] = Convert.ToByte(value.Substring(3, 2), 16);
+			dataColor[index++] = Convert.ToByte(value.Substring(5, 2), 16);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void SetDPIStageColor(DevicePageV2 devicePage, bool bInit)
+		{
+			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			// 6 stages × 3 RGB bytes = 18 bytes.
+			byte[] array = new byte[18];
+			// The current device colours are read first. Any stage skipped below (WhiteSmoke)
+			// therefore keeps the colour the device already had.
+			this.device.fwProtocol.GetDPIStageColors(b, ref array, array.Length);
+			int num = 0;
+			Color color;
+			Color color2;
+			Color color3;
+			Color color4;
+			Color color5;
+			Color fillColor;
+			if (bInit)
+			{
+				// On init, strDPIColors must hold six ';'-separated hex ARGB values, one per
+				// stage. Fewer than six fields throws here.
+				color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[0], 16));
+				color2 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[1], 16));
+				color3 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[2], 16));
+				color4 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[3], 16));
+				color5 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[4], 16));
+				fillColor = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				{
+					';'
+				})[5], 16));
+			}
+			else
+			{
+				color = devicePage.btnDPI1.FillColor;
+				color2 = devicePage.btnDPI2.FillColor;
+				color3 = devicePage.btnDPI3.FillColor;
+				color4 = devicePage.btnDPI4.FillColor;
+				color5 = devicePage.btnDPI5.FillColor;
+				fillColor = devicePage.btnDPI6.FillColor;
+			}
+			bool flag = color != Color.WhiteSmoke;
+			if (flag)
+			{
+				num = 0;
+				this.AddRGB(color, num, array);
+			}
+			bool flag2 = color2 != Color.WhiteSmoke;
+			if (flag2)
+			{
+				num = 3;
+				this.AddRGB(color2, num, array);
+			}
+			bool flag3 = color3 != Color.WhiteSmoke;
+			if (flag3)
+			{
+				num = 6;
+				this.AddRGB(color3, num, array);
+			}
+			bool flag4 = color4 != Color.WhiteSmoke;
+			if (flag4)
+			{
+				num = 9;
+				this.AddRGB(color4, num, array);
+			}
+			bool flag5 = color5 != Color.WhiteSmoke;
+			if (flag5)
+			{
+				num = 12;
+				this.AddRGB(color5, num, array);
+			}
+			bool flag6 = fillColor != Color.WhiteSmoke;
+			if (flag6)
+			{
+				num = 15;
+				this.AddRGB(fillColor, num, array);
+			}
+			this.device.fwProtocol.SetDPIStageColors(b, array);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool SetDPIStageNum(DevicePageV2 devicePage)
+		{
+			bool result;
+			try
+			{
+				int num = 0;
+				byte[] array = null;
+				byte[] array2 = null;
+				byte[] array3 = null;
+				byte[] array4 = null;
+				byte[] array5 = null;
+				byte[] array6 = null;
+				byte[] array7 = null;
+				byte[] array8 = null;
+				byte[] array9 = null;
+				byte[] array10 = null;
+				byte[] array11 = null;
+				byte[] array12 = null;
+				bool visible = devicePage.tbX_1.Visible;
+				if (visible)
+				{
+					// num counts only the stages whose X box is visible. It becomes the
+					// stage-count byte sent to the device.
+					num++;
+					// BitConverter gives little-endian bytes on Windows, so Reverse makes them
+					// big-endian as the device expects. For example, 800 = 0x0320 becomes {0x03,
+					// 0x20}. Text outside 0..65535 or not a number throws, and the catch below
+					// then returns false.
+					array = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				// When the Y box is hidden, the X value is sent as Y as well. This keeps every
+				// visible stage at 4 bytes in the buffer.
+				bool visible2 = devicePage.tbY_1.Visible;
+				if (visible2)
+				{
+					array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible3 = devicePage.tbX_1.Visible;
+					if (visible3)
+					{
+						array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				bool visible4 = devicePage.tbX_2.Visible;
+				if (visible4)
+				{
+					num++;
+					array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				bool visible5 = devicePage.tbY_2.Visible;
+				if (visible5)
+				{
+					array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible6 = devicePage.tbX_2.Visible;
+					if (visible6)
+					{
+						array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				bool visible7 = devicePage.tbX_3.Visible;
+				if (visible7)
+				{
+					num++;
+					array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				bool visible8 = devicePage.tbY_3.Visible;
+				if (visible8)
+				{
+					array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible9 = devicePage.tbX_3.Visible;
+					if (visible9)
+					{
+						array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				bool visible10 = devicePage.tbX_4.Visible;
+				if (visible10)
+				{
+					num++;
+					array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				bool visible11 = devicePage.tbY_4.Visible;
+				if (visible11)
+				{
+					array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible12 = devicePage.tbX_4.Visible;
+					if (visible12)
+					{
+						array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				bool visible13 = devicePage.tbX_5.Visible;
+				if (visible13)
+				{
+					num++;
+					array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				bool visible14 = devicePage.tbY_5.Visible;
+				if (visible14)
+				{
+					array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible15 = devicePage.tbX_5.Visible;
+					if (visible15)
+					{
+						array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				bool visible16 = devicePage.tbX_6.Visible;
+				if (visible16)
+				{
+					num++;
+					array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				bool visible17 = devicePage.tbY_6.Visible;
+				if (visible17)
+				{
+					array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+				}
+				else
+				{
+					bool visible18 = devicePage.tbX_6.Visible;
+					if (visible18)
+					{
+						array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+					}
+				}
+				byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+				// Layout is [profile, stage count, then X hi, X lo, Y hi, Y lo per stage]. That is
+				// 2 + 6 stages × 4 bytes = 26 bytes. Hidden stages are skipped rather than
+				// zero-filled, so later stages move forward and unused bytes at the end stay 0.
+				byte[] array14 = new byte[26];
+				array14[0] = b;
+				array14[1] = (byte)num;
+				int num2 = 2;
+				bool flag = array != null;
+				if (flag)
+				{
+					array14[num2++] = array[0];
+					array14[num2++] = array[1];
+				}
+				bool flag2 = array2 != null;
+				if (flag2)
+				{
+					array14[num2++] = array2[0];
+					array14[num2++] = array2[1];
+				}
+				bool flag3 = array3 != null;
+				if (flag3)
+				{
+					array14[num2++] = array3[0];
+					array14[num2++] = array3[1];
+				}
+				bool flag4 = array4 != null;
+				if (flag4)
+				{
+					array14[num2++] = array4[0];
+					array14[num2++] = array4[1];
+				}
+				bool flag5 = array5 != null;
+				if (flag5)
+				{
+					array14[num2++] = array5[0];
+					array14[num2++] = array5[1];
+				}
+				bool flag6 = array6 != null;
+				if (flag6)
+				{
+					array14[num2++] = array6[0];
+					array14[num2++] = array6[1];
+				}
+				bool flag7 = array7 != null;
+				if (flag7)
+				{
+					array14[num2++] = array7[0];
+					array14[num2++] = array7[1];
+				}
+				bool flag8 = array8 != null;
+				if (flag8)
+				{
+					array14[num2++] = array8[0];
+					array14[num2++] = array8[1];
+				}
+				bool flag9 = array9 != null;
+				if (flag9)
+				{
+					array14[num2++] = array9[0];
+					array14[num2++] = array9[1];
+				}
+				bool flag10 = array10 != null;
+				if (flag10)
+				{
+					array14[num2++] = array10[0];
+					array14[num2++] = array10[1];
+				}
+				bool flag11 = array11 != null;
+				if (flag11)
+				{
+					array14[num2++] = array11[0];
+					array14[num2++] = array11[1];
+				}
+				bool flag12 = array12 != null;
+				if (flag12)
+				{
+					array14[num2++] = array12[0];
+					array14[num2++] = array12[1];
+				}
+				this.device.fwProtocol.SetDPIStageInfo(array14, (byte)array14.Length);
+				result = true;
+			}
+			catch (Exception)
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool SetDPIStage(DevicePageV2 devicePage)
+		{
+			int num = 0;
+			byte[] array = null;
+			byte[] array2 = null;
+			byte[] array3 = null;
+			byte[] array4 = null;
+			byte[] array5 = null;
+			byte[] array6 = null;
+			byte[] array7 = null;
+			byte[] array8 = null;
+			byte[] array9 = null;
+			byte[] array10 = null;
+			byte[] array11 = null;
+			byte[] array12 = null;
+			// A button filled with WhiteSmoke counts as a disabled stage: it is neither counted
+			// nor sent. Enabled stages send their text value as both X and Y.
+			bool flag = devicePage.btnDPI1.FillColor != Color.WhiteSmoke;
+			if (flag)
+			{
+				num++;
+				// The button text must be a plain decimal value up to 65535, or Convert throws.
+				// Unlike SetDPIStageNum, this method has no catch.
+				array = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			bool flag2 = devicePage.btnDPI2.FillColor != Color.WhiteSmoke;
+			if (flag2)
+			{
+				num++;
+				array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			bool flag3 = devicePage.btnDPI3.FillColor != Color.WhiteSmoke;
+			if (flag3)
+			{
+				num++;
+				array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			bool flag4 = devicePage.btnDPI4.FillColor != Color.WhiteSmoke;
+			if (flag4)
+			{
+				num++;
+				array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			bool flag5 = devicePage.btnDPI5.FillColor != Color.WhiteSmoke;
+			if (flag5)
+			{
+				num++;
+				array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			bool flag6 = devicePage.btnDPI6.FillColor != Color.WhiteSmoke;
+			if (flag6)
+			{
+				num++;
+				array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
+				array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
+			}
+			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			// Same 26-byte layout as SetDPIStageNum: profile, count, then 4 big-endian bytes per
+			// enabled stage, packed with no gaps.
+			byte[] array14 = new byte[26];
+			array14[0] = b;
+			array14[1] = (byte)num;
+			int num2 = 2;
+			bool flag7 = array != null;
+			if (flag7)
+			{
+				array14[num2++] = array[0];
+				array14[num2++] = array[1];
+			}
+			bool flag8 = array2 != null;
+			if (flag8)
+			{
+				array14[num2++] = array2[0];
+				array14[num2++] = array2[1];
+			}
+			bool flag9 = array3 != null;
+			if (flag9)
+			{
+				array14[num2++] = array3[0];
+				array14[num2++] = array3[1];
+			}
+			bool flag10 = array4 != null;
+			if (flag10)
+			{
+				array14[num2++] = array4[0];
+				array14[num2++] = array4[1];
+			}
+			bool flag11 = array5 != null;
+			if (flag11)
+			{
+				array14[num2++] = array5[0];
+				array14[num2++] = array5[1];
+			}
+			bool flag12 = array6 != null;
+			if (flag12)
+			{
+				array14[num2++] = array6[0];
+				array14[num2++] = array6[1];
+			}
+			bool flag13 = array7 != null;
+			if (flag13)
+			{
+				array14[num2++] = array7[0];
+				array14[num2++] = array7[1];
+			}
+			bool flag14 = array8 != null;
+			if (flag14)
+			{
+				array14[num2++] = array8[0];
+				array14[num2++] = array8[1];
+			}
+			bool flag15 = array9 != null;
+			if (flag15)
+			{
+				array14[num2++] = array9[0];
+				array14[num2++] = array9[1];
+			}
+			bool flag16 = array10 != null;
+			if (flag16)
+			{
+				array14[num2++] = array10[0];
+				array14[num2++] = array10[1];
+			}
+			bool flag17 = array11 != null;
+			if (flag17)
+			{
+				array14[num2++] = array11[0];
+				array14[num2++] = array11[1];
+			}
+			bool flag18 = array12 != null;
+			if (flag18)
+			{
+				array14[num2++] = array12[0];
+				array14[num2++] = array12[1];
+			}
+			this.device.fwProtocol.SetDPIStageInfo(array14, (byte)array14.Length);
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void DeviceNtf(DevicePageV2 devicePage, string ntfData)
+		{
+			string[] array = ntfData.Split(new char[]
+			{
+				' '
+			});
+			// The notification arrives as space-separated hex byte tokens, and tokens 1 and 2 are
+			// checked here. The pair "06 01" is ignored. The pair "06 00" only has an effect in
+			// wireless mode (either spelling of the mode string), where it sends the main form
+			// back to the home page. Any exception from that navigation is swallowed so that
+			// handling a notification never throws.
+			bool flag = !(array[1] == "06") || !(array[2] == "01");
+			if (flag)
+			{
+				bool flag2 = array[1] == "06" && array[2] == "00";
+				if (flag2)
+				{
+					bool flag3 = this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线";
+					if (flag3)
+					{
+						try
+						{
+							devicePage.mainForm.btnHome_Click(null, null);
+						}
+						catch (Exception)
+						{
+						}
+					}
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshLightColorBtns(DevicePageV2 devicePage)
+		{
+			// Resets all seven colour buttons to black with the same symbol before RefreshLightUI
+			// shows the ones in use.
+			devicePage.btnColor1.FillColor = Color.Black;
+			devicePage.btnColor1.SymbolColor = Color.White;
+			devicePage.btnColor1.Symbol = 61543;
+			devicePage.btnColor1.SymbolColor = Color.White;
+			devicePage.btnColor2.FillColor = Color.Black;
+			devicePage.btnColor2.SymbolColor = Color.White;
+			devicePage.btnColor2.Symbol = 61543;
+			devicePage.btnColor2.SymbolColor = Color.White;
+			devicePage.btnColor3.FillColor = Color.Black;
+			devicePage.btnColor3.SymbolColor = Color.White;
+			devicePage.btnColor3.Symbol = 61543;
+			devicePage.btnColor3.SymbolColor = Color.White;
+			devicePage.btnColor4.FillColor = Color.Black;
+			devicePage.btnColor4.SymbolColor = Color.White;
+			devicePage.btnColor4.Symbol = 61543;
+			devicePage.btnColor4.SymbolColor = Color.White;
+			devicePage.btnColor5.FillColor = Color.Black;
+			devicePage.btnColor5.SymbolColor = Color.White;
+			devicePage.btnColor5.Symbol = 61543;
+			devicePage.btnColor5.SymbolColor = Color.White;
+			devicePage.btnColor6.FillColor = Color.Black;
+			devicePage.btnColor6.SymbolColor = Color.White;
+			devicePage.btnColor6.Symbol = 61543;
+			devicePage.btnColor6.SymbolColor = Color.White;
+			devicePage.btnColor7.FillColor = Color.Black;
+			devicePage.btnColor7.SymbolColor = Color.White;
+			devicePage.btnColor7.Symbol = 61543;
+			devicePage.btnColor7.SymbolColor = Color.White;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshLightUI(DevicePageV2 devicePage)
+		{
+			devicePage.gboxSpeed.Visible = true;
+			devicePage.gboxBrightness.Visible = true;
+			devicePage.gboxColor.Visible = true;
+			devicePage.btnColor1.Visible = true;
+			devicePage.btnColor2.Visible = true;
+			devicePage.btnColor3.Visible = true;
+			devicePage.btnColor4.Visible = true;
+			devicePage.btnColor5.Visible = true;
+			devicePage.btnColor6.Visible = true;
+			devicePage.btnColor7.Visible = true;
+			Console.WriteLine(devicePage.comboxEffect.SelectedItem.ToString());
+			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte b = byte.MaxValue;
+			byte deviceID = Convert.ToByte(this.device.CustomerEffectListID, 16);
+			byte effectList = 0;
+			byte effectParam = (byte)devicePage.trackBarSpeed.Value;
+			byte[] array = new byte[21];
+			int num = 0;
+			bool active = false;
+			bool active2 = false;
+			int num2 = 0;
+			int num3 = 21;
+			// The strLighting INI value must contain "_". A second field of "2" selects device ID
+			// 2; anything else uses the decimal strLightDeviceID.
+			int num4 = (Sunny.UI.StringEx.Split(IniLanguageData.getInstance().strLighting, "_", false)[1].Trim() == "2") ? 2 : 1;
+			byte b2;
+			if (num4 == 2)
+			{
+				b2 = 2;
+			}
+			else
+			{
+				b2 = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+			}
+			this.device.fwProtocol.GetLightingEffect(b2, ref profileID, ref b, ref this.effect, ref effectList, ref effectParam, ref array, ref num3);
+			bool flag = this.effect != 4;
+			if (flag)
+			{
+				bool flag2 = this.effect == 2;
+				if (flag2)
+				{
+					// For effect 2, the raw speed value moves in steps of 20 from 28 to 128 and is
+					// mapped to slider steps 1 to 6. For example, 68 becomes 3. Any other raw
+					// value is passed through unchanged.
+					int num5 = (int)effectParam;
+					switch (num5)
+					{
+					case 28:
+						effectParam = 1;
+						break;
+					case 48:
+						effectParam = 2;
+						break;
+					case 68:
+						effectParam = 3;
+						break;
+					case 88:
+						effectParam = 4;
+						break;
+					case 108:
+						effectParam = 5;
+						break;
+					case 128:
+						effectParam = 6;
+						break;
+					}
+				}
+			}
+			devicePage.trackBarSpeed.Value = (int)effectParam;
+			devicePage.lbSpeed.Text = string.Format("{0}", devicePage.trackBarSpeed.Value);
+			byte deviceType = 0;
+			bool flag3 = this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线";
+			if (flag3)
+			{
+				deviceType = 0;
+			}
+			else
+			{
+				deviceType = 1;
+			}
+			byte effectParam2 = 0;
+			this.device.fwProtocol.GetLightingBrightness(b2, ref profileID, ref deviceType, ref effectParam2);
+			// The device reports brightness as 0..255, and it is shown as a rounded percentage.
+			// For example, 128 × 100 / 255 = 50.2, which shows as 50.
+			double num6 = (double)effectParam2 * 100.0 / 255.0;
+			devicePage.trackBarBrightness.Value = (int)Math.Round(num6, 0);
+			devicePage.lbBrightness.Text = string.Format("{0} %", devicePage.trackBarBrightness.Value);
+			// Each lighting INI entry has the form
+			// name_effectIndex_speedFlag_brightnessFlag_colourCount, and a flag of 1 shows the
+			// matching group box. The trailing "_" in the match stops one effect name from
+			// matching the prefix of a longer one.
+			bool flag4 = IniLanguageData.getInstance().strCustomerMode.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag4)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag5 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag5)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag6 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag6)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag7 = IniLanguageData.getInstance().strSeamlessBreathing.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag7)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag8 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag8)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag9 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag9)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag10 = IniLanguageData.getInstance().strBreathingRGB.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag10)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag11 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag11)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag12 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag12)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag13 = IniLanguageData.getInstance().strBreathingSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag13)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag14 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag14)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag15 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag15)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag16 = IniLanguageData.getInstance().strSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag16)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag17 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag17)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag18 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag18)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag19 = IniLanguageData.getInstance().strTail.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag19)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag20 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag20)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag21 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag21)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag22 = IniLanguageData.getInstance().strRave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag22)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag23 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag23)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag24 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag24)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			bool flag25 = IniLanguageData.getInstance().strWave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag25)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+				bool flag26 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[2], 10) == 1;
+				if (flag26)
+				{
+					active = true;
+				}
+				else
+				{
+					active = false;
+				}
+				bool flag27 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[3], 10) == 1;
+				if (flag27)
+				{
+					active2 = true;
+				}
+				else
+				{
+					active2 = false;
+				}
+				num = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				{
+					'_'
+				})[4], 10);
+			}
+			// The OFF entry sets only the effect index. Speed, brightness and colour count keep
+			// their defaults, so those panels end up hidden.
+			bool flag28 = IniLanguageData.getInstance().strOFF.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
+			if (flag28)
+			{
+				num2 = Convert.ToInt32(IniLanguageData.getInstance().strOFF.Split(new char[]
+				{
+					'_'
+				})[1], 10);
+			}
+			devicePage.gboxSpeed.Visible = active;
+			devicePage.gboxBrightness.Visible = active2;
+			// The colour count picks how many colour buttons show, from 1 to 7. A count of 0 or
+			// less hides the colour box.
+			devicePage.gboxColor.Visible = (num > 0);
+			int num7 = 0;
+			switch (num)
+			{
+			case 1:
+				devicePage.btnColor1.Visible = true;
+				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor1.Name.Replace("btnColor", ""), 10);
+				// The colour data is 3 bytes (R, G, B) per colour, packed in order. The second
+				// colour therefore starts at offset 3.
+				devicePage.btnColor1.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				devicePage.btnColor1.Symbol = 61453;
+				devicePage.tbNumR.Text = array[num7].ToString();
+				devicePage.tbNumG.Text = array[num7 + 1].ToString();
+				devicePage.tbNumB.Text = array[num7 + 2].ToString();
+				devicePage.lbColorHex.Text = "#" + array[num7].ToString("X2") + array[num7 + 1].ToString("X2") + array[num7 + 2].ToString("X2");
+				devicePage.btnColor2.Visible = false;
+				devicePage.btnColor3.Visible = false;
+				devicePage.btnColor4.Visible = false;
+				devicePage.btnColor5.Visible = false;
+				devicePage.btnColor6.Visible = false;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 2:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor2.Name.Replace("btnColor", ""), 10);
+				devicePage.btnColor1.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				num7 += 3;
+				devicePage.btnColor2.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				devicePage.tbNumR.Text = array[num7].ToString();
+				devicePage.tbNumG.Text = array[num7 + 1].ToString();
+				devicePage.tbNumB.Text = array[num7 + 2].ToString();
+				devicePage.lbColorHex.Text = "#" + array[num7].ToString("X2") + array[num7 + 1].ToString("X2") + array[num7 + 2].ToString("X2");
+				devicePage.btnColor1.Symbol = 61453;
+				devicePage.btnColor2.Symbol = 61453;
+				devicePage.btnColor3.Visible = false;
+				devicePage.btnColor4.Visible = false;
+				devicePage.btnColor5.Visible = false;
+				devicePage.btnColor6.Visible = false;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 3:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.btnColor3.Visible = true;
+				devicePage.btnColor4.Visible = false;
+				devicePage.btnColor5.Visible = false;
+				devicePage.btnColor6.Visible = false;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 4:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.btnColor3.Visible = true;
+				devicePage.btnColor4.Visible = true;
+				devicePage.btnColor5.Visible = false;
+				devicePage.btnColor6.Visible = false;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 5:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.btnColor3.Visible = true;
+				devicePage.btnColor4.Visible = true;
+				devicePage.btnColor5.Visible = true;
+				devicePage.btnColor6.Visible = false;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 6:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.btnColor3.Visible = true;
+				devicePage.btnColor4.Visible = true;
+				devicePage.btnColor5.Visible = true;
+				devicePage.btnColor6.Visible = true;
+				devicePage.btnColor7.Visible = false;
+				break;
+			case 7:
+				devicePage.btnColor1.Visible = true;
+				devicePage.btnColor2.Visible = true;
+				devicePage.btnColor3.Visible = true;
+				devicePage.btnColor4.Visible = true;
+				devicePage.btnColor5.Visible = true;
+				devicePage.btnColor6.Visible = true;
+				devicePage.btnColor7.Visible = true;
+				break;
+			}
+			// Converts the INI effect index back to the device effect code. Index 0 uses the hex
+			// CustomerEffectListID. Indexes 3 and 4 map to codes 4 and 5 (not in the order of the
+			// other steps), and index 8 maps to code 0. An unlisted index leaves effect unchanged.
+			bool flag29 = num2 == 0;
+			if (flag29)
+			{
+				this.effect = Convert.ToByte(this.device.CustomerEffectListID, 16);
+			}
+			else
+			{
+				bool flag30 = num2 == 1;
+				if (flag30)
+				{
+					this.effect = 2;
+				}
+				else
+				{
+					bool flag31 = num2 == 2;
+					if (flag31)
+					{
+						this.effect = 3;
+					}
+					else
+					{
+						bool flag32 = num2 == 4;
+						if (flag32)
+						{
+							this.effect = 5;
+						}
+						else
+						{
+							bool flag33 = num2 == 3;
+							if (flag33)
+							{
+								this.effect = 4;
+							}
+							else
+							{
+								bool flag34 = num2 == 5;
+								if (flag34)
+								{
+									this.effect = 6;
+								}
+								else
+								{
+									bool flag35 = num2 == 6;
+									if (flag35)
+									{
+										this.effect = 7;
+									}
+									else
+									{
+										bool flag36 = num2 == 7;
+										if (flag36)
+										{
+											this.effect = 8;
+										}
+										else
+										{
+											bool flag37 = num2 == 8;
+											if (flag37)
+											{
+												this.effect = 0;
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		public Bitmap BackgroundBitmap;
+
+		/// <summary>
+		/// Bitmap used by FloodFillImage. It must be set before that method is called.
+		/// </summary>
+		public Bitmap32 FloodBitmap;
+
+		public byte effect;
+
+		public Dictionary<string, string> dicEffect;
+
+		public Device device;
+
+		private KeyNameMapper keyNameMapper;
+
+		public byte macroCnt;
+
+		public ushort[] existIDList;
+
+		public uint[] existSizeList;
+
+		public ushort macroID;
+
+		public byte macroRepeatCount;
+
+		public string curButtonID;
+
+		public byte byteModifier;
+
+		public byte byteKeyCode;
+
+		public string strCustomerUIImageFolder;
+
+		public string strDeviceMode;
+
+		public List<string> listNtf;
+
+		public int nEnableDPILine;
+
+		public int nDisableDPILineY;
+
+		public int nDPI1OffsetX;
+
+		public int nDPI2OffsetX;
+
+		public int nDPI3OffsetX;
+
+		public int nDPI4OffsetX;
+
+		public int nDPI5OffsetX;
+
+		public int nDPI6OffsetX;
+
+		public string strDPIColors;
+
+		public string strDefaultSleepTime;
+
+		public bool bInsertMacro;
+
+		public int nInsertMacroListViewIndex;
+
+		public int nInsertMacroListViewStartIndex;
+
+		public int nSearchIndex;
+
+		public bool bChangeRGBEnable;
+
+		public int nMacroStatus;
+
+		public ushort dpiLockDPI;
+	}
+}

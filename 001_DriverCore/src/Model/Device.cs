@@ -1,4 +1,3 @@
-using DriverCore.Protocol;
 using DriverCore.Usb;
 using HidSharp;
 using System;
@@ -22,6 +21,7 @@ namespace DriverCore.Model
         public String FirmwareVersion;
         public FWProtocolBase fwProtocol;
         public bool bConected;
+        public ConnectStatus bConnectStatus;
         public String pnpID;
         public String hidPath;
         public HidSharp.HidDevice targetDev;
@@ -63,6 +63,7 @@ namespace DriverCore.Model
 
 
             bConected = bRC;
+            bConnectStatus = bRC ? ConnectStatus.Connected : ConnectStatus.Disconnected;
 
             if (bRC)
             {
@@ -256,6 +257,8 @@ namespace DriverCore.Model
         /// </summary>
         public enum Modifier
         {
+            NULL = 0x00,
+            NOMODIFIER = 0x00,
             L_Ctrl = 0x01,
             L_Shift = 0x02,
             L_Alt = 0x04,
@@ -374,5 +377,17 @@ namespace DriverCore.Model
             return fwProtocol.SetLiftOffDistance(profileID, ref dis);
         }
         
+    }
+}
+
+namespace DriverCore
+{
+    /// <summary>
+    /// Connection state of a Device, kept beside bConected by InitDevice.
+    /// </summary>
+    public enum ConnectStatus
+    {
+        Disconnected,
+        Connected
     }
 }

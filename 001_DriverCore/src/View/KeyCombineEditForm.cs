@@ -60,7 +60,7 @@ namespace DriverCore.View
             KeysConverter converter = new KeysConverter();
             // KeysConverter yields the Keys name, for example "F5", which the mapper turns into
             // the text shown.
-            string keyString = func.GetKeyString(converter.ConvertToString(e.KeyCode).ToString());
+            string keyString = func.ToDisplayKeyName(converter.ConvertToString(e.KeyCode).ToString());
 
             // Each press overwrites curKey, so only the last key pressed before Apply is kept.
             curKey = e;

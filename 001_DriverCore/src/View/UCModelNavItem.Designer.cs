@@ -56,7 +56,7 @@ namespace DriverCore.View
             this.btnDevice.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnDevice.Font = new System.Drawing.Font("Microsoft YaHei", 12F);
             this.btnDevice.ForeColor = System.Drawing.Color.White;
-            this.btnDevice.Image = global::DriverCore.Properties.Resources.Mice;
+            this.btnDevice.Image = global::DriverCore.Properties.Resources.Mice();
             this.btnDevice.ImageOffset = new System.Drawing.Point(18, 8);
             this.btnDevice.Location = new System.Drawing.Point(42, 2);
             this.btnDevice.Name = "btnDevice";

@@ -10,6 +10,7 @@ using DriverCore.Properties;
 using DriverCore.Utils;
 using DriverCore.View;
 using HidSharp;
+using Device = DriverCore.Model.Device;
 
 namespace DriverCore.ViewModel
 {

@@ -44,6 +44,9 @@ namespace ThreadTool
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
+                // A process that ends after the list was taken has no name left to read.
+                try
+                {
                 Console.WriteLine(process.ProcessName.ToLower());
                 if (process.ProcessName.ToLower().Contains(keyWord.ToLower()))
                 {
@@ -82,6 +85,10 @@ namespace ThreadTool
                         bFind = true;
                     }
 
+                }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
 

@@ -13,6 +13,8 @@ namespace Sunny.UI
 
     public class UITextBox : TextBox
     {
+        // Designers set a transparent back colour, which this control cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
         private int lastStart = -1, lastLength = -1;
 
         /// <summary>Raised after a mouse or key release that changed SelectionStart or SelectionLength.</summary>
@@ -58,6 +60,8 @@ namespace Sunny.UI
 
     public class UIComboBox : ComboBox
     {
+        // Designers set a transparent back colour, which this control cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
         private UIDropDownStyle dropDownStyle;
 
         public new UIDropDownStyle DropDownStyle
@@ -97,12 +101,16 @@ namespace Sunny.UI
 
     public class UIListBox : ListBox
     {
+        // Designers set a transparent back colour, which this control cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
         public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
         public Color ItemSelectBackColor { get; set; }
     }
 
     public class UIRichTextBox : RichTextBox
     {
+        // Designers set a transparent back colour, which this control cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
         public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
         public bool ScrollBarStyleInherited { get; set; }
         public bool ShowText { get; set; }
@@ -125,5 +133,9 @@ namespace Sunny.UI
         public bool StyleCustomMode { get; set; }
     }
 
-    public class UITrackBar : TrackBar { }
+    public class UITrackBar : TrackBar
+    {
+        // Designers set a transparent back colour, which this control cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
+    }
 }

@@ -273,6 +273,31 @@ namespace DriverCore.Properties
             return ((global::System.Drawing.Bitmap)(obj));
         }
 
+        internal static global::System.Drawing.Bitmap IxtelinMacroRecClockOn() {
+            object obj = ResourceManager.GetObject("RAZER11_GEN_MacroRecClockOn", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        internal static global::System.Drawing.Bitmap IxtelinMacroRecKeyDown() {
+            object obj = ResourceManager.GetObject("RAZER11_GEN_MacroRecKeyDown", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        internal static global::System.Drawing.Bitmap IxtelinMacroRecKeyUp() {
+            object obj = ResourceManager.GetObject("RAZER11_GEN_MacroRecKeyUp", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        internal static global::System.Drawing.Bitmap IxtelinMiceOnIcon() {
+            object obj = ResourceManager.GetObject("RAZER11_GEN_IconMiceOn", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        internal static global::System.Drawing.Bitmap IxtelinMiceOffIcon() {
+            object obj = ResourceManager.GetObject("RAZER11_GEN_IconMiceOff", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
         internal static global::System.Drawing.Bitmap Settings {
             get {
                 object obj = ResourceManager.GetObject("Settings", resourceCulture);
@@ -301,6 +326,11 @@ namespace DriverCore.Properties
         }
 
         internal static global::System.Drawing.Bitmap WinSysMouse() {
+            object obj = ResourceManager.GetObject("winsysmouse", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        internal static global::System.Drawing.Bitmap b0SffeaodY() {
             object obj = ResourceManager.GetObject("winsysmouse", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Sunny.UI;
 using DriverCore.Utils;
-using DriverCore.Device;
 using DriverCore.Model;
 using System.Threading;
-using DriverCore.FW_Protocol;
 using System.Linq;
 using System.Data;
 using ExcelDataReader;
@@ -106,9 +104,9 @@ namespace DriverCore.View
 
         private void FinishMacroRead()
         {
-            // ParseMacroData returns "1" for data it cannot parse; either way the progress form is
-            // filled and hidden before returning.
-            if ("1" == ParseMacroData(macroData, macroData.Length))
+            // ParserMacroRecordToDataGridView returns "1" for data it cannot parse; either way the
+            // progress form is filled and hidden before returning.
+            if ("1" == ParserMacroRecordToDataGridView(macroData, macroData.Length))
             {
                 MessageBox.Show("Error Data.");
                 progressForm.progressBarupdate.Value = 100;

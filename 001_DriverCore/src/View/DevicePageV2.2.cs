@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using KeyMapping;
 using DriverCore.Drag;
-using DriverCore.Model.Device;
+using static DriverCore.Model.Device;
 using DriverCore.Properties;
 using DriverCore.Utils;
 using DriverCore.ViewModel;
@@ -79,6 +79,115 @@ namespace DriverCore.View
 			imageList_MacroRecord.Images.Add(Resources.IxtelinMiceOnIcon());
 			imageList_MacroRecord.Images.Add(Resources.IxtelinMiceOffIcon());
 			listView_MacroRecord.SmallImageList = imageList_MacroRecord;
+		}
+
+		/// <summary>
+		/// Puts the texts of the selected language on the page: the navigation labels and tab
+		/// pages, the group boxes and captions, and the items of the key-binding, DPI and macro
+		/// menus. A key missing from Language.ini leaves its control without text.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void LanguageSet()
+		{
+			IniLanguageData lang = IniLanguageData.getInstance();
+			// The lighting entry carries the light ID after "_", for example "Lighting_1".
+			string lighting = (lang.strLighting ?? "").Split('_')[0];
+			navDetails.Text = tabPageDetails.Text = lang.strDetails;
+			lbPollingRateTips.Text = tabPagePerformance.Text = lang.strPerformance;
+			lbSleepTimeTips.Text = tabPagePerformance2.Text = lang.strPerformance + " 2";
+			navKeyBindingReceiver.Text = tabPageKeyBinding.Text = lang.strKeyBindings;
+			lbDebounceTips.Text = tabPageMacroEdit.Text = lang.strMacro;
+			navLighting.Text = tabPageLighting.Text = lighting;
+			tabPageKeyBindingReceiver.Text = lang.strKeyBindings + " 2";
+			//性能页面
+			gboxProfileSelect.Text = lang.strProfile;
+			gboxPollingRate.Text = lang.strPollingRate;
+			gboxDPI.Text = lang.strDPI;
+			lbDPITips.Text = lang.strTipsDPI;
+			lbEnableXY.Text = lang.strDPIXY;
+			lbX.Text = lang.strXLabel;
+			lbY.Text = lang.strYLabel;
+			btnResetProfile.Text = lang.strResetProfile;
+			btnDefault.Text = lang.strDefault;
+			changeStageValueToolStripMenuItem.Text = lang.strDPIStageValueChange;
+			changeStageColorToolStripMenuItem.Text = lang.strDPIStageColorChange;
+			activeStageToolStripMenuItem.Text = lang.strDPIActiveStage;
+			gboxSleepTime.Text = lang.strSleepTime;
+			gboxDebounceTime.Text = lang.strDebounceTime;
+			gboxLOD.Text = lang.strLiftOffDistance;
+			lbAngleSnap.Text = lang.strAngleSnapOnOff;
+			lbRippleControl.Text = lang.strRippleControlOnOff;
+			lbMotionSync.Text = lang.strMotionSyncOnOff;
+			lbHyperMode.Text = lang.strHyperModeOnOff;
+			lbHyperModeTips.Text = lang.strHyperModeOnOffTips;
+			lbButtonCombine.Text = lang.strButtonCombineOnOff;
+			lbButtonCombineTips.Text = lang.strButtonCombineOnOffTips;
+			lbDeviceLightControlMouseMove.Text = lang.strMouseMoveRelatedLight;
+			//按键页面: the receiver menu items share the texts of the main menu
+			leftButtonToolStripMenuItem.Text = recKeyBindItem01.Text = lang.strLeftButton;
+			rightButtonToolStripMenuItem.Text = recKeyBindItem02.Text = lang.strRightButton;
+			middleButtonToolStripMenuItem.Text = recKeyBindItem03.Text = lang.strMiddleButton;
+			backwardToolStripMenuItem.Text = recKeyBindItem04.Text = lang.strBackward;
+			forwardToolStripMenuItem.Text = recKeyBindItem05.Text = lang.strForward;
+			keyBindItem01.Text = recKeyBindItem06.Text = lang.strLDoubleClick;
+			keyBindItem02.Text = lang.strScroll;
+			keyBindItem03.Text = recKeyBindItem07.Text = lang.strScrollUp;
+			keyBindItem04.Text = recKeyBindItem08.Text = lang.strScrollDown;
+			recKeyBindItem09.Text = lang.strProfile;
+			menuReceiverRate.Text = recKeyBindItem10.Text = lang.strPollingRate;
+			menuReceiverDpi.Text = lang.strDPI;
+			dPILoopToolStripMenuItemRec.Text = lang.strDPILoop;
+			dPILoopUpToolStripMenuItem.Text = recKeyBindItem11.Text = lang.strDPILoopUp;
+			dPILoopDownToolStripMenuItem.Text = recKeyBindItem12.Text = lang.strDPILoopDown;
+			keyBindItem05.Text = recKeyBindItem13.Text = lang.strDPILock;
+			menuReceiverLod.Text = recKeyBindItem14.Text = lang.strLiftOffDistance;
+			menuReceiverLight.Text = lighting;
+			keyBindItem06.Text = lang.strMultiMedia;
+			keyBindItem07.Text = lang.strMediaPlayer;
+			keyBindItem08.Text = recKeyBindItem17.Text = lang.strMediaPlayPause;
+			keyBindItem09.Text = recKeyBindItem18.Text = lang.strMediaNext;
+			keyBindItem10.Text = recKeyBindItem19.Text = lang.strMediaPrevious;
+			keyBindItem11.Text = recKeyBindItem20.Text = lang.strVolUp;
+			keyBindItem12.Text = recKeyBindItem21.Text = lang.strVolDown;
+			keyBindItem13.Text = recKeyBindItem22.Text = lang.strMute;
+			keyBindItem14.Text = lang.strMediaStop;
+			keyBindItem15.Text = lang.strShortCuts;
+			keyBindItem16.Text = lang.strCalc;
+			keyBindItem17.Text = lang.strMyPC;
+			keyBindItem18.Text = lang.strShortCutHome;
+			keyBindItem19.Text = lang.strRefresh;
+			keyBindItem20.Text = lang.strEmail;
+			keyBindItem21.Text = lang.strExplorer;
+			keyBindItem22.Text = recKeyBindItem15.Text = lang.strLightUp;
+			keyBindItem23.Text = recKeyBindItem16.Text = lang.strLightDown;
+			keyBindItem24.Text = lang.strSwitchApp;
+			keyBindItem25.Text = lang.strCopy;
+			keyBindItem26.Text = lang.strCut;
+			keyBindItem27.Text = lang.strPaste;
+			keyBindItem28.Text = lang.strKeyboardCode;
+			macroToolStripMenuItem.Text = lang.strMacro;
+			disableToolStripMenuItem.Text = disableToolStripMenuItemRec.Text = lang.strDisable;
+			//Macro页面
+			gboxMacroEditor.Text = lang.strMacroEdit;
+			toolStripMenuItemEditMacroData.Text = lang.strMacroEdit;
+			btnMacroSearch.Text = lang.strMacroEditSave;
+			btnReadExistMacroJSON.Text = lang.strMacroEditImport;
+			btnExportCsv.Text = lang.strMacroEditExport;
+			btnMacroClear.Text = lang.strMacroEditClear;
+			chkKB.Text = lang.strKeyboard;
+			chkMouse.Text = lang.strMouse;
+			chkMSAndKB.Text = lang.strKeyboard + "+" + lang.strMouse;
+			rBtn_RecordDelay.Text = lang.strRecordDelay;
+			rBtn_DefaultDelay.Text = lang.strDefaultDelay;
+			rBtn_NoDelay.Text = lang.strNoDelay;
+			lbMacroOPTips.Text = lang.strTipsMacroAdd;
+			lbTipsMacro.Text = lang.strTipsMacro;
+			//灯光页面
+			gboxEffect.Text = lang.strEffectSelect;
+			gboxSpeed.Text = lang.strSpeed;
+			gboxBrightness.Text = lang.strBrightness;
+			gboxColor.Text = lang.strColor;
+			btnSaveEffect.Text = lang.strSaveLightEffect;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

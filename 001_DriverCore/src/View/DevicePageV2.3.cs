@@ -130,7 +130,6 @@ namespace DriverCore.View
                 // so that unreferenced Bitmap objects release their native handles and file locks.
                 GC.Collect();                                                          // 强制进行垃圾回收
                 GC.WaitForPendingFinalizers();                                         // 等待终结方法执行
-                GC.WaitForFullGCComplete();                                            // 等待GC完成
                 // Reparenting onto picNavBar makes these controls draw over the navbar image. For
                 // controls with a transparent BackColor, that lets the image show through behind
                 // them. Their Location values are then measured from picNavBar, not from the page.
@@ -232,7 +231,7 @@ namespace DriverCore.View
                 // exception jumps to the outer catch.
                 for (int i = 1; i <= 6; i++)
                 {
-                    ((gboxDPI.Controls[string.Format("panelDPI_{0}", i)].Controls[string.Format("btnDPIIcon_{0}", i)] as UISymbolButton).FillColor = IniLanguageData.getInstance().PerformSwitchActiveColor);
+                    (gboxDPI.Controls[string.Format("panelDPI_{0}", i)].Controls[string.Format("btnDPIIcon_{0}", i)] as UISymbolButton).FillColor = IniLanguageData.getInstance().PerformSwitchActiveColor;
                 }
                 chkDPIXY.ActiveColor = IniLanguageData.getInstance().PerformSwitchActiveColor;
                 chkDPIXY.InActiveColor = IniLanguageData.getInstance().PerformSwitchInActiveColor;
@@ -293,7 +292,7 @@ namespace DriverCore.View
                 btnMacroRemove.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
                 btnMacroSearch.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
                 btnKeyDown.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
-                btnMacroButtonUp.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
+                btnMacroMoveUp.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
                 btnKeyRight.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
                 btnKeyLeft.FillColor = IniLanguageData.getInstance().MacroBtnFillColor;
                 rBtn_DefaultDelay.RadioButtonColor = IniLanguageData.getInstance().MacroRadioButtonColor;

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using DriverCore.Model.Device;
-using DriverCore.Common;
-using DriverCore.DataApi;
+using static DriverCore.Model.Device;
 using DriverCore.Utils;
 using DriverCore.ViewModel;
 
@@ -384,7 +382,7 @@ namespace DriverCore.View
             KeysConverter kc = new KeysConverter();
             AddDelayRecord();
             // Converts the Keys value to its display name, then to the label used in the list.
-            string temp =  batteryState.GetStringFromKeys(kc.ConvertToString(e.KeyCode).ToString());
+            string temp =  batteryState.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
             AddKeyRecord("KeyUp", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
             currentProfileName = "";
             lastBatteryCheck = DateTime.Now;
@@ -407,7 +405,7 @@ namespace DriverCore.View
             {
                 InsertDelayIfNeeded();
 
-                string temp = batteryState.GetStringFromKeys(kc.ConvertToString(e.KeyCode).ToString());
+                string temp = batteryState.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
                 AddKeyRecord("KeyDown", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
 
                 currentProfileName = currentKeyName;

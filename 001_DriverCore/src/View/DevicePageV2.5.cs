@@ -12,7 +12,7 @@ using HidSharp;
 using Sunny.UI;
 using Color = System.Drawing.Color;
 using Label = System.Windows.Forms.Label;
-using DriverCore.Model.Device;
+using static DriverCore.Model.Device;
 using DriverCore.ViewModel;
 using USBClassLibrary;
 using DriverCore.Utils;

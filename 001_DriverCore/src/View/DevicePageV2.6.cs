@@ -436,6 +436,20 @@ namespace DriverCore.View
         }
 
         /// <summary>
+        /// Reset the macro editor controls. The recorded steps and the macro ID are kept, because
+        /// saving reads them right after this call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnResetToDefault_Click(object sender, EventArgs e)
+        {
+            // The search starts again from the first step, and the save button loses the "*" that
+            // marks unsaved edits.
+            deviceViewModel.nSearchIndex = 0;
+            btnMacroSearch.Text = IniLanguageData.getInstance().strMacroEditSave ?? "";
+            EnableInsertMacroBtns(false);
+        }
+
+        /// <summary>
         /// Load the selected existing macro for editing
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,12 +1,5 @@
 using CustomControlLibrary;
-using DriverCore.Device;
-using DriverCore.Driver.NormalMouse;
-using DriverCore.Data.UIData;
 using DriverCore.Utils;
-using DriverCore.View.Driver;
-using DriverCore.View.Driver.MacroRecord;
-using DriverCore.View.Driver.QuickAimSetting;
-using DriverCore.View.MouseCalibration;
 using DriverCore.ViewModel;
 using HidSharp;
 using Sunny.UI;

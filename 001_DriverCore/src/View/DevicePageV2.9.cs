@@ -68,7 +68,7 @@ namespace DriverCore.View
 				deviceViewModel.SetDPIStageNum(this);
 				Invoke((MethodInvoker)delegate
 				{
-					ResetUIDPIStages(mySelf: false);
+					ResetUIDPIStages();
 					if (deviceViewModel.device.bConnectStatus == ConnectStatus.Connected)
 					{
 						deviceViewModel.RefreshDPIStageLight();

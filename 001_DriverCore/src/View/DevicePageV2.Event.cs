@@ -1,5 +1,4 @@
 using CustomControlLibrary;
-using DriverCore.Device;
 using DriverCore.Utils;
 using Sunny.UI;
 using System;

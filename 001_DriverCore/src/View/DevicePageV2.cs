@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Management;
 using System.Threading;
 using System.Windows.Forms;
-using DriverCore.Const;
 using DriverCore.Drag;
 using DriverCore.Model;
 using DriverCore.Utils;
@@ -245,7 +244,7 @@ namespace DriverCore.View
         public UIButton btnDeleteMacro;
         public UIButton btnGetMacroData;
         public UIButton btnSetMacroData;
-        public UIButton btnRecord;
+        public UISymbolButton btnRecord;
         public UILabel lbTipsMacro;
         public UITabControl tabControl;
         private UITextBox tbMacroFilter;

@@ -664,7 +664,6 @@ namespace DriverCore.View
             picPairReceiver.BackgroundImage = new Bitmap(path);
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
-            System.GC.WaitForFullGCComplete();
             picPairReceiver.Visible = true;
             if (string.IsNullOrEmpty(strCustomerUIImageFolder))
             {
@@ -674,7 +673,6 @@ namespace DriverCore.View
             picPairMouse.BackgroundImage = new Bitmap(path2);
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
-            System.GC.WaitForFullGCComplete();
             picPairMouse.Visible = true;
         }
 
@@ -1007,7 +1005,6 @@ namespace DriverCore.View
                 // reclaimed right away instead of waiting for the GC.
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
-                System.GC.WaitForFullGCComplete();
                 this.picPairMouse.Visible = true;
                 this.lbPairMouse.Visible = true;
                 if (IniLanguageData.getInstance().strLanguage == "CN")
@@ -1029,7 +1026,6 @@ namespace DriverCore.View
                 picPairMouse.BackgroundImage = new Bitmap(path);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
-                System.GC.WaitForFullGCComplete();
                 picPairMouse.Visible = true;
                 if (IniLanguageData.getInstance().strLanguage == "CN")
                 {
@@ -1115,7 +1111,6 @@ namespace DriverCore.View
                 picPairReceiver.BackgroundImage = new Bitmap(path);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
-                System.GC.WaitForFullGCComplete();
                 picPairReceiver.Visible = true;
                 lbPairReceiver.Visible = true;
                 if (IniLanguageData.getInstance().strLanguage == "CN")
@@ -1146,7 +1141,6 @@ namespace DriverCore.View
                 picPairReceiver.BackgroundImage = new Bitmap(path);
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
-                System.GC.WaitForFullGCComplete();
                 picPairReceiver.Visible = true;
                 if (IniLanguageData.getInstance().strLanguage == "CN")
                 {
@@ -1445,7 +1439,6 @@ namespace DriverCore.View
                 picPairStatus.BackgroundImage = Resources.UnPair();
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
-                System.GC.WaitForFullGCComplete();
                 // A fresh scan runs right away with the new filters, so devices already plugged in
                 // show up without needing a replug.
                 PluginInOut(DeviceList.Local);

@@ -340,19 +340,16 @@ namespace DriverCore.View
                     // on every exit path, including the catch.
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    GC.WaitForFullGCComplete();
                 }
                 // This runs after either branch, so in the active branch the collection happens
                 // twice per tick.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
             }
             catch (Exception)
             {
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
             }
         }
 

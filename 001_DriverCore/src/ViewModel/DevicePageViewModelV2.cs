@@ -97,7 +97,6 @@ namespace DriverCore.ViewModel
 			// released before new ones are loaded.
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			GC.WaitForFullGCComplete();
 			try
 			{
 				string str = "";
@@ -996,6 +995,21 @@ namespace DriverCore.ViewModel
 			}
 			devicePage.ResetUIDPIStages();
 			devicePage.ResetUIDPIColors();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RefreshDPIStageLight()
+		{
+			// The active stage of the current profile is selected again, so the stage light shows
+			// that stage after the stage list was rewritten. A read of 0 means no active stage.
+			byte profileID = 0;
+			this.device.GetProfileID(ref profileID);
+			byte activeStage = 0;
+			this.device.fwProtocol.GetActiveDPI(ref profileID, ref activeStage);
+			if (activeStage != 0)
+			{
+				this.device.fwProtocol.SetActiveDPI(profileID, activeStage);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

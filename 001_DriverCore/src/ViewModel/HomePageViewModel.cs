@@ -517,7 +517,6 @@ namespace DriverCore.ViewModel
                     $"{mainForm.nDeviceMode}"; //nDeviceMode 1为有线 2为无线 判断加载Dongle的图片
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
             }
             else//无线
             {
@@ -526,7 +525,6 @@ namespace DriverCore.ViewModel
                 tmpUCHomeDeviceItem.picDongle.Tag = $"{mainForm.nDeviceMode}";
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
             }
 
 
@@ -977,7 +975,6 @@ namespace DriverCore.ViewModel
                 tmpUCHomeDeviceItem.picDevice.Dispose();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
                 panel.Controls.Remove(tmpUCHomeDeviceItem);
                 //停止计时器
                 tmpUCHomeDeviceItem.timerBat.Stop();

@@ -56,6 +56,10 @@ namespace ThreadTool
                     threadName = process.MainWindowTitle;
                     break;
                 }
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
 
             return bFind;
@@ -68,6 +72,9 @@ namespace ThreadTool
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
+                // A process that ends after the list was taken has no name left to read.
+                try
+                {
                 Console.WriteLine(process.ProcessName.ToLower());
                 // The equality test alone decides the match; the name must equal threadName
                 // ignoring case, without the ".exe" extension.

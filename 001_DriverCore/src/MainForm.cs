@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DriverCore.Model;
 using DriverCore.Utils;
@@ -123,18 +122,9 @@ namespace DriverCore
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            settingsPage.comboxModelNo.Items.Clear();
-            foreach (KeyValuePair<string, SupportModel.Device> model in SupportModel.GetListModels())
-            {
-                settingsPage.comboxModelNo.Items.Add(IniLanguageData.getInstance().strLanguage == "CN" && model.Value.customer_cn_customer_model != "" ? model.Value.customer_cn_customer_model : model.Key);
-            }
             SelectPage(SettingsPageIndex);
             settingsPage.nSettingsPageStatus = 1;
             settingsPage.GetLocalSupportUSBDevice(this);
-            if (settingsPage.comboxModelNo.Items.Count > 0)
-            {
-                settingsPage.comboxModelNo.SelectedIndex = 0;
-            }
         }
 
         private void comboxLanguage_SelectedIndexChanged(object sender, EventArgs e)
@@ -171,23 +161,25 @@ namespace DriverCore
         /// </summary>
         public void RefreshDevices()
         {
-            List<HidDevice> listDevices = DeviceList.Local.GetHidDevices().Where(d => d.DevicePath.ToUpperInvariant().Contains("MI_02") && d.GetMaxFeatureReportLength() == 65).ToList();
+            List<HidDevice> listDevices = DeviceList.Local.GetHidDevices().ToList();
             foreach (HidDevice gone in listKnownDevices.Where(d => !listDevices.Any(n => n.DevicePath == d.DevicePath)))
             {
-                DeviceListenerEvent e = new DeviceListenerEvent(gone, false);
-                homePageViewModel.RemoveHomePageDeviceItem((ushort)gone.VendorID, (ushort)gone.ProductID, e.PnpID, homePage.flowLayoutPanel1, this);
-                settingsPage.HandleDeviceListenerEvent(this, e);
+                settingsPage.HandleDeviceListenerEvent(this, new DeviceListenerEvent(gone, false));
             }
             foreach (HidDevice added in listDevices.Where(d => !listKnownDevices.Any(n => n.DevicePath == d.DevicePath)))
             {
                 settingsPage.HandleDeviceListenerEvent(this, new DeviceListenerEvent(added, true));
             }
             listKnownDevices = listDevices;
-            homePageViewModel.GetLocalSupportUSBDevice(this);
-            foreach (UCHomeDeviceItem item in dicItemEID.Keys.Where(i => i.Parent == null).ToList())
+            foreach (UCHomeDeviceItem item in homePage.flowLayoutPanel1.Controls.Cast<UCHomeDeviceItem>().ToList())
             {
-                dicItemEID.Remove(item);
+                if (!listDevices.Any(d => new DeviceListenerEvent(d, false).PnpID == item.lbPnpID.Text))
+                {
+                    dicItemEID.Remove(item);
+                    homePageViewModel.RemoveHomePageDeviceItem(item.device.VID, item.device.PID, item.lbPnpID.Text, homePage.flowLayoutPanel1, this);
+                }
             }
+            homePageViewModel.GetLocalSupportUSBDevice(this);
             if (tabControlPages.SelectedTab != dicPages[SettingsPageIndex] && tabControlPages.SelectedTab != dicPages[DevicePageIndex])
             {
                 btnHome_Click(null, null);
@@ -204,6 +196,23 @@ namespace DriverCore
 
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // Device events reach the pages through their own Invoke, on hidden tab pages too, so
+            // every page gets its window handle now.
+            foreach (TabPage tabPage in dicPages.Values)
+            {
+                IntPtr handle = tabPage.Handle;
+                handle = tabPage.Controls[0].Handle;
+            }
+            // The pairing tool works on the selected model, so the list is filled and a model
+            // chosen before any plug event reaches the settings page.
+            foreach (KeyValuePair<string, SupportModel.Device> model in SupportModel.GetListModels())
+            {
+                settingsPage.comboxModelNo.Items.Add(IniLanguageData.getInstance().strLanguage == "CN" && model.Value.customer_cn_customer_model != "" ? model.Value.customer_cn_customer_model : model.Key);
+            }
+            if (settingsPage.comboxModelNo.Items.Count > 0)
+            {
+                settingsPage.comboxModelNo.SelectedIndex = 0;
+            }
             RefreshDevices();
         }
 

@@ -1,7 +1,9 @@
 // Stands in for the USB HID interfaces of the mouse and of the receiver as HidSharp shows them
 // (HidSharp.HidDevice, HidSharp.HidStream): per device a vendor interface MI_02 with one 64-byte
 // feature report without report ID (HidSharp: feature length 65), which carries the commands, and
-// an interface MI_01 whose input report 4 (04 kind value) carries the notifications.
+// an interface MI_01 whose input report 4 (04 kind value) carries the notifications. The receiver
+// answers the commands on MI_00 too: the settings page opens a receiver by the MI_00 path
+// (wiredless_mi "mi00" in the model table) with a 65-byte feature report.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +22,7 @@ namespace MouseStandIn
         public bool IsPlugged { get; internal set; }
         /// <summary>The command interface (MI_02) and the notification interface (MI_01).</summary>
         public readonly HidDevice Feature, Notifications;
+        internal readonly HidDevice[] Interfaces;
         internal readonly StandIn Owner;
         internal byte[] LastReply = new byte[65];
 
@@ -30,6 +33,7 @@ namespace MouseStandIn
             IsReceiver = isReceiver;
             Feature = new StandInInterface(this, 2, instance);
             Notifications = new StandInInterface(this, 1, instance);
+            Interfaces = isReceiver ? new[] { Feature, Notifications, new StandInInterface(this, 0, instance) } : new[] { Feature, Notifications };
         }
     }
 
@@ -60,7 +64,7 @@ namespace MouseStandIn
         internal StandInInterface(StandInDevice device, int mi, string instance)
         {
             Device = device;
-            descriptor = mi == 2 ? FeatureDescriptor : NotificationDescriptor;
+            descriptor = mi == 1 ? NotificationDescriptor : FeatureDescriptor;
             parsed = new ReportDescriptor(descriptor);
             path = string.Format(@"\\?\hid#vid_{0:x4}&pid_{1:x4}&mi_{2:d2}#{3}&0&0000#{{4d1e55b2-f16f-11cf-88cb-001111000030}}",
                 device.VendorID, device.ProductID, mi, instance);

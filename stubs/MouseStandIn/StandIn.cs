@@ -8,7 +8,8 @@
 //                                   The first call replaces DeviceList.Local; a later call puts new
 //                                   stand-ins in that same list and raises its Changed.
 //   s.Mouse, s.Receiver             StandInDevice: VendorID, ProductID, IsReceiver, IsPlugged,
-//                                   Feature (MI_02 HidDevice), Notifications (MI_01 HidDevice).
+//                                   Feature (MI_02 HidDevice), Notifications (MI_01 HidDevice);
+//                                   the receiver also answers commands on MI_00.
 //   s.Plug(d), s.Unplug(d)          plug or unplug a device; DeviceList.Local raises Changed.
 //   s.Notify(d, kind, value)        applies the change to the state and sends input report
 //                                   04 kind value on d's MI_01: 1 active DPI stage, 2 profile,
@@ -64,7 +65,7 @@ namespace MouseStandIn
         {
             device.IsPlugged = false;
             device.LastReply = new byte[65];
-            foreach (var itf in new[] { device.Feature, device.Notifications }.Cast<StandInInterface>())
+            foreach (var itf in device.Interfaces.Cast<StandInInterface>())
                 foreach (var stream in Streams(itf))
                     stream.Push(null);
             DeviceList.Local.RaiseChanged();
@@ -100,7 +101,7 @@ namespace MouseStandIn
                 var devices = new List<Device>();
                 foreach (var device in new[] { StandIn.Mouse, StandIn.Receiver })
                     if (device.IsPlugged)
-                        devices.AddRange(new[] { device.Feature, device.Notifications });
+                        devices.AddRange(device.Interfaces);
                 try
                 {
                     devices.AddRange(machine.GetAllDevices());

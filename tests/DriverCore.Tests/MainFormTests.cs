@@ -111,12 +111,11 @@ namespace DriverCore.Tests
             using (MainForm form = Ui.Open())
             {
                 Assert.True(Ui.Pump(() => form.homePage.flowLayoutPanel1.Controls.Count == 2));
-                form.PicDevice_Click(form.homePage.flowLayoutPanel1.Controls[0], EventArgs.Empty);
+                Ui.OpenDevicePage(form, form.homePage.flowLayoutPanel1.Controls[0]);
                 form.btnMinimize.PerformClick();
                 Assert.True(Ui.Pump(() => !form.Visible && form.notifyIcon1.Visible));
                 form.GetType().GetMethod("notifyIcon1_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.notifyIcon1, EventArgs.Empty });
-                Assert.True(form.Visible);
-                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.True(Ui.Pump(() => form.Visible && form.WindowState == FormWindowState.Normal));
                 Assert.False(form.notifyIcon1.Visible);
             }
         }

@@ -35,6 +35,16 @@ namespace DriverCore.Tests
         }
 
         /// <summary>
+        /// Opens the device page of a home item as a click on it does, and waits for the page to
+        /// finish reading the device.
+        /// </summary>
+        public static void OpenDevicePage(MainForm form, Control item)
+        {
+            form.PicDevice_Click(item, EventArgs.Empty);
+            Pump(() => !form.devicePage.progressForm.Visible);
+        }
+
+        /// <summary>
         /// Processes window messages until done holds, for at most the given time.
         /// </summary>
         public static bool Pump(Func<bool> done, int milliseconds = 20000)

@@ -168,6 +168,7 @@ namespace DriverCore.View
             this.btnPair.TabStop = false;
             this.btnPair.Text = "配对";
             this.btnPair.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnPair.Click += new System.EventHandler(this.btnScanPair_Click);
             // 
             // lbPairMouse
             // 

@@ -1207,6 +1207,7 @@ namespace DriverCore.View
                 else
                 {
                     picPairStatus.BackgroundImage = Resources.UnPair();
+                    lbPairTips.Text = "";
                 }
                 return;
             }

@@ -77,6 +77,7 @@ namespace DriverCore
             this.btnPair.Location = new System.Drawing.Point(700, 6);
             this.btnPair.Name = "btnPair";
             this.btnPair.Size = new System.Drawing.Size(36, 36);
+            this.btnPair.Visible = false;
             this.btnPair.Click += new System.EventHandler(this.btnPair_Click);
             // 
             // lbPair
@@ -86,6 +87,7 @@ namespace DriverCore
             this.lbPair.Name = "lbPair";
             this.lbPair.Size = new System.Drawing.Size(120, 36);
             this.lbPair.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbPair.Visible = false;
             // 
             // btnMinimize
             // 

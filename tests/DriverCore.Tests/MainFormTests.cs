@@ -39,6 +39,7 @@ namespace DriverCore.Tests
                 Assert.Equal(new[] { "Wired", "Wireless" }, items.Select(i => i.lbDeviceMode.Text).OrderBy(t => t));
                 Assert.All(items, i => Assert.Contains("01.02.03.04", i.lbFWVer.Text));
                 Assert.All(items, i => Assert.Equal("80%", i.lbBatPer.Text));
+                Assert.True(form.btnPair.Visible);
             }
         }
 
@@ -96,6 +97,7 @@ namespace DriverCore.Tests
                 Assert.True(Ui.Pump(() => form.homePage.flowLayoutPanel1.Controls.Count == 2));
                 standIn.Unplug(standIn.Mouse);
                 Assert.True(Ui.Pump(() => form.homePage.flowLayoutPanel1.Controls.Count == 1));
+                Assert.False(form.btnPair.Visible);
                 standIn.Unplug(standIn.Receiver);
                 Assert.True(Ui.Pump(() => form.tabControlPages.SelectedTab.Controls[0] == form.noDevicePage));
                 standIn.Plug(standIn.Mouse);

@@ -654,10 +654,12 @@ namespace DriverCore.ViewModel
                     wlessCount++;
                 }
             }
-            // The pair button stays visible only when the panel holds exactly one wired item and
-            // one wireless item and nothing else.
+            // The pair button is shown only when the panel holds exactly one wired item and one
+            // wireless item and nothing else.
             if (wlessCount == 1 && wiredCount == 1 && panel.Controls.Count == 2)
             {
+                mainForm.btnPair.Visible = true;
+                mainForm.lbPair.Visible = true;
                 if (IniLanguageData.getInstance().strLanguage == "EN")
                 {
                     mainForm.lbPair.Text = "Pair";

@@ -58,7 +58,7 @@ namespace DriverCore
         private readonly Dictionary<int, TabPage> dicPages = new Dictionary<int, TabPage>();
         // EID and hold bytes each home item reported through updateMainUI, for its device page.
         private readonly Dictionary<UCHomeDeviceItem, byte[]> dicItemEID = new Dictionary<UCHomeDeviceItem, byte[]>();
-        // The configuration interfaces listed at the last scan, to tell plug from unplug.
+        // The HID interfaces listed at the last scan, to tell plug from unplug.
         private List<HidDevice> listKnownDevices = new List<HidDevice>();
 
         public MainForm()
@@ -180,6 +180,8 @@ namespace DriverCore
                 }
             }
             homePageViewModel.GetLocalSupportUSBDevice(this);
+            // Scan pairing on the settings page needs the listed receivers (the wireless items).
+            settingsPage.listDeviceItems = homePage.flowLayoutPanel1.Controls.OfType<UCHomeDeviceItem>().Where(item => item.nDeviceMode == 2).ToList();
             if (tabControlPages.SelectedTab != dicPages[SettingsPageIndex] && tabControlPages.SelectedTab != dicPages[DevicePageIndex])
             {
                 btnHome_Click(null, null);

@@ -28,14 +28,14 @@ namespace MechanikaDesign.WinForms.UI.ColorPicker
             set { colorMode = value; Invalidate(); }
         }
 
-        /// <summary>Setting raises ColorChanged.</summary>
+        /// <summary>Setting does not raise ColorChanged: only a pick with the mouse does (the pages
+        /// reset the box from code before they apply typed RGB values).</summary>
         public HslColor ColorHSL
         {
             get { return colorHsl; }
-            set { colorHsl = value; Invalidate(); ColorChanged?.Invoke(this, new ColorChangedEventArgs()); }
+            set { colorHsl = value; Invalidate(); }
         }
 
-        /// <summary>Setting raises ColorChanged.</summary>
         public Color ColorRGB
         {
             get { return colorHsl.RgbValue; }
@@ -91,6 +91,7 @@ namespace MechanikaDesign.WinForms.UI.ColorPicker
             v[xi] = Math.Min(1.0, Math.Max(0.0, x / Math.Max(1.0, ClientSize.Width - 1)));
             v[yi] = Math.Min(1.0, Math.Max(0.0, 1 - y / Math.Max(1.0, ClientSize.Height - 1)));
             ColorHSL = ColorSpace.Make(colorMode, colorHsl.A, v);
+            ColorChanged?.Invoke(this, new ColorChangedEventArgs());
         }
     }
 }

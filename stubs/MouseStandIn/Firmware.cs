@@ -21,6 +21,7 @@ namespace MouseStandIn
         public byte[] ReceiverRF = { 0x3C, 0x5A, 0x11, 0x22 };
         public bool Linked = true;                        // the receiver reaches the mouse
         public byte PairStatus;                           // 2 success, 3 failure
+        public byte DongleType;                           // the receiver type the mouse was switched to: 1 1K, 2 4K, 3 8K
         public Dictionary<ushort, byte[]> Macros = new Dictionary<ushort, byte[]>();
 
         // What the set commands wrote, keyed by target, group, command (read bit cleared) and the
@@ -159,6 +160,9 @@ namespace MouseStandIn
                             return reply;
                         case 0x8C:
                             reply[7] = PairStatus;
+                            return reply;
+                        case 0x0F:
+                            DongleType = r[7];
                             return reply;
                         case 0x00:
                             if (target == 2 && r[7] == 0xC0 && r[8] == 1)

@@ -23,9 +23,11 @@ namespace Sunny.UI
 
     public static class ControlEx
     {
-        /// <summary>Shows the menu at (x, y) in c's client coordinates.</summary>
+        /// <summary>Shows the menu at (x, y) in c's client coordinates, with c as its SourceControl.</summary>
         public static void ShowContextMenuStrip(this Control c, ContextMenuStrip menu, int x, int y)
         {
+            // Mono's Show does not set SourceControl (.NET's does); callers read it to find c.
+            typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.Invoke(menu, new object[] { c });
             menu.Show(c, new Point(x, y));
         }
     }

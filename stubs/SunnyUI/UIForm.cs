@@ -9,6 +9,8 @@ namespace Sunny.UI
 {
     public class UIForm : Form
     {
+        // Designers set a transparent back colour, which a top-level form cannot show: it is ignored.
+        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
         public bool ShowTitle { get; set; } = true;

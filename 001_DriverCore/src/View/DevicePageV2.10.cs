@@ -242,6 +242,7 @@ namespace DriverCore.View
                     {
                         page.comboxPollingRate.Text = page.deviceViewModel.device.dicPollingRate[rateKey].ToString() + IniLanguageData.getInstance().strHz;
                         UIButton rateButton = page.flowLayoutPanelPollingRate.Controls["btn" + page.deviceViewModel.device.dicPollingRate[rateKey].ToString() + "Hz"] as UIButton;
+                        page.flowLayoutPanelPollingRate.Controls.OfType<UIButton>().ToList().ForEach(other => other.FillColor = System.Drawing.Color.Transparent);
                         rateButton.FillColor = rateButton.RectColor;
                     }
                     else

@@ -31,10 +31,9 @@ namespace DriverCore.View
 
             // Tab names are matched by case-insensitive substring, so any tab whose name contains
             // one of these words stops timerBat. The first matching group returns, so a name
-            // containing both DETAILS and PERFORMANCE takes this branch.
+            // containing both KEY and PERFORMANCE takes this branch.
             if (tabControl.SelectedTab.Name.ToUpper().Contains("MACRO")
                 || tabControl.SelectedTab.Name.ToUpper().Contains("LIGHT")
-                || tabControl.SelectedTab.Name.ToUpper().Contains("DETAILS")
                 || tabControl.SelectedTab.Name.ToUpper().Contains("KEY"))
             {
                 // Only stop timerBat when it is running, so switching between tabs in this group

@@ -125,7 +125,7 @@ namespace DriverCore.View
         /// <summary>
         /// 睡眠时间开启
         /// </summary>
-        private void SleepEnableChanged(object sender, bool value)
+        public void SleepEnableChanged(object sender, bool value)
         {
             byte strProfileIndex = Convert.ToByte(comboxProfile.SelectedIndex + 1);
             if (!chkSleepEnable.Active)
@@ -242,13 +242,13 @@ namespace DriverCore.View
         // Navagation Tab颜色设置
         public void ResetNavColor(UILabel label)
         {
-            // Every tab label is reset to white before the chosen one is highlighted;
-            // lbDebounceTips is not in this list, so it keeps the highlight colour once selected.
+            // Every tab label is reset to white before the chosen one is highlighted.
             navDetails.ForeColor = Color.White;
             lbPollingRateTips.ForeColor = Color.White;
             lbSleepTimeTips.ForeColor = Color.White;
             navLighting.ForeColor = Color.White;
             navKeyBindingReceiver.ForeColor = Color.White;
+            lbDebounceTips.ForeColor = Color.White;
 
             label.ForeColor = this.tabColorForeColorSelected;
         }

@@ -1346,6 +1346,7 @@ namespace DriverCore.View
                 Thread.Sleep(1000);
                 deviceReceiver.fwProtocol.Default4_7_02_C0(0);
             }
+            CheckPairStatus();
             string strDongleName = "";
             foreach (KeyValuePair<string, DriverCore.Model.SupportModel.Device> keyValuePair in DriverCore.Model.SupportModel.dicModelDevice)
             {

@@ -324,6 +324,7 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[b].ToString() + IniLanguageData.getInstance().strHz;
 				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[b].ToString() + "Hz"] as UIButton;
+				devicePage.flowLayoutPanelPollingRate.Controls.OfType<UIButton>().ToList().ForEach(other => other.FillColor = Color.Transparent);
 				uibutton.FillColor = uibutton.RectColor;
 			}
 			else
@@ -1060,6 +1061,7 @@ namespace DriverCore.ViewModel
 			ushort num = 0;
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			this.device.GetSleepTime(profileID, ref num);
+			devicePage.chkSleepEnable.ValueChanged -= new UISwitch.OnValueChanged(devicePage.SleepEnableChanged);
 			// Sleep time is in seconds, from 60 to 1800. 0, 0xFF00 and 0xFFFF all mean sleep is
 			// off. The label shows whole minutes, so 90 shows as 1.
 			bool flag = num != ushort.MaxValue && num != 65280 && num > 0;
@@ -1077,6 +1079,7 @@ namespace DriverCore.ViewModel
 				devicePage.trackBarSleepTime.Visible = false;
 				devicePage.lbSleepTime1.Visible = false;
 			}
+			devicePage.chkSleepEnable.ValueChanged += new UISwitch.OnValueChanged(devicePage.SleepEnableChanged);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1111,8 +1114,8 @@ namespace DriverCore.ViewModel
 			devicePage.trackBarLiftOffDis.Minimum = 0;
 			byte b = 0;
 			this.device.GetLiftOffDis(profileID, ref b);
-			devicePage.trackBarLiftOffDis.Value = (int)b;
-			devicePage.lbLiftOffDis.Text = b.ToString() + IniLanguageData.getInstance().strMm;
+			devicePage.trackBarLiftOffDis.Value = (b == 135) ? 0 : (int)b;
+			devicePage.lbLiftOffDis.Text = ((b == 135) ? "0.7" : b.ToString()) + IniLanguageData.getInstance().strMm;
 			byte b2 = b;
 			byte b3 = b2;
 			if (b3 != 0)

@@ -1,0 +1,300 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DriverCore.View;
+using MouseStandIn;
+using Sunny.UI;
+using Xunit;
+
+namespace DriverCore.Tests
+{
+    // The device page as MainForm opens it, on the stand-in: each value is set through the page's
+    // own control, then read from the stand-in and after a reload.
+    public class DevicePageTests
+    {
+        // Opens the page from the home item of that mode and waits for the load to finish.
+        static void WithPage(Action<StandIn, DevicePageV2> test, string mode = "Wired", Action<StandIn> before = null)
+        {
+            StandIn s = Ui.Devices();
+            before?.Invoke(s);
+            using (MainForm form = Ui.Open())
+            {
+                Assert.True(Ui.Pump(() => form.homePage.flowLayoutPanel1.Controls.Count == 2));
+                form.PicDevice_Click(form.homePage.flowLayoutPanel1.Controls.Cast<UCHomeDeviceItem>().First(i => i.lbDeviceMode.Text == mode), EventArgs.Empty);
+                Assert.True(form.devicePage.progressForm.Visible);
+                Assert.True(Ui.Pump(() => !form.devicePage.progressForm.Visible));
+                test(s, form.devicePage);
+            }
+        }
+
+        // A resync notification (04 02) reloads every value from the device.
+        static void Reload(StandIn s, DevicePageV2 page)
+        {
+            int n = C(page, "tbMacroFilter").Text.Length;
+            s.Notify(s.Mouse, 2, s.Firmware.Setting(0, 0x05)[0]);
+            Assert.True(Ui.Pump(() => C(page, "tbMacroFilter").Text.Length > n && Loaded(page)));
+        }
+
+        static bool Loaded(DevicePageV2 page) => !page.backgroundWorkerNtf.IsBusy && !page.progressForm.Visible;
+
+        static Control C(Control page, string name) => page.Controls.Find(name, true)[0];
+
+        // Raises a protected On<Event> of the control as the user's input would.
+        static void Raise(object c, string method, EventArgs e = null)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e ?? EventArgs.Empty });
+        }
+
+        static MouseEventArgs Mouse(int x, MouseButtons button = MouseButtons.Left) => new MouseEventArgs(button, 1, x, 10, 0);
+
+        // Drags a track bar to its right end and lets go.
+        static void DragToEnd(Control bar)
+        {
+            Raise(bar, "OnMouseDown", Mouse(bar.Width));
+            Raise(bar, "OnMouseUp", Mouse(bar.Width));
+        }
+
+        // Right-clicks a DPI stage button and picks the menu item whose name holds that word.
+        static void DpiMenu(DevicePageV2 page, Control button, string item)
+        {
+            Raise(button, "OnMouseDown", Mouse(5, MouseButtons.Right));
+            Raise(page.contextMenuStripDPI, "OnItemClicked", new ToolStripItemClickedEventArgs(page.contextMenuStripDPI.Items.Cast<ToolStripItem>().First(i => i.Name.Contains(item))));
+            page.contextMenuStripDPI.Close();
+        }
+
+        // Handles the next dialog of that type once it shows.
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100, Enabled = true };
+            timer.Tick += (sender, e) => Application.OpenForms.OfType<T>().Where(f => f.Visible).Take(1).ToList().ForEach(f => { timer.Dispose(); act(f); });
+        }
+
+        // Byte i of what the stand-in stores for profile 1 under that group and command.
+        static int At(StandIn s, int group, int command, int i = 0) => s.Firmware.Setting((byte)group, (byte)command, 1)[i];
+
+        // DPI stage i (0-based) of profile 1: X, or Y when y.
+        static int Dpi(StandIn s, int i, bool y = false) => At(s, 1, 1, 1 + 4 * i + (y ? 2 : 0)) << 8 | At(s, 1, 1, 2 + 4 * i + (y ? 2 : 0));
+
+        static int Sleep(StandIn s) => At(s, 0, 7) << 8 | At(s, 0, 7, 1);
+
+        static string[] Texts(Control page, string prefix, int count) => Enumerable.Range(1, count).Select(i => C(page, prefix + i).Text).ToArray();
+
+        static string[] Lit(DevicePageV2 page) => page.flowLayoutPanelPollingRate.Controls.Cast<UIButton>().Where(b => b.FillColor == b.RectColor).Select(b => b.Name).ToArray();
+
+        [Fact]
+        public void LoadShowsWhatTheDeviceHoldsKeepsItsSleepTimeAndPollsTheBattery()
+        {
+            WithPage((s, page) =>
+            {
+                Assert.Equal(new[] { "Profile 1", "Profile 2", "Profile 3" }, page.comboxProfile.Items.Cast<string>());
+                Assert.Equal("250Hz", page.comboxPollingRate.Text);
+                Assert.Equal(new[] { "btn250Hz" }, Lit(page));
+                Assert.True(page.radioBtn_2mm.Checked);
+                Assert.Equal(new[] { "400", "800", "1600", "3200", "6400" }, Texts(page, "tbX_", 5));
+                Assert.Equal(32, page.trackBarDPIX.Value);
+                Assert.Equal("4ms", page.lbDebounceTime.Text);
+                Assert.True(page.chkSleepEnable.Active);
+                Assert.Equal(new[] { 300, 300 }, new[] { page.trackBarSleepTime.Value, Sleep(s) });
+                Assert.Equal("55%", page.lbBatPer.Text);
+                Assert.Equal(new[] { "Mouse Firmware Version: v01.02.03.04", s.Mouse.Feature.DevicePath }, new[] { page.lbFWVer.Text, page.lbHidPath.Text });
+                s.Firmware.Battery = 20;
+                Assert.True(Ui.Pump(() => page.lbBatPer.Text == "20%"));
+            }, before: s =>
+            {
+                s.Notify(s.Mouse, 8, 0x04);
+                s.Notify(s.Mouse, 7, 2);
+                s.Notify(s.Mouse, 1, 3);
+                s.Notify(s.Mouse, 3, 55);
+            });
+        }
+
+        [Fact]
+        public void NotificationsUpdateThePage()
+        {
+            WithPage((s, page) =>
+            {
+                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                s.Notify(s.Mouse, 1, 2);
+                Assert.True(Ui.Pump(() => C(page, "btnDPIIcon_2").Visible && page.trackBarDPIX.Value == 16));
+                s.Notify(s.Mouse, 7, 0x87);
+                Assert.True(Ui.Pump(() => page.radioBtn_0Dot7mm.Checked));
+                Assert.Equal("0.7mm", page.lbLiftOffDis.Text);
+                s.Notify(s.Mouse, 8, 0x20);
+                Assert.True(Ui.Pump(() => page.comboxPollingRate.Text == "2000Hz"));
+                Assert.Equal(new[] { "btn2000Hz" }, Lit(page));
+                s.Notify(s.Mouse, 3, 30);
+                Assert.True(Ui.Pump(() => page.lbBatPer.Text == "30%"));
+                s.Notify(s.Mouse, 2, 2);
+                Assert.True(Ui.Pump(() => page.comboxProfile.SelectedIndex == 1 && Loaded(page)));
+                Assert.Equal("1000Hz", page.comboxPollingRate.Text);
+            }, before: s => s.Firmware.DPIMax = 30000);
+        }
+
+        [Fact]
+        public void TheReceiverItemShowsBothFirmwareVersionsAndGoesHomeWhenTheLinkIsLost()
+        {
+            WithPage((s, page) =>
+            {
+                Assert.Equal(new[] { "Mouse Firmware Version: v01.02.03.04", "Receiver Firmware Version: v01.02.03.05", s.Receiver.Feature.DevicePath }, new[] { page.lbFWVer.Text, page.lbReceiverFWVer.Text, page.lbHidPath.Text });
+                s.Notify(s.Receiver, 6, 0);
+                Assert.True(Ui.Pump(() => page.mainForm.tabControlPages.SelectedTab.Controls[0] == page.mainForm.homePage));
+            }, "Wireless");
+        }
+
+        [Fact]
+        public void ProfilesAreSelectedRenamedResetAndRestoredToFactoryDefaults()
+        {
+            WithPage((s, page) =>
+            {
+                page.comboxProfile.SelectedIndex = 1;
+                Assert.True(Ui.Pump(() => Loaded(page)));
+                Assert.Equal(2, s.Firmware.Setting(0, 0x05)[0]);
+                OnDialog<DialogStringForm>(d => { d.tbEditProfileName.Text = "Work"; Raise(d.btnSetProfileName, "OnClick"); });
+                Raise(C(page, "btnInsertEventAdd"), "OnClick");
+                Assert.Equal("Work", Encoding.Unicode.GetString(s.Firmware.Setting(0, 0x0E, 2), 1, 8));
+                Reload(s, page);
+                Assert.Equal("Work", page.comboxProfile.Items[1]);
+                Raise(page.btnResetProfile, "OnClick");
+                Assert.Equal("Profile 2", page.comboxProfile.Items[1]);
+                page.comboxProfile.SelectedIndex = 2;
+                Assert.True(Ui.Pump(() => Loaded(page)));
+                Raise(page.btnDefault, "OnClick");
+                Assert.Equal(1, s.Firmware.Setting(0, 0x05)[0]);
+                Reload(s, page);
+                Assert.Equal(0, page.comboxProfile.SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void DpiStagesValuesSlidersActiveStageAndColours()
+        {
+            WithPage((s, page) =>
+            {
+                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                page.comboxDPIGrade.SelectedIndex = 3;
+                Assert.Equal(4, At(s, 1, 0x01));
+                Raise(page.chkDPIXY, "OnClick");
+                Assert.Equal(1, At(s, 1, 0x0D));
+                page.tbY_2.Text = "1234";
+                Raise(page.tbY_2, "OnLeave");
+                Assert.Equal(new[] { 800, 1200 }, new[] { Dpi(s, 1), Dpi(s, 1, true) });
+                DragToEnd(page.trackBarDPIX);
+                Assert.Equal(26000, Dpi(s, 1));
+                Raise(C(page, "panelDPI_4"), "OnMouseUp", Mouse(5));
+                Assert.Equal(4, At(s, 1, 0x02));
+                DpiMenu(page, page.btnDPI3, "active");
+                Assert.Equal(3, At(s, 1, 0x02));
+                OnDialog<ColorPickerForm2>(d => { Raise(C(d, "btnDefaultColor_1"), "OnClick"); Raise(d.btnSetDPIStageColor, "OnClick"); });
+                DpiMenu(page, page.btnDPI3, "Color");
+                Assert.Equal(new[] { 255, 0, 0 }, new[] { 6, 7, 8 }.Select(i => At(s, 2, 0x01, i)));
+                Reload(s, page);
+                Assert.Equal(new[] { "400", "26000", "1600", "3200" }, Texts(page, "tbX_", 4));
+                Assert.Equal("1200", page.tbY_2.Text);
+                Assert.True(!C(page, "panelDPI_5").Visible && page.chkDPIXY.Active && C(page, "btnDPIIcon_3").Visible);
+                Assert.Equal(Color.FromArgb(255, 0, 0), ((UIPanel)C(page, "panelDPI_3")).FillColor);
+            });
+        }
+
+        [Fact]
+        public void StageButtonsDraggedAboveTheLineBecomeTheStages()
+        {
+            WithPage((s, page) =>
+            {
+                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                foreach (UIButton button in new[] { page.btnDPI2, page.btnDPI4, page.btnDPI6 })
+                {
+                    button.Top = 200;
+                    Raise(button, "OnMouseUp", Mouse(5));
+                }
+                page.btnDPI6.Top = 300;
+                Raise(page.btnDPI6, "OnMouseUp", Mouse(5));
+                OnDialog<DialogIntForm>(d => { d.tbEditDPIValue.Text = "5000"; Raise(d.btnSetDPIStageValue, "OnClick"); });
+                DpiMenu(page, page.btnDPI4, "Value");
+                Assert.Equal(2, At(s, 1, 0x01));
+                Reload(s, page);
+                Assert.Equal(new[] { "800", "5000" }, Texts(page, "tbX_", 2));
+                Assert.False(C(page, "panelDPI_3").Visible);
+            });
+        }
+
+        [Fact]
+        public void PollingRateLiftOffDebounceAndSleepAreWritten()
+        {
+            WithPage((s, page) =>
+            {
+                Raise(page.btn500Hz, "OnClick");
+                Assert.Equal(0x02, At(s, 1, 0x00));
+                page.comboxPollingRate.SelectedItem = "125Hz";
+                Assert.Equal(0x08, At(s, 1, 0x00));
+                Raise(C(page, "lbSleepTimeTips"), "OnClick");
+                page.radioBtn_2mm.Checked = true;
+                Assert.Equal(2, At(s, 1, 0x08));
+                DragToEnd(page.trackBarDebounceTime);
+                Assert.Equal(15, At(s, 0, 0x08));
+                DragToEnd(page.trackBarSleepTime);
+                Assert.Equal(1800, Sleep(s));
+                Reload(s, page);
+                Assert.Equal(new[] { "125Hz", "2mm", "15ms", "30min" }, new[] { page.comboxPollingRate.Text, page.lbLiftOffDis.Text, page.lbDebounceTime.Text, page.lbSleepTime1.Text });
+                Raise(page.chkSleepEnable, "OnClick");
+                Assert.Equal(0xFFFF, Sleep(s));
+                Reload(s, page);
+                Assert.False(page.chkSleepEnable.Active);
+                Raise(page.chkSleepEnable, "OnClick");
+                Assert.Equal(600, Sleep(s));
+            });
+        }
+
+        [Fact]
+        public void SwitchesAreWrittenAndReadBack()
+        {
+            WithPage((s, page) =>
+            {
+                UISwitch[] switches = { page.chkAngleSnap, page.chkRippleControl, page.chkMotionSync, page.chkHyperMode, page.chkTrackingMode, page.chkButtonCombine, page.chkDeviceLightControlMouseMove };
+                Array.ForEach(switches, chk => Raise(chk, "OnClick"));
+                Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1 }, new[] { At(s, 1, 0x04), At(s, 1, 0x0A), At(s, 1, 0x09), At(s, 1, 0x0B), At(s, 1, 0x13), At(s, 3, 0x01), At(s, 2, 0x03) });
+                Reload(s, page);
+                Assert.All(switches, chk => Assert.True(chk.Active));
+            });
+        }
+
+        [Fact]
+        public void LightingEffectSpeedBrightnessAndColourAreWritten()
+        {
+            WithPage((s, page) =>
+            {
+                Raise(page.navLighting, "OnClick");
+                page.comboxEffect.SelectedItem = "Breathing color";
+                Assert.True(page.gboxSpeed.Visible && !page.btnColor2.Visible);
+                DragToEnd(page.trackBarSpeed);
+                DragToEnd(page.trackBarBrightness);
+                Control box = C(page, "colorBox2D");
+                Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, box.Width - 1, box.Height / 2, 0));
+                Color picked = page.btnColor1.FillColor;
+                Assert.NotEqual(Color.Black.ToArgb(), picked.ToArgb());
+                Reload(s, page);
+                Assert.Equal(new[] { "Breathing color", "100", "100 %" }, new[] { page.comboxEffect.Text, page.lbSpeed.Text, page.lbBrightness.Text });
+                Assert.Equal(picked.ToArgb(), page.btnColor1.FillColor.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void NavigationLabelsSelectTheirTabsAndMinimiseGoesToTheTray()
+        {
+            WithPage((s, page) =>
+            {
+                string[] labels = { "navDetails", "lbPollingRateTips", "lbSleepTimeTips", "navKeyBindingReceiver", "lbDebounceTips", "navLighting" };
+                for (int i = labels.Length - 1; i >= 0; i--)
+                {
+                    Raise(C(page, labels[i]), "OnClick");
+                    Assert.Equal(i, page.tabControl.SelectedIndex);
+                    Assert.Equal(labels.Select((l, j) => j == i), labels.Select(l => C(page, l).ForeColor != Color.White));
+                }
+                Raise(page.imageButton_Mini, "OnClick");
+                Assert.True(Ui.Pump(() => !page.mainForm.Visible && page.mainForm.notifyIcon1.Visible));
+            });
+        }
+    }
+}

@@ -133,14 +133,14 @@ namespace DriverCore.View
 			keyBindItem02.Text = lang.strScroll;
 			keyBindItem03.Text = recKeyBindItem07.Text = lang.strScrollUp;
 			keyBindItem04.Text = recKeyBindItem08.Text = lang.strScrollDown;
-			recKeyBindItem09.Text = lang.strProfile;
-			menuReceiverRate.Text = recKeyBindItem10.Text = lang.strPollingRate;
+			profileToolStripMenuItem.Text = recKeyBindItem09.Text = lang.strProfile;
+			pollingRateToolStripMenuItem.Text = menuReceiverRate.Text = recKeyBindItem10.Text = lang.strPollingRate;
 			menuReceiverDpi.Text = lang.strDPI;
-			dPILoopToolStripMenuItemRec.Text = lang.strDPILoop;
+			dPILoopToolStripMenuItem.Text = dPILoopToolStripMenuItemRec.Text = lang.strDPILoop;
 			dPILoopUpToolStripMenuItem.Text = recKeyBindItem11.Text = lang.strDPILoopUp;
 			dPILoopDownToolStripMenuItem.Text = recKeyBindItem12.Text = lang.strDPILoopDown;
 			keyBindItem05.Text = recKeyBindItem13.Text = lang.strDPILock;
-			menuReceiverLod.Text = recKeyBindItem14.Text = lang.strLiftOffDistance;
+			lODToolStripMenuItem.Text = menuReceiverLod.Text = recKeyBindItem14.Text = lang.strLiftOffDistance;
 			menuReceiverLight.Text = lighting;
 			keyBindItem06.Text = lang.strMultiMedia;
 			keyBindItem07.Text = lang.strMediaPlayer;

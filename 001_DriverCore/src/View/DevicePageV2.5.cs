@@ -476,17 +476,14 @@ namespace DriverCore.View
                             this.listView_MacroRecord.Items.Add(lvDelayTwo);
                             macroIndex = macroIndex + 3;
                             continue;
-                        // The 3-byte and 4-byte delays are read under opcodes 0x13 and 0x14, while
-                        // the encoder writes them as 0x22 and 0x23; data holding those opcodes
-                        // ends at the default case.
-                        case 0x13:
+                        case 0x22:
                             ListViewItem lvDelayThree = new ListViewItem();
                             lvDelayThree.ImageIndex = 0;
                             lvDelayThree.Text = this.itemPrefix + (Convert.ToDouble(recDate[macroIndex + 1]) * 256 * 256 + recDate[macroIndex + 2] * 256 + recDate[macroIndex + 3]) / 1000.00 + " s";
                             this.listView_MacroRecord.Items.Add(lvDelayThree);
                             macroIndex = macroIndex + 4;
                             continue;
-                        case 0x14:
+                        case 0x23:
                             ListViewItem lvDelayFour = new ListViewItem();
                             lvDelayFour.ImageIndex = 0;
                             lvDelayFour.Text = this.itemPrefix + (Convert.ToDouble(recDate[macroIndex + 1]) * 256 * 256 * 256 + recDate[macroIndex + 2] * 256 * 256 + recDate[macroIndex + 3] * 256 + recDate[macroIndex + 4]) / 1000.00 + " s";

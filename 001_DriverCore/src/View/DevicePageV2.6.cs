@@ -342,7 +342,11 @@ namespace DriverCore.View
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMacroEditClick(object sender, EventArgs e)
         {
-            listBoxExistMacroID.SelectedIndex = -1;
+            // In insert mode the selected macro is the one being edited, read below.
+            if (!deviceViewModel.bInsertMacro)
+            {
+                listBoxExistMacroID.SelectedIndex = -1;
+            }
             listBoxExistMacroID.Refresh();
             if (saveWorker.IsBusy)
             {

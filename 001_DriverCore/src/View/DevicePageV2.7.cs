@@ -351,16 +351,16 @@ namespace DriverCore.View
             this.deviceViewModel.bInsertMacro = true;
             // The delay box holds milliseconds and the step list shows seconds. For example, 250
             // is shown as "0.25 s".
-            double streamDelay = Convert.ToDouble(tbInsertDelay.Text) / 1000.0;
+            double streamDelay = comboxInsertType.SelectedIndex == 0 || comboxInsertType.SelectedIndex == 1 ? Convert.ToDouble(tbInsertDelay.Text) / 1000.0 : 0;
 
             ListViewItem lvi = new ListViewItem();
             lvi.ImageIndex = 0;
             lvi.Text = itemPrefix + streamDelay.ToString() + " s";
 
 
-            // The pixel box is parsed as base 10. The sign of the move is chosen per direction
-            // below.
-            int xDistance = System.Convert.ToInt32(tbInsertPixel.Text, 10);
+            // The pixel box is parsed as base 10, for the moves only. The sign of the move is
+            // chosen per direction below.
+            int xDistance = comboxInsertType.SelectedIndex > 3 ? System.Convert.ToInt32(tbInsertPixel.Text, 10) : 0;
 
             ListViewItem lvi3 = new ListViewItem();
             string mouseMoveStr = "";
@@ -429,7 +429,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
 
@@ -448,7 +448,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
 
@@ -463,9 +463,10 @@ namespace DriverCore.View
                     this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.SelectedItems[0].Index;
                     this.deviceViewModel.nInsertMacroListViewStartIndex = listView_MacroRecord.SelectedItems[0].Index;
                     UIMessageTip.Show("start record");
+                    // The hooks start as with a click on btnRecord, which stays enabled to stop.
+                    this.btnRecord_Click(this.btnRecord, null);
                     this.OnMacroEditClick(this.btnRecord, null);
                     this.listView_MacroRecord.Focus();
-                    this.btnRecord.Enabled = false;
                 }
                 else
                 {
@@ -499,9 +500,10 @@ namespace DriverCore.View
                     this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.SelectedItems[0].Index + 1;
                     this.deviceViewModel.nInsertMacroListViewStartIndex = listView_MacroRecord.SelectedItems[0].Index + 1;
                     UIMessageTip.Show("start record");
+                    // The hooks start as with a click on btnRecord, which stays enabled to stop.
+                    this.btnRecord_Click(this.btnRecord, null);
                     this.OnMacroEditClick(this.btnRecord, null);
                     this.listView_MacroRecord.Focus();
-                    this.btnRecord.Enabled = false;
                 }
                 else
                 {
@@ -546,7 +548,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi3);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi3.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
             //插入鼠标Right
@@ -567,7 +569,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi3);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi3.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
 
@@ -589,7 +591,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi3);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi3.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
             //插入鼠标down
@@ -610,7 +612,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items.Add(lvi3);
                 }
                 listView_MacroRecord.Focus();
-                listView_MacroRecord.Items[selecItemdIndex + 1].EnsureVisible();
+                lvi3.EnsureVisible();
                 listView_MacroRecord.Items[selecItemdIndex].Selected = true;
             }
 

@@ -265,17 +265,20 @@ namespace DriverCore.View
             string[] headers = lines[0].Split(',');
             for (int i = 1; i < lines.Length; i++)
             {
-                string[] fields = lines[i].Split(',');
+                // The text may hold commas ("Mouse Point: X=3, Y=5", the "," key), so only the
+                // first comma and, on key rows (icons 1 and 2), the last one split the fields.
+                string[] fields = lines[i].Split(new[] { ',' }, 2);
                 ListViewItem item = new ListViewItem();
                 // Field 0 restores the icon, and an index of 0 means a delay row.
                 item.ImageIndex = Convert.ToInt32(fields[0]);
-                for (int j = 1; j < fields.Length; j++)
+                int keyCode = item.ImageIndex == 1 || item.ImageIndex == 2 ? fields[1].LastIndexOf(',') : -1;
+                if (keyCode >= 0)
                 {
-                    item.SubItems.Add(fields[j]);
+                    item.SubItems.Add(fields[1].Substring(keyCode + 1));
                 }
                 // The item's text is set from field 1, which is the first sub-item column written
                 // on export.
-                item.Text = fields[1];
+                item.Text = keyCode >= 0 ? fields[1].Substring(0, keyCode) : fields[1];
                 listView_MacroRecord.Items.Add(item);
             }
 

@@ -42,34 +42,21 @@ namespace DriverCore.Tests
 
         static Control C(Control page, string name) => page.Controls.Find(name, true)[0];
 
-        // Raises a protected On<Event> of the control as the user's input would.
-        static void Raise(object c, string method, EventArgs e = null)
-        {
-            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e ?? EventArgs.Empty });
-        }
-
         static MouseEventArgs Mouse(int x, MouseButtons button = MouseButtons.Left) => new MouseEventArgs(button, 1, x, 10, 0);
 
         // Drags a track bar to its right end and lets go.
         static void DragToEnd(Control bar)
         {
-            Raise(bar, "OnMouseDown", Mouse(bar.Width));
-            Raise(bar, "OnMouseUp", Mouse(bar.Width));
+            Ui.Raise(bar, "OnMouseDown", Mouse(bar.Width));
+            Ui.Raise(bar, "OnMouseUp", Mouse(bar.Width));
         }
 
         // Right-clicks a DPI stage button and picks the menu item whose name holds that word.
         static void DpiMenu(DevicePageV2 page, Control button, string item)
         {
-            Raise(button, "OnMouseDown", Mouse(5, MouseButtons.Right));
-            Raise(page.contextMenuStripDPI, "OnItemClicked", new ToolStripItemClickedEventArgs(page.contextMenuStripDPI.Items.Cast<ToolStripItem>().First(i => i.Name.Contains(item))));
+            Ui.Raise(button, "OnMouseDown", Mouse(5, MouseButtons.Right));
+            Ui.Raise(page.contextMenuStripDPI, "OnItemClicked", new ToolStripItemClickedEventArgs(page.contextMenuStripDPI.Items.Cast<ToolStripItem>().First(i => i.Name.Contains(item))));
             page.contextMenuStripDPI.Close();
-        }
-
-        // Handles the next dialog of that type once it shows.
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100, Enabled = true };
-            timer.Tick += (sender, e) => Application.OpenForms.OfType<T>().Where(f => f.Visible).Take(1).ToList().ForEach(f => { timer.Dispose(); act(f); });
         }
 
         // Byte i of what the stand-in stores for profile 1 under that group and command.
@@ -116,7 +103,7 @@ namespace DriverCore.Tests
         {
             WithPage((s, page) =>
             {
-                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                Ui.Raise(C(page, "lbPollingRateTips"), "OnClick");
                 s.Notify(s.Mouse, 1, 2);
                 Assert.True(Ui.Pump(() => C(page, "btnDPIIcon_2").Visible && page.trackBarDPIX.Value == 16));
                 s.Notify(s.Mouse, 7, 0x87);
@@ -152,16 +139,16 @@ namespace DriverCore.Tests
                 page.comboxProfile.SelectedIndex = 1;
                 Assert.True(Ui.Pump(() => Loaded(page)));
                 Assert.Equal(2, s.Firmware.Setting(0, 0x05)[0]);
-                OnDialog<DialogStringForm>(d => { d.tbEditProfileName.Text = "Work"; Raise(d.btnSetProfileName, "OnClick"); });
-                Raise(C(page, "btnInsertEventAdd"), "OnClick");
+                Ui.OnDialog<DialogStringForm>(d => { d.tbEditProfileName.Text = "Work"; Ui.Raise(d.btnSetProfileName, "OnClick"); });
+                Ui.Raise(C(page, "btnInsertEventAdd"), "OnClick");
                 Assert.Equal("Work", Encoding.Unicode.GetString(s.Firmware.Setting(0, 0x0E, 2), 1, 8));
                 Reload(s, page);
                 Assert.Equal("Work", page.comboxProfile.Items[1]);
-                Raise(page.btnResetProfile, "OnClick");
+                Ui.Raise(page.btnResetProfile, "OnClick");
                 Assert.Equal("Profile 2", page.comboxProfile.Items[1]);
                 page.comboxProfile.SelectedIndex = 2;
                 Assert.True(Ui.Pump(() => Loaded(page)));
-                Raise(page.btnDefault, "OnClick");
+                Ui.Raise(page.btnDefault, "OnClick");
                 Assert.Equal(1, s.Firmware.Setting(0, 0x05)[0]);
                 Reload(s, page);
                 Assert.Equal(0, page.comboxProfile.SelectedIndex);
@@ -173,21 +160,21 @@ namespace DriverCore.Tests
         {
             WithPage((s, page) =>
             {
-                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                Ui.Raise(C(page, "lbPollingRateTips"), "OnClick");
                 page.comboxDPIGrade.SelectedIndex = 3;
                 Assert.Equal(4, At(s, 1, 0x01));
-                Raise(page.chkDPIXY, "OnClick");
+                Ui.Raise(page.chkDPIXY, "OnClick");
                 Assert.Equal(1, At(s, 1, 0x0D));
                 page.tbY_2.Text = "1234";
-                Raise(page.tbY_2, "OnLeave");
+                Ui.Raise(page.tbY_2, "OnLeave");
                 Assert.Equal(new[] { 800, 1200 }, new[] { Dpi(s, 1), Dpi(s, 1, true) });
                 DragToEnd(page.trackBarDPIX);
                 Assert.Equal(26000, Dpi(s, 1));
-                Raise(C(page, "panelDPI_4"), "OnMouseUp", Mouse(5));
+                Ui.Raise(C(page, "panelDPI_4"), "OnMouseUp", Mouse(5));
                 Assert.Equal(4, At(s, 1, 0x02));
                 DpiMenu(page, page.btnDPI3, "active");
                 Assert.Equal(3, At(s, 1, 0x02));
-                OnDialog<ColorPickerForm2>(d => { Raise(C(d, "btnDefaultColor_1"), "OnClick"); Raise(d.btnSetDPIStageColor, "OnClick"); });
+                Ui.OnDialog<ColorPickerForm2>(d => { Ui.Raise(C(d, "btnDefaultColor_1"), "OnClick"); Ui.Raise(d.btnSetDPIStageColor, "OnClick"); });
                 DpiMenu(page, page.btnDPI3, "Color");
                 Assert.Equal(new[] { 255, 0, 0 }, new[] { 6, 7, 8 }.Select(i => At(s, 2, 0x01, i)));
                 Reload(s, page);
@@ -203,15 +190,15 @@ namespace DriverCore.Tests
         {
             WithPage((s, page) =>
             {
-                Raise(C(page, "lbPollingRateTips"), "OnClick");
+                Ui.Raise(C(page, "lbPollingRateTips"), "OnClick");
                 foreach (UIButton button in new[] { page.btnDPI2, page.btnDPI4, page.btnDPI6 })
                 {
                     button.Top = 200;
-                    Raise(button, "OnMouseUp", Mouse(5));
+                    Ui.Raise(button, "OnMouseUp", Mouse(5));
                 }
                 page.btnDPI6.Top = 300;
-                Raise(page.btnDPI6, "OnMouseUp", Mouse(5));
-                OnDialog<DialogIntForm>(d => { d.tbEditDPIValue.Text = "5000"; Raise(d.btnSetDPIStageValue, "OnClick"); });
+                Ui.Raise(page.btnDPI6, "OnMouseUp", Mouse(5));
+                Ui.OnDialog<DialogIntForm>(d => { d.tbEditDPIValue.Text = "5000"; Ui.Raise(d.btnSetDPIStageValue, "OnClick"); });
                 DpiMenu(page, page.btnDPI4, "Value");
                 Assert.Equal(2, At(s, 1, 0x01));
                 Reload(s, page);
@@ -225,11 +212,11 @@ namespace DriverCore.Tests
         {
             WithPage((s, page) =>
             {
-                Raise(page.btn500Hz, "OnClick");
+                Ui.Raise(page.btn500Hz, "OnClick");
                 Assert.Equal(0x02, At(s, 1, 0x00));
                 page.comboxPollingRate.SelectedItem = "125Hz";
                 Assert.Equal(0x08, At(s, 1, 0x00));
-                Raise(C(page, "lbSleepTimeTips"), "OnClick");
+                Ui.Raise(C(page, "lbSleepTimeTips"), "OnClick");
                 page.radioBtn_2mm.Checked = true;
                 Assert.Equal(2, At(s, 1, 0x08));
                 DragToEnd(page.trackBarDebounceTime);
@@ -238,11 +225,11 @@ namespace DriverCore.Tests
                 Assert.Equal(1800, Sleep(s));
                 Reload(s, page);
                 Assert.Equal(new[] { "125Hz", "2mm", "15ms", "30min" }, new[] { page.comboxPollingRate.Text, page.lbLiftOffDis.Text, page.lbDebounceTime.Text, page.lbSleepTime1.Text });
-                Raise(page.chkSleepEnable, "OnClick");
+                Ui.Raise(page.chkSleepEnable, "OnClick");
                 Assert.Equal(0xFFFF, Sleep(s));
                 Reload(s, page);
                 Assert.False(page.chkSleepEnable.Active);
-                Raise(page.chkSleepEnable, "OnClick");
+                Ui.Raise(page.chkSleepEnable, "OnClick");
                 Assert.Equal(600, Sleep(s));
             });
         }
@@ -253,7 +240,7 @@ namespace DriverCore.Tests
             WithPage((s, page) =>
             {
                 UISwitch[] switches = { page.chkAngleSnap, page.chkRippleControl, page.chkMotionSync, page.chkHyperMode, page.chkTrackingMode, page.chkButtonCombine, page.chkDeviceLightControlMouseMove };
-                Array.ForEach(switches, chk => Raise(chk, "OnClick"));
+                Array.ForEach(switches, chk => Ui.Raise(chk, "OnClick"));
                 Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1 }, new[] { At(s, 1, 0x04), At(s, 1, 0x0A), At(s, 1, 0x09), At(s, 1, 0x0B), At(s, 1, 0x13), At(s, 3, 0x01), At(s, 2, 0x03) });
                 Reload(s, page);
                 Assert.All(switches, chk => Assert.True(chk.Active));
@@ -265,13 +252,13 @@ namespace DriverCore.Tests
         {
             WithPage((s, page) =>
             {
-                Raise(page.navLighting, "OnClick");
+                Ui.Raise(page.navLighting, "OnClick");
                 page.comboxEffect.SelectedItem = "Breathing color";
                 Assert.True(page.gboxSpeed.Visible && !page.btnColor2.Visible);
                 DragToEnd(page.trackBarSpeed);
                 DragToEnd(page.trackBarBrightness);
                 Control box = C(page, "colorBox2D");
-                Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, box.Width - 1, box.Height / 2, 0));
+                Ui.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, box.Width - 1, box.Height / 2, 0));
                 Color picked = page.btnColor1.FillColor;
                 Assert.NotEqual(Color.Black.ToArgb(), picked.ToArgb());
                 Reload(s, page);
@@ -288,11 +275,11 @@ namespace DriverCore.Tests
                 string[] labels = { "navDetails", "lbPollingRateTips", "lbSleepTimeTips", "navKeyBindingReceiver", "lbDebounceTips", "navLighting" };
                 for (int i = labels.Length - 1; i >= 0; i--)
                 {
-                    Raise(C(page, labels[i]), "OnClick");
+                    Ui.Raise(C(page, labels[i]), "OnClick");
                     Assert.Equal(i, page.tabControl.SelectedIndex);
                     Assert.Equal(labels.Select((l, j) => j == i), labels.Select(l => C(page, l).ForeColor != Color.White));
                 }
-                Raise(page.imageButton_Mini, "OnClick");
+                Ui.Raise(page.imageButton_Mini, "OnClick");
                 Assert.True(Ui.Pump(() => !page.mainForm.Visible && page.mainForm.notifyIcon1.Visible));
             });
         }

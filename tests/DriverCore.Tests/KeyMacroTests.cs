@@ -56,14 +56,10 @@ namespace DriverCore.Tests
 
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        // Raises a protected On<Event> as the user's click does.
-        static void Raise(object c, string method = "OnClick", EventArgs e = null) =>
-            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e ?? EventArgs.Empty });
-
         static void Click(Control button)
         {
             Assert.True(button.Enabled, button.Name);
-            Raise(button);
+            Ui.Raise(button);
         }
 
         static void Click(string button) => Click(F<Control>(page, button));
@@ -72,8 +68,8 @@ namespace DriverCore.Tests
         static void Pick(ToolStrip menu, string name)
         {
             ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<ToolStripItem>().Prepend(i)).First(i => i.Name == name);
-            Raise(item.Owner, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
-            Raise(item);
+            Ui.Raise(item.Owner, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
+            Ui.Raise(item);
         }
 
         // Clicks a button that opens a menu, then the item of that name.
@@ -87,16 +83,8 @@ namespace DriverCore.Tests
         // An item of the record list's right-click menu.
         static void Event(string item) => Pick(page.contextMenuStripInsertSingleEvent, item);
 
-        // Handles the next modal dialog of that type (and type name) once it shows.
-        static void OnDialog<T>(Action<T> act, string type = null) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100, Enabled = true };
-            timer.Tick += (sender, e) => Application.OpenForms.OfType<T>().Where(f => f.Visible && f.Modal && (type ?? f.GetType().Name) == f.GetType().Name).Take(1).ToList()
-                .ForEach(f => { timer.Dispose(); act(f); });
-        }
-
         // Types the path into the next file dialog and confirms it.
-        static void OnFileDialog(string path) => OnDialog<Form>(f =>
+        static void OnFileDialog(string path) => Ui.OnDialog<Form>(f =>
         {
             f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = path;
             f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
@@ -155,11 +143,11 @@ namespace DriverCore.Tests
                     page.tabControl.SelectedTab = page.tabPageKeyBinding;
                     Menu(page.btnMiddle, page.contexMenuStripKeyBinding, "profileToolStripMenuItem");
                     Menu(page.btnBackward, page.contexMenuStripKeyBinding, "volumeUpToolStripMenuItem");
-                    OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.B); f.chkCtrl.Checked = true; Raise(f.btnSetMacroType); });
+                    Ui.OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.B); f.chkCtrl.Checked = true; Ui.Raise(f.btnSetMacroType); });
                     Menu(page.btnRight, page.contexMenuStripKeyBinding, "keyboardCodeToolStripMenuItem");
-                    OnDialog<DialogIntForm>(f => { f.tbEditDPIValue.Text = "1600"; Raise(f.btnSetDPIStageValue); });
+                    Ui.OnDialog<DialogIntForm>(f => { f.tbEditDPIValue.Text = "1600"; Ui.Raise(f.btnSetDPIStageValue); });
                     Menu(page.btnForward, page.contexMenuStripKeyBinding, "dPILockToolStripMenuItem");
-                    OnDialog<MacroTypeEditForm>(f => { f.chkMacro2.Checked = true; Raise(f.btnApply); });
+                    Ui.OnDialog<MacroTypeEditForm>(f => { f.chkMacro2.Checked = true; Ui.Raise(f.btnApply); });
                     Menu(page.btnDPILoopUp, page.contexMenuStripKeyBinding, "macroToolStripMenuItem");
                     page.tabControl.SelectedTab = page.tabPageKeyBindingReceiver;
                     Menu(page.btnReceiverDPI, page.contextMenuStripKeyBindingReceiver, "profileToolStripMenuItemRec");
@@ -235,9 +223,9 @@ namespace DriverCore.Tests
                 Insert(0, delay: "300");
                 Insert(1, delay: "400");
                 Select(0);
-                OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.B); Raise(f.btnSetMacroType); });
+                Ui.OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.B); Ui.Raise(f.btnSetMacroType); });
                 Event("keyPressToolStripMenuItem");
-                OnDialog<DialogIntForm2>(f => { f.tbEditDPIValue.Text = "40"; Raise(f.btnSetDPIStageValue); });
+                Ui.OnDialog<DialogIntForm2>(f => { f.tbEditDPIValue.Text = "40"; Ui.Raise(f.btnSetDPIStageValue); });
                 Event("delayToolStripMenuItem");
                 Event("leftKeyToolStripMenuItem");
                 Select(8);
@@ -346,7 +334,7 @@ namespace DriverCore.Tests
                 Assert.Empty(s.Firmware.Macros);
                 Shown.Clear();
                 Select(0);
-                OnDialog<DialogIntForm2>(f => { f.tbEditDPIValue.Text = ""; Raise(f.btnSetDPIStageValue); f.Close(); });
+                Ui.OnDialog<DialogIntForm2>(f => { f.tbEditDPIValue.Text = ""; Ui.Raise(f.btnSetDPIStageValue); f.Close(); });
                 Event("delayToolStripMenuItem");
                 Assert.Equal(new[] { "must not be number" }, Shown);
                 Assert.Equal(new[] { "1 A" }, Rows());

@@ -51,7 +51,7 @@ namespace DriverCore.Tests
             {
                 Assert.True(Ui.Pump(() => form.homePage.flowLayoutPanel1.Controls.Count == 2));
                 UCHomeDeviceItem item = form.homePage.flowLayoutPanel1.Controls.Cast<UCHomeDeviceItem>().First(i => i.lbDeviceMode.Text == "Wired");
-                item.picDevice.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item.picDevice, new object[] { EventArgs.Empty });
+                Ui.Raise(item.picDevice);
                 Assert.Same(form.devicePage, form.tabControlPages.SelectedTab.Controls[0]);
                 Assert.Same(item.device, form.devicePage.deviceViewModel.device);
                 Assert.Equal("Wired", form.devicePage.deviceViewModel.strDeviceMode);

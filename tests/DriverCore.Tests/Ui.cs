@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DriverCore;
@@ -42,6 +44,24 @@ namespace DriverCore.Tests
         {
             form.PicDevice_Click(item, EventArgs.Empty);
             Pump(() => !form.devicePage.progressForm.Visible);
+        }
+
+        /// <summary>
+        /// Raises a protected On&lt;Event&gt; of the control as the user's input would.
+        /// </summary>
+        public static void Raise(object control, string method = "OnClick", EventArgs e = null)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e ?? EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Handles the next dialog of that type (and type name) once it shows.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> act, string type = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            timer.Tick += (sender, e) => Application.OpenForms.OfType<T>().Where(f => f.Visible && (type ?? f.GetType().Name) == f.GetType().Name).Take(1).ToList()
+                .ForEach(f => { timer.Dispose(); act(f); });
         }
 
         /// <summary>

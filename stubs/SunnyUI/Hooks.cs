@@ -6,12 +6,10 @@ using System.Windows.Forms;
 
 namespace Sunny.UI
 {
-    public class KeyboardHook : IMessageFilter
+    /// <summary>Start and Stop of both hooks: the filter is added once and removed once.</summary>
+    public abstract class MessageHook : IMessageFilter
     {
         private bool started;
-
-        public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
 
         public void Start()
         {
@@ -27,8 +25,16 @@ namespace Sunny.UI
             started = false;
         }
 
+        public abstract bool PreFilterMessage(ref Message m);
+    }
+
+    public class KeyboardHook : MessageHook
+    {
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+
         /// <summary>WM_KEYDOWN/WM_SYSKEYDOWN raise KeyDown, WM_KEYUP/WM_SYSKEYUP raise KeyUp.</summary>
-        public bool PreFilterMessage(ref Message m)
+        public override bool PreFilterMessage(ref Message m)
         {
             bool down = m.Msg == 0x100 || m.Msg == 0x104;
             bool up = m.Msg == 0x101 || m.Msg == 0x105;
@@ -39,31 +45,15 @@ namespace Sunny.UI
         }
     }
 
-    public class MouseHook : IMessageFilter
+    public class MouseHook : MessageHook
     {
-        private bool started;
-
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseWheel;
         public event MouseEventHandler MouseMove;
 
-        public void Start()
-        {
-            if (started) return;
-            Application.AddMessageFilter(this);
-            started = true;
-        }
-
-        public void Stop()
-        {
-            if (!started) return;
-            Application.RemoveMessageFilter(this);
-            started = false;
-        }
-
         /// <summary>Button down/double-click, button up, wheel and move messages raise the events, at Cursor.Position.</summary>
-        public bool PreFilterMessage(ref Message m)
+        public override bool PreFilterMessage(ref Message m)
         {
             int msg = m.Msg;
             if (msg < 0x200 || msg > 0x20D) return false;

@@ -1,7 +1,8 @@
 // Stand-in for Sunny.UI's input controls, each the matching Windows Forms control plus the
 // style properties the driver sets: UITextBox (TextBox with IntValue/DoubleValue and a
 // selection event), UIComboBox, UIListBox, UIRichTextBox, UIRadioButton, UICheckBox, UITrackBar.
-// FillColor is the control's background (BackColor) where the base control has one.
+// FillColor is the control's background (BackColor) where the base control has one; a transparent one
+// shows the parent's back colour.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -13,14 +14,15 @@ namespace Sunny.UI
 
     public class UITextBox : TextBox
     {
-        // Designers set a transparent back colour, which this control cannot show: it is ignored.
-        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
+        // A transparent back colour, which this control cannot draw, shows its parent's back colour.
+        private bool parentBackColor;
+        public override Color BackColor { get => parentBackColor && Parent != null ? Parent.BackColor : base.BackColor; set { parentBackColor = value.A < 255; if (!parentBackColor) base.BackColor = value; else OnBackColorChanged(EventArgs.Empty); } }
         private int lastStart = -1, lastLength = -1;
 
         /// <summary>Raised after a mouse or key release that changed SelectionStart or SelectionLength.</summary>
         public event EventHandler<UITextBoxSelectionArgs> SelectionChanged;
 
-        public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
+        public Color FillColor { get => BackColor; set => BackColor = value; }
         public Color FillDisableColor { get; set; }
         public Color ForeDisableColor { get; set; }
         public Color RectColor { get; set; }
@@ -60,8 +62,9 @@ namespace Sunny.UI
 
     public class UIComboBox : ComboBox
     {
-        // Designers set a transparent back colour, which this control cannot show: it is ignored.
-        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
+        // A transparent back colour, which this control cannot draw, shows its parent's back colour.
+        private bool parentBackColor;
+        public override Color BackColor { get => parentBackColor && Parent != null ? Parent.BackColor : base.BackColor; set { parentBackColor = value.A < 255; if (!parentBackColor) base.BackColor = value; else OnBackColorChanged(EventArgs.Empty); } }
         private UIDropDownStyle dropDownStyle;
 
         public new UIDropDownStyle DropDownStyle
@@ -74,7 +77,7 @@ namespace Sunny.UI
             }
         }
 
-        public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
+        public Color FillColor { get => BackColor; set => BackColor = value; }
         public Color FillColor2 { get; set; }
         public Color FillDisableColor { get; set; }
         public Color ForeDisableColor { get; set; }
@@ -101,17 +104,19 @@ namespace Sunny.UI
 
     public class UIListBox : ListBox
     {
-        // Designers set a transparent back colour, which this control cannot show: it is ignored.
-        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
-        public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
+        // A transparent back colour, which this control cannot draw, shows its parent's back colour.
+        private bool parentBackColor;
+        public override Color BackColor { get => parentBackColor && Parent != null ? Parent.BackColor : base.BackColor; set { parentBackColor = value.A < 255; if (!parentBackColor) base.BackColor = value; else OnBackColorChanged(EventArgs.Empty); } }
+        public Color FillColor { get => BackColor; set => BackColor = value; }
         public Color ItemSelectBackColor { get; set; }
     }
 
     public class UIRichTextBox : RichTextBox
     {
-        // Designers set a transparent back colour, which this control cannot show: it is ignored.
-        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
-        public Color FillColor { get => BackColor; set { if (value.A == 255) BackColor = value; } }
+        // A transparent back colour, which this control cannot draw, shows its parent's back colour.
+        private bool parentBackColor;
+        public override Color BackColor { get => parentBackColor && Parent != null ? Parent.BackColor : base.BackColor; set { parentBackColor = value.A < 255; if (!parentBackColor) base.BackColor = value; else OnBackColorChanged(EventArgs.Empty); } }
+        public Color FillColor { get => BackColor; set => BackColor = value; }
         public bool ScrollBarStyleInherited { get; set; }
         public bool ShowText { get; set; }
         public ContentAlignment TextAlignment { get; set; }
@@ -135,7 +140,8 @@ namespace Sunny.UI
 
     public class UITrackBar : TrackBar
     {
-        // Designers set a transparent back colour, which this control cannot show: it is ignored.
-        public override Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
+        // A transparent back colour, which this control cannot draw, shows its parent's back colour.
+        private bool parentBackColor;
+        public override Color BackColor { get => parentBackColor && Parent != null ? Parent.BackColor : base.BackColor; set { parentBackColor = value.A < 255; if (!parentBackColor) base.BackColor = value; else OnBackColorChanged(EventArgs.Empty); } }
     }
 }

@@ -185,25 +185,32 @@ namespace DriverCore.Tests
             });
         }
 
+        // The stage buttons stand for the stages the mouse holds; a right-click or a drag changes
+        // only the stage it touches.
         [Fact]
-        public void StageButtonsDraggedAboveTheLineBecomeTheStages()
+        public void StageButtonsFollowTheMouseAndADragChangesOnlyItsStage()
         {
             WithPage((s, page) =>
             {
                 Ui.Raise(C(page, "lbPollingRateTips"), "OnClick");
-                foreach (UIButton button in new[] { page.btnDPI2, page.btnDPI4, page.btnDPI6 })
-                {
-                    button.Top = 200;
-                    Ui.Raise(button, "OnMouseUp", Mouse(5));
-                }
-                page.btnDPI6.Top = 300;
+                UIButton[] buttons = { page.btnDPI1, page.btnDPI2, page.btnDPI3, page.btnDPI4, page.btnDPI5, page.btnDPI6 };
+                int line = C(page, "lineDPI").Top;
+                Assert.Equal(new[] { "400", "800", "1600", "3200", "6400" }, buttons.Take(5).Select(b => b.Text));
+                Assert.True(buttons.Take(5).All(b => b.Top < line) && page.btnDPI6.Top > line && page.btnDPI6.FillColor == Color.WhiteSmoke);
+                Ui.Raise(page.btnDPI2, "OnMouseUp", Mouse(5, MouseButtons.Right));
+                Ui.OnDialog<ColorPickerForm2>(d => { Ui.Raise(C(d, "btnDefaultColor_1"), "OnClick"); Ui.Raise(d.btnSetDPIStageColor, "OnClick"); });
+                DpiMenu(page, page.btnDPI2, "Color");
+                Assert.Equal(5, At(s, 1, 0x01));
+                Assert.Equal(new[] { 255, 0, 0 }, new[] { 3, 4, 5 }.Select(i => At(s, 2, 0x01, i)));
+                page.btnDPI6.Top = 200;
                 Ui.Raise(page.btnDPI6, "OnMouseUp", Mouse(5));
-                Ui.OnDialog<DialogIntForm>(d => { d.tbEditDPIValue.Text = "5000"; Ui.Raise(d.btnSetDPIStageValue, "OnClick"); });
-                DpiMenu(page, page.btnDPI4, "Value");
-                Assert.Equal(2, At(s, 1, 0x01));
                 Reload(s, page);
-                Assert.Equal(new[] { "800", "5000" }, Texts(page, "tbX_", 2));
-                Assert.False(C(page, "panelDPI_3").Visible);
+                Assert.Equal(new[] { "400", "800", "1600", "3200", "6400", "12800" }, Texts(page, "tbX_", 6));
+                Assert.True(buttons.All(b => b.Top < line));
+                page.btnDPI2.Top = 300;
+                Ui.Raise(page.btnDPI2, "OnMouseUp", Mouse(5));
+                Assert.Equal(new[] { 400, 1600, 3200, 6400, 12800 }, Enumerable.Range(0, 5).Select(i => Dpi(s, i)));
+                Assert.Equal(5, At(s, 1, 0x01));
             });
         }
 

@@ -684,6 +684,19 @@ namespace DriverCore.View
                     );
                 k += 3;
             }
+
+            // The button of each stage the mouse holds stands above the DPI line with that stage's
+            // value and colour; the others wait below it in WhiteSmoke. SetDPIStage rebuilds the
+            // stage list from these buttons, so they must match the mouse.
+            UIButtonEx[] dpiButtons = { btnDPI1, btnDPI2, btnDPI3, btnDPI4, btnDPI5, btnDPI6 };
+            int[] dpiOffsetsX = { deviceViewModel.nDPI1OffsetX, deviceViewModel.nDPI2OffsetX, deviceViewModel.nDPI3OffsetX, deviceViewModel.nDPI4OffsetX, deviceViewModel.nDPI5OffsetX, deviceViewModel.nDPI6OffsetX };
+            for (int i = 0; i < dpiButtons.Length; i++)
+            {
+                bool held = i < dpiStageArray.Length;
+                dpiButtons[i].Location = new Point(dpiOffsetsX[i], held ? deviceViewModel.nEnableDPILine : deviceViewModel.nDisableDPILineY);
+                dpiButtons[i].FillColor = held ? Color.FromArgb(arrayInfo[3 * i], arrayInfo[3 * i + 1], arrayInfo[3 * i + 2]) : Color.WhiteSmoke;
+                dpiButtons[i].Text = held ? dpiStageArray[i] : dpiButtons[i].Text;
+            }
         }
         #endregion
         #endregion

@@ -695,7 +695,10 @@ namespace DriverCore.View
                 bool held = i < dpiStageArray.Length;
                 dpiButtons[i].Location = new Point(dpiOffsetsX[i], held ? deviceViewModel.nEnableDPILine : deviceViewModel.nDisableDPILineY);
                 dpiButtons[i].FillColor = held ? Color.FromArgb(arrayInfo[3 * i], arrayInfo[3 * i + 1], arrayInfo[3 * i + 2]) : Color.WhiteSmoke;
-                dpiButtons[i].Text = held ? dpiStageArray[i] : dpiButtons[i].Text;
+                if (held)
+                {
+                    dpiButtons[i].Text = dpiStageArray[i];
+                }
             }
         }
         #endregion

@@ -140,10 +140,19 @@ namespace DriverCore.Tests
                 try
                 {
                     Reload();
+                    // A normal function binds whatever the macro ID box holds.
+                    page.tbMacroID.Text = "";
                     page.tabControl.SelectedTab = page.tabPageKeyBinding;
                     Menu(page.btnMiddle, page.contexMenuStripKeyBinding, "profileToolStripMenuItem");
                     Menu(page.btnBackward, page.contexMenuStripKeyBinding, "volumeUpToolStripMenuItem");
-                    Ui.OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.B); f.chkCtrl.Checked = true; Ui.Raise(f.btnSetMacroType); });
+                    // The key dialog closed without Apply no longer hears the keyboard.
+                    KeyCombineEditForm editor = F<KeyCombineEditForm>(page, "keyCombineEditor");
+                    string shown = editor.tbSingleKey.Text;
+                    Ui.OnDialog<KeyCombineEditForm>(f => f.Close());
+                    Menu(page.btnRight, page.contexMenuStripKeyBinding, "keyboardCodeToolStripMenuItem");
+                    Send(editor, "hook", 0x100, (int)Keys.C);
+                    Assert.Equal(shown, editor.tbSingleKey.Text);
+                    Ui.OnDialog<KeyCombineEditForm>(f => { Send(f, "hook", 0x100, (int)Keys.Return); f.chkCtrl.Checked = true; Ui.Raise(f.btnSetMacroType); });
                     Menu(page.btnRight, page.contexMenuStripKeyBinding, "keyboardCodeToolStripMenuItem");
                     Ui.OnDialog<DialogIntForm>(f => { f.tbEditDPIValue.Text = "1600"; Ui.Raise(f.btnSetDPIStageValue); });
                     Menu(page.btnForward, page.contexMenuStripKeyBinding, "dPILockToolStripMenuItem");
@@ -152,10 +161,10 @@ namespace DriverCore.Tests
                     page.tabControl.SelectedTab = page.tabPageKeyBindingReceiver;
                     Menu(page.btnReceiverDPI, page.contextMenuStripKeyBindingReceiver, "profileToolStripMenuItemRec");
                     Menu(page.btnReceiverLOD, page.contextMenuStripKeyBindingReceiver, "dPILoopUpToolStripMenuItemRec");
-                    // Profile 1, button 2 (right): 00, function 4 (keyboard), 2 bytes: L_Ctrl, B.
-                    Assert.Equal(new byte[] { 0, 4, 2, 1, 5 }, s.Firmware.Setting(3, 0x00, 1, 2).Take(5));
+                    // Profile 1, button 2 (right): 00, function 4 (keyboard), 2 bytes: L_Ctrl, Enter.
+                    Assert.Equal(new byte[] { 0, 4, 2, 1, 40 }, s.Firmware.Setting(3, 0x00, 1, 2).Take(5));
                     Reload();
-                    Assert.Equal(new[] { lang.strProfile, lang.strVolUp, "L_Ctrl B", lang.strDPI + " Lock 1600", lang.strMacro + " II-1", "02." + lang.strProfile, "03." + lang.strDPILoopUp },
+                    Assert.Equal(new[] { lang.strProfile, lang.strVolUp, "L_Ctrl Enter", lang.strDPI + " Lock 1600", lang.strMacro + " II-1", "02." + lang.strProfile, "03." + lang.strDPILoopUp },
                         new[] { page.btnMiddle, page.btnBackward, page.btnRight, page.btnForward, page.btnDPILoopUp, page.btnReceiverDPI, page.btnReceiverLOD }.Select(b => b.Text));
                 }
                 finally
@@ -271,6 +280,18 @@ namespace DriverCore.Tests
                 Assert.Equal(new[] { "1 A", "2 A", "2 B" }, Rows());
                 Click("btnMacroClear");
                 Assert.Empty(Rows());
+                // On an empty list each insert type adds the first row.
+                foreach (int type in new[] { 0, 1, 7 })
+                {
+                    Insert(type, delay: "20", pixels: "5");
+                    Assert.Single(Rows());
+                    Click("btnMacroClear");
+                }
+                page.rBtn_NoDelay.Checked = true;
+                Insert(2);
+                Key(Keys.D);
+                Assert.Equal(new[] { "1 D" }, Rows());
+                StopAndSave("1");
             }, new byte[] { 0x02, 0x04, 0x20, 50, 0x03, 0x04, 0x02, 0x05, 0x03, 0x05 });
         }
 

@@ -276,9 +276,8 @@ namespace KeyMapping
                 case "NumPad9": g = "Pad 9"; break;
                 case "Add": g = "Pad +"; break;
                 case "Decimal": g = "Pad ."; break;
-                // Every "Return" becomes "Pad Enter", which GetUsageCode maps to 88. The plain
-                // "Enter" label, code 40, is never produced from "Return" here.
-                case "Return": g = "Pad Enter"; break;
+                // "Return" is the main Enter key, which GetUsageCode maps to 40.
+                case "Return": g = "Enter"; break;
                 default: g = e; break;
             }
             return g;
@@ -311,8 +310,8 @@ namespace KeyMapping
                 case "LMenu": g = LeftAltKeyName; break;
                 case "RMenu": g = RightAltKeyName; break;
                 case "RControlKey": g = RightCtrlKeyName; break;
-                case "Page Down": g = PageDownKeyName; break;
-                case "Page Up": g = PageUpKeyName; break;
+                case "PageDown": g = PageDownKeyName; break;
+                case "PageUp": g = PageUpKeyName; break;
                 case "NumLock": g = NumLockKeyName; break;
                 case "Divide": g = NumPadSlashKeyName; break;
                 case "Multiply": g = NumPadStarKeyName; break;
@@ -331,7 +330,7 @@ namespace KeyMapping
                 // "Decimal" returns the PadDelete caption, not a "." label. FromChineseKeyName
                 // turns the default "PadDelete" back into "Pad .".
                 case "Decimal": g = NumPadDeleteKeyName; break;
-                case "Return": g = NumPadEnterKeyName; break;
+                case "Return": g = EnterLabel; break;
                 default: g = e; break;
             }
             return g;
@@ -344,9 +343,8 @@ namespace KeyMapping
             switch (e)
             {
                 case "DengHao": g = "="; break;
-                // "Backspace" becomes the arrow glyph here. That result has no case in
-                // GetUsageCode, so it gives 0 there.
-                case "Backspace": g = "←"; break;
+                // "Backspace" becomes "BackSpace", the spelling GetUsageCode maps to 42.
+                case "Backspace": g = "BackSpace"; break;
                 case "PadLXieGang": g = "Pad /"; break;
                 case "PadChengHao": g = "Pad *"; break;
                 case "LZhongKuoHao": g = "["; break;
@@ -526,6 +524,7 @@ namespace KeyMapping
                 case "Pad 3": g = 91; break;
                 case "Pad Enter": g = 88; break;
                 case "LCtrl": g = 224; break;
+                case "LWin": g = 227; break;
                 case "LAlt": g = 226; break;
                 case "Space": g = 44; break;
                 case "RAlt": g = 230; break;
@@ -546,7 +545,7 @@ namespace KeyMapping
             string g;
             switch (e)
             {
-                case 41: g = "Esc"; break; case 58: g = "F1"; break; case 59: g = "F2"; break; case 60: g = "F3"; break; case 61: g = "F4"; break; case 62: g = "F5"; break; case 63: g = "F6"; break; case 64: g = "F7"; break; case 65: g = "F8"; break; case 66: g = "F9"; break; case 67: g = "F10"; break; case 68: g = "F11"; break; case 69: g = "F12"; break; case 70: g = "Print"; break; case 71: g = "Scroll"; break; case 72: g = "Pause"; break; case 53: g = "`"; break; case 30: g = "1"; break; case 31: g = "2"; break; case 32: g = "3"; break; case 33: g = "4"; break; case 34: g = "5"; break; case 35: g = "6"; break; case 36: g = "7"; break; case 37: g = "8"; break; case 38: g = "9"; break; case 39: g = "0"; break; case 45: g = "-"; break; case 46: g = "="; break; case 42: g = "BackSpace"; break; case 73: g = "Insert"; break; case 74: g = "Home"; break; case 75: g = "Page Up"; break; case 83: g = "Num Lock"; break; case 84: g = "Pad /"; break; case 85: g = "Pad *"; break; case 86: g = "Pad -"; break; case 43: g = "Tab"; break; case 20: g = "Q"; break; case 26: g = "W"; break; case 8: g = "E"; break; case 21: g = "R"; break; case 23: g = "T"; break; case 28: g = "Y"; break; case 24: g = "U"; break; case 12: g = "I"; break; case 18: g = "O"; break; case 19: g = "P"; break; case 47: g = "["; break; case 48: g = "]"; break; case 49: g = "\\"; break; case 76: g = "Delete"; break; case 77: g = "End"; break; case 78: g = "Page Down"; break; case 95: g = "Pad 7"; break; case 96: g = "Pad 8"; break; case 97: g = "Pad 9"; break; case 87: g = "Pad +"; break; case 57: g = "Caps"; break; case 4: g = "A"; break; case 22: g = "S"; break; case 7: g = "D"; break; case 9: g = "F"; break; case 10: g = "G"; break; case 11: g = "H"; break; case 13: g = "J"; break; case 14: g = "K"; break; case 15: g = "L"; break; case 51: g = ";"; break; case 52: g = "'"; break; case 40: g = "Enter"; break; case 92: g = "Pad 4"; break; case 93: g = "Pad 5"; break; case 94: g = "Pad 6"; break; case 225: g = "LShift"; break; case 29: g = "Z"; break; case 27: g = "X"; break; case 6: g = "C"; break; case 25: g = "V"; break; case 5: g = "B"; break; case 17: g = "N"; break; case 16: g = "M"; break; case 54: g = ","; break; case 55: g = "."; break; case 56: g = "/"; break; case 229: g = "RShift"; break; case 82: g = "Up"; break; case 89: g = "Pad 1"; break; case 90: g = "Pad 2"; break; case 91: g = "Pad 3"; break; case 88: g = "Pad Enter"; break; case 224: g = "LCtrl"; break; case 226: g = "LAlt"; break; case 44: g = "Space"; break; case 230: g = "RAlt"; break; case 228: g = "RCtrl"; break; case 80: g = "Left"; break; case 81: g = "Down"; break; case 79: g = "Right"; break; case 98: g = "Pad 0"; break; case 99: g = "Pad ."; break;
+                case 41: g = "Esc"; break; case 58: g = "F1"; break; case 59: g = "F2"; break; case 60: g = "F3"; break; case 61: g = "F4"; break; case 62: g = "F5"; break; case 63: g = "F6"; break; case 64: g = "F7"; break; case 65: g = "F8"; break; case 66: g = "F9"; break; case 67: g = "F10"; break; case 68: g = "F11"; break; case 69: g = "F12"; break; case 70: g = "Print"; break; case 71: g = "Scroll"; break; case 72: g = "Pause"; break; case 53: g = "`"; break; case 30: g = "1"; break; case 31: g = "2"; break; case 32: g = "3"; break; case 33: g = "4"; break; case 34: g = "5"; break; case 35: g = "6"; break; case 36: g = "7"; break; case 37: g = "8"; break; case 38: g = "9"; break; case 39: g = "0"; break; case 45: g = "-"; break; case 46: g = "="; break; case 42: g = "BackSpace"; break; case 73: g = "Insert"; break; case 74: g = "Home"; break; case 75: g = "Page Up"; break; case 83: g = "Num Lock"; break; case 84: g = "Pad /"; break; case 85: g = "Pad *"; break; case 86: g = "Pad -"; break; case 43: g = "Tab"; break; case 20: g = "Q"; break; case 26: g = "W"; break; case 8: g = "E"; break; case 21: g = "R"; break; case 23: g = "T"; break; case 28: g = "Y"; break; case 24: g = "U"; break; case 12: g = "I"; break; case 18: g = "O"; break; case 19: g = "P"; break; case 47: g = "["; break; case 48: g = "]"; break; case 49: g = "\\"; break; case 76: g = "Delete"; break; case 77: g = "End"; break; case 78: g = "Page Down"; break; case 95: g = "Pad 7"; break; case 96: g = "Pad 8"; break; case 97: g = "Pad 9"; break; case 87: g = "Pad +"; break; case 57: g = "Caps"; break; case 4: g = "A"; break; case 22: g = "S"; break; case 7: g = "D"; break; case 9: g = "F"; break; case 10: g = "G"; break; case 11: g = "H"; break; case 13: g = "J"; break; case 14: g = "K"; break; case 15: g = "L"; break; case 51: g = ";"; break; case 52: g = "'"; break; case 40: g = "Enter"; break; case 92: g = "Pad 4"; break; case 93: g = "Pad 5"; break; case 94: g = "Pad 6"; break; case 225: g = "LShift"; break; case 29: g = "Z"; break; case 27: g = "X"; break; case 6: g = "C"; break; case 25: g = "V"; break; case 5: g = "B"; break; case 17: g = "N"; break; case 16: g = "M"; break; case 54: g = ","; break; case 55: g = "."; break; case 56: g = "/"; break; case 229: g = "RShift"; break; case 82: g = "Up"; break; case 89: g = "Pad 1"; break; case 90: g = "Pad 2"; break; case 91: g = "Pad 3"; break; case 88: g = "Pad Enter"; break; case 224: g = "LCtrl"; break; case 227: g = "LWin"; break; case 226: g = "LAlt"; break; case 44: g = "Space"; break; case 230: g = "RAlt"; break; case 228: g = "RCtrl"; break; case 80: g = "Left"; break; case 81: g = "Down"; break; case 79: g = "Right"; break; case 98: g = "Pad 0"; break; case 99: g = "Pad ."; break;
                 default: g = ""; break;
             }
             return g;

@@ -477,9 +477,9 @@ namespace DriverCore.View
         {
             string buttonId = deviceViewModel.curButtonID;
             string funcMacro = e.ClickedItem.Name.Replace("Rec", "");
-            // Parses the macro ID as decimal before binding. Empty text, non-numeric text, or a
-            // value above 65535 throws here, and nothing is bound.
-            deviceViewModel.macroID = Convert.ToUInt16(tbMacroID.Text, 10);
+            // Takes the macro ID when it is a decimal UInt16, and 0 otherwise; no function of
+            // this menu reads it.
+            ushort.TryParse(tbMacroID.Text, out deviceViewModel.macroID);
             deviceViewModel.SetButton(this, comboxProfile.Text, buttonId, funcMacro);
             // Refreshes the button captions after the binding has been applied.
             deviceViewModel.RefreshButton(this);

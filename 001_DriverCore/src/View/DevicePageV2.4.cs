@@ -127,9 +127,9 @@ namespace DriverCore.View
             }
             else
             {
-                // Other functions still carry the macro ID from tbMacroID, which must be a decimal
-                // UInt16.
-                deviceViewModel.macroID = Convert.ToUInt16(tbMacroID.Text, 10);
+                // Other functions still carry the macro ID from tbMacroID when it is a decimal
+                // UInt16, and 0 otherwise; none of them reads it.
+                ushort.TryParse(tbMacroID.Text, out deviceViewModel.macroID);
                 deviceViewModel.SetButton(this, comboxProfile.Text, buttonID, functionName);
                 deviceViewModel.RefreshButton(this);
             }
@@ -437,8 +437,7 @@ namespace DriverCore.View
         }
         /// <summary>
         /// Inserts directly after the selected row. The list must have a selected row whenever it
-        /// is not empty. In the empty case index stays 0, so Items[1] is accessed on a one-item
-        /// list.
+        /// is not empty. In the empty case index is -1, so Items[0], the only item, is selected.
         /// </summary>
         private ListViewItem InsertKeyRecord(string func, string keyValue, string keyCode, string shift, string alt, string ctrl)
         {
@@ -457,7 +456,7 @@ namespace DriverCore.View
             listViewItem.Text = itemPrefix + keyCode;
             listViewItem.SubItems.Add(keyValue);
 
-            int index = 0;
+            int index = -1;
             if (listView_MacroRecord.Items.Count > 0)
             {
                 listView_MacroRecord.Items.Insert(listView_MacroRecord.SelectedItems[0].Index + 1, listViewItem);
@@ -479,9 +478,8 @@ namespace DriverCore.View
             RecordMouseMove(e.X, e.Y);
         }
         /// <summary>
-        /// Records a relative movement. deltaX and deltaY keep their previous values for an axis
-        /// that did not change. For example, a move from (100,50) to (103,50) records X=3, and Y
-        /// stays at its last delta.
+        /// Records a relative movement. An axis that did not change records 0. For example, a move
+        /// from (100,50) to (103,50) records X=3, Y=0.
         /// </summary>
         private void RecordMouseMove(int x, int y)
         {
@@ -508,6 +506,10 @@ namespace DriverCore.View
                 }
                 lastMouseX = x;
             }
+            else
+            {
+                deltaX = 0;
+            }
             if (lastMouseY != y)
             {
                 if (lastMouseY == 0)
@@ -519,6 +521,10 @@ namespace DriverCore.View
                     deltaY = y - lastMouseY;
                 }
                 lastMouseY = y;
+            }
+            else
+            {
+                deltaY = 0;
             }
 
             currentMousePoint = "Mouse Point: X=" + deltaX + ", Y=" + deltaY;
@@ -632,7 +638,7 @@ namespace DriverCore.View
                 listViewItem.Text += " Up";
             }
 
-            int index = 0;
+            int index = -1;
             if (listView_MacroRecord.Items.Count > 0)
             {
                 listView_MacroRecord.Items.Insert(listView_MacroRecord.SelectedItems[0].Index + 1, listViewItem);
@@ -704,9 +710,9 @@ namespace DriverCore.View
                 {
                     try
                     {
-                        // The macro ID must parse as a decimal Int16. A bad value throws, is
+                        // The macro ID must parse as a decimal UInt16. A bad value throws, is
                         // shown, and leaves result false, so the failure message follows.
-                        byte[] byteSwitch16Bit = BitConverter.GetBytes(Convert.ToInt16(tbMacroID.Text.Trim(), 10)).Reverse().ToArray();
+                        byte[] byteSwitch16Bit = BitConverter.GetBytes(Convert.ToUInt16(tbMacroID.Text.Trim(), 10)).Reverse().ToArray();
 
                         for (int i = 0; i < 5; i++)
                         {

@@ -28,7 +28,7 @@ namespace DriverCore.View
         /// </summary>
         private void EncodeMacroRecords()
         {
-            Convert.ToInt16(tbMacroID.Text.Trim(), 10);
+            Convert.ToUInt16(tbMacroID.Text.Trim(), 10);
             uint dataLength = (uint)listView_MacroRecord.Items.Count * 5;  //等待创建的数组大小
             qNWYhL1DEL = new byte[dataLength];
             Array.Clear(qNWYhL1DEL, 0, qNWYhL1DEL.Length);  //每个byte清零
@@ -291,7 +291,7 @@ namespace DriverCore.View
             this.Invoke(new MethodInvoker(ShowProgressCentered));
 
 
-            Convert.ToInt16(tbMacroID.Text.Trim(), 10);
+            Convert.ToUInt16(tbMacroID.Text.Trim(), 10);
             this.pollCount = 0;
 
 
@@ -565,6 +565,7 @@ namespace DriverCore.View
             }
             catch
             {
+                this.listView_MacroRecord.EndUpdate();
                 return strMsg;
             }
 

@@ -459,9 +459,9 @@ namespace DriverCore.View
                 if (this.btnRecord.Symbol == 61543)
                 {
                     // A recording started from here inserts its steps starting at the selected
-                    // step's index, i.e. above it.
-                    this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.SelectedItems[0].Index;
-                    this.deviceViewModel.nInsertMacroListViewStartIndex = listView_MacroRecord.SelectedItems[0].Index;
+                    // step's index, i.e. above it; on an empty list, at the start.
+                    this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.Items.Count > 0 ? listView_MacroRecord.SelectedItems[0].Index : 0;
+                    this.deviceViewModel.nInsertMacroListViewStartIndex = this.deviceViewModel.nInsertMacroListViewIndex;
                     UIMessageTip.Show("start record");
                     // The hooks start as with a click on btnRecord, which stays enabled to stop.
                     this.btnRecord_Click(this.btnRecord, null);
@@ -496,9 +496,10 @@ namespace DriverCore.View
             {
                 if (this.btnRecord.Symbol == 61543)
                 {
-                    // Using index + 1 makes the recording insert below the selected step.
-                    this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.SelectedItems[0].Index + 1;
-                    this.deviceViewModel.nInsertMacroListViewStartIndex = listView_MacroRecord.SelectedItems[0].Index + 1;
+                    // Using index + 1 makes the recording insert below the selected step; on an
+                    // empty list it starts at the start.
+                    this.deviceViewModel.nInsertMacroListViewIndex = listView_MacroRecord.Items.Count > 0 ? listView_MacroRecord.SelectedItems[0].Index + 1 : 0;
+                    this.deviceViewModel.nInsertMacroListViewStartIndex = this.deviceViewModel.nInsertMacroListViewIndex;
                     UIMessageTip.Show("start record");
                     // The hooks start as with a click on btnRecord, which stays enabled to stop.
                     this.btnRecord_Click(this.btnRecord, null);

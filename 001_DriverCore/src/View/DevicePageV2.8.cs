@@ -106,6 +106,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items[index + 1].EnsureVisible();
                     listView_MacroRecord.Items[index + 1].Selected = true;
                 }
+                form_inputSensitivity.Dispose();
 
 
             }

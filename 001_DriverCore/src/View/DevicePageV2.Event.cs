@@ -540,6 +540,7 @@ namespace DriverCore.View
 
                 u.SelectedIndexChanged += comboxProfile_SelectedIndexChanged;
             }
+            fo.Dispose();
 
             this.timerBat.Enabled = true;
         }
@@ -638,8 +639,10 @@ namespace DriverCore.View
                     this.listView_MacroRecord.Focus();
                     this.listView_MacroRecord.Items[sindex + 1].EnsureVisible();
                     this.listView_MacroRecord.Items[sindex].Selected = true;
+                    fo.Dispose();
                     return;
                 }
+                fo.Dispose();
             }
             else if (comboxInsertSingleEvent.SelectedIndex == 3)
             {

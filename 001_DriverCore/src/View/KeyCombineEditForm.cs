@@ -67,6 +67,17 @@ namespace DriverCore.View
             tbSingleKey.Text = keyString;
         }
 
+        /// <summary>
+        /// However the dialog closes, the hook stops listening, so keys pressed later do not
+        /// reach the closed dialog.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            hook.KeyDown -= new KeyEventHandler(hook_KeyDown);
+            hook.Stop();
+            base.OnFormClosed(e);
+        }
+
         /// <summary>Handles the Click event of the btnSetMacroType control.</summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>

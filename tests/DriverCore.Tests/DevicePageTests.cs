@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DriverCore.View;
+using MechanikaDesign.WinForms.UI.ColorPicker;
 using MouseStandIn;
 using Sunny.UI;
 using Xunit;
@@ -174,8 +175,23 @@ namespace DriverCore.Tests
                 Assert.Equal(4, At(s, 1, 0x02));
                 DpiMenu(page, page.btnDPI3, "active");
                 Assert.Equal(3, At(s, 1, 0x02));
-                Ui.OnDialog<ColorPickerForm2>(d => { Ui.Raise(C(d, "btnDefaultColor_1"), "OnClick"); Ui.Raise(d.btnSetDPIStageColor, "OnClick"); });
+                ColorModes mode = ColorModes.Hue;
+                Color shown = Color.Empty;
+                Ui.OnDialog<ColorPickerForm2>(d =>
+                {
+                    Ui.Raise(C(d, "btnDefaultColor_1"), "OnClick");
+                    // The G button switches the colour axes; a red value that is no number keeps the colour shown.
+                    ((RadioButton)C(d, "radioGreen")).Checked = true;
+                    Ui.Raise(C(d, "tbNumR"), "OnMouseUp", Mouse(5));
+                    C(d, "tbNumR").Text = "x";
+                    ColorBox2D box = (ColorBox2D)C(d, "colorBox2D");
+                    mode = box.ColorMode;
+                    shown = box.ColorRGB;
+                    Ui.Raise(d.btnSetDPIStageColor, "OnClick");
+                });
                 DpiMenu(page, page.btnDPI3, "Color");
+                Assert.Equal(ColorModes.Green, mode);
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), shown.ToArgb());
                 Assert.Equal(new[] { 255, 0, 0 }, new[] { 6, 7, 8 }.Select(i => At(s, 2, 0x01, i)));
                 Reload(s, page);
                 Assert.Equal(new[] { "400", "26000", "1600", "3200" }, Texts(page, "tbX_", 4));
@@ -198,6 +214,11 @@ namespace DriverCore.Tests
                 Assert.Equal(new[] { "400", "800", "1600", "3200", "6400" }, buttons.Take(5).Select(b => b.Text));
                 Assert.True(buttons.Take(5).All(b => b.Top < line) && page.btnDPI6.Top > line && page.btnDPI6.FillColor == Color.WhiteSmoke);
                 Ui.Raise(page.btnDPI2, "OnMouseUp", Mouse(5, MouseButtons.Right));
+                // Confirm without a picked colour keeps the stage's colour.
+                Color green = page.btnDPI2.FillColor;
+                Ui.OnDialog<ColorPickerForm2>(d => Ui.Raise(d.btnSetDPIStageColor, "OnClick"));
+                DpiMenu(page, page.btnDPI2, "Color");
+                Assert.Equal(green, page.btnDPI2.FillColor);
                 Ui.OnDialog<ColorPickerForm2>(d => { Ui.Raise(C(d, "btnDefaultColor_1"), "OnClick"); Ui.Raise(d.btnSetDPIStageColor, "OnClick"); });
                 DpiMenu(page, page.btnDPI2, "Color");
                 Assert.Equal(5, At(s, 1, 0x01));

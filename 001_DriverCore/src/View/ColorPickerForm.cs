@@ -557,10 +557,11 @@ namespace DriverCore.View
         {
             try
             {
-                // The box is reset before every parse, even when the text is invalid.
-                colorBox2D.ColorHSL = new HslColor(255, 255, 0, 0);
                 if (CheckRGBValue() == true)
                 {
+                    // The box is reset only once the text parses, so invalid text keeps the
+                    // colour shown.
+                    colorBox2D.ColorHSL = new HslColor(255, 255, 0, 0);
                     // SetRGBValue does not raise the box's change handler here, so the handler is
                     // called directly with a null sender to push the typed colour to the slider,
                     // hex label and swatch.

@@ -137,6 +137,7 @@ namespace DriverCore.View
 				isUpdating = false;
 				labelCurrentColor.BackColor = colorRgb;
 				textboxHexColor.Text = ColorTranslator.ToHtml(colorRgb);
+				labelCurrentColor.Text = ColorTranslator.ToHtml(colorRgb);
 				UpdateTextBoxes();
 			}
 		}
@@ -329,12 +330,12 @@ namespace DriverCore.View
 			{
 				try
 				{
-					// Resetting the box to a fixed HSL first means the following SetRGBValue is
-					// always a change, so the box repaints even when the typed RGB equals its
-					// current colour.
-					colorBox2D.ColorHSL = new HslColor(byte.MaxValue, 255.0, 0.0, 0.0);
 					if (CheckRGBValue())
 					{
+						// Resetting the box to a fixed HSL first means the following SetRGBValue is
+						// always a change, so the box repaints even when the typed RGB equals its
+						// current colour. Invalid text leaves the box as it is.
+						colorBox2D.ColorHSL = new HslColor(byte.MaxValue, 255.0, 0.0, 0.0);
 						colorBox2D.SetRGBValue(Color.FromArgb(Convert.ToInt32(tbNumR.Text, 10), Convert.ToInt32(tbNumG.Text, 10), Convert.ToInt32(tbNumB.Text, 10)));
 						// Called directly with nulls to copy the box's new colour into the slider,
 						// swatch label, hex text and RGB fields; the handler never reads its
@@ -401,6 +402,11 @@ namespace DriverCore.View
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			// The background bitmap was loaded from a file by the constructor.
+			if (disposing)
+			{
+				BackgroundImage?.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -688,6 +694,7 @@ namespace DriverCore.View
 			radioBlue.TabIndex = 155;
 			radioBlue.Text = "B:";
 			radioBlue.UseVisualStyleBackColor = true;
+			radioBlue.CheckedChanged += radioColorMode_CheckedChanged;
 			radioGreen.AutoSize = true;
 			radioGreen.ForeColor = Color.White;
 			radioGreen.Location = new Point(313, 84);
@@ -696,6 +703,7 @@ namespace DriverCore.View
 			radioGreen.TabIndex = 154;
 			radioGreen.Text = "G:";
 			radioGreen.UseVisualStyleBackColor = true;
+			radioGreen.CheckedChanged += radioColorMode_CheckedChanged;
 			radioRed.AutoSize = true;
 			radioRed.ForeColor = Color.White;
 			radioRed.Location = new Point(313, 51);
@@ -704,6 +712,7 @@ namespace DriverCore.View
 			radioRed.TabIndex = 153;
 			radioRed.Text = "R:";
 			radioRed.UseVisualStyleBackColor = true;
+			radioRed.CheckedChanged += radioColorMode_CheckedChanged;
 			tbNumB.Cursor = Cursors.IBeam;
 			tbNumB.FillColor = Color.Black;
 			tbNumB.Font = new Font("Microsoft YaHei", 12f);

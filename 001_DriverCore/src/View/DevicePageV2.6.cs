@@ -290,13 +290,15 @@ namespace DriverCore.View
                     colorPickerForm.btnSetDPIStageColor.Text = "Confirm";
                 }
                 colorPickerForm.ShowDialog();
-                if (colorPickerForm.bOK)
+                // Confirm before any colour is picked leaves the stage colour as it is.
+                if (colorPickerForm.bOK && !colorPickerForm.colorRgb.IsEmpty)
                 {
                     dpiButton.FillColor = colorPickerForm.colorRgb;
                     deviceViewModel.SetDPIStageColor(this, false);
                     btnApply = dpiButton;
                     deviceViewModel.RefreshDPI(this, dpiButton);
                 }
+                colorPickerForm.Dispose();
             }
             else if (itemName.Contains("active"))
             {

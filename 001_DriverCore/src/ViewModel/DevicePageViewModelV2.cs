@@ -731,8 +731,8 @@ namespace DriverCore.ViewModel
 				}
 				num5++;
 			}
-			// If no key matches, num5 equals the item count.
-			devicePage.comboxEffect.SelectedIndex = num5;
+			// If no key matches, num5 equals the item count and no effect is selected.
+			devicePage.comboxEffect.SelectedIndex = num5 < this.dicEffect.Count ? num5 : -1;
 			devicePage.lbLODLow.Text = (IniLanguageData.getInstance().strLODLeft ?? "");
 			devicePage.lbLODHigh.Text = (IniLanguageData.getInstance().strLODRight ?? "");
 			devicePage.listView_MacroRecord.Items.Clear();

@@ -145,6 +145,8 @@ namespace Bootstrap
         private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             var exception = e.Exception;
+            // The exception is shown; the window goes on running.
+            MessageBox.Show(exception.Message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -242,6 +242,10 @@ namespace DriverCore.View
                 pairForm.ShowDialog();
                 return;
             }
+            // A receiver found by an earlier scan is not reused.
+            pairTargetDev = null;
+            pairDevice = null;
+            pairDeviceItem = null;
             foreach (UCHomeDeviceItem uchomeDeviceItem in listDeviceItems)
             {
                 // The receiver item is the first one whose own product ID appears in its golden
@@ -289,6 +293,8 @@ namespace DriverCore.View
                 pairForm.btnApply.Visible = true;
                 pairForm.btnApply.Focus();
                 pairForm.ShowDialog();
+                // Polling for the pairing result ends with the dialog.
+                timerPair.Stop();
                 // The item's battery timer is restarted after the dialog closes.
                 if (!pairDeviceItem.timerBat.Enabled)
                 {
@@ -592,7 +598,7 @@ namespace DriverCore.View
                 if (e.IsConnected())
                 {
                     // The item is created on the UI thread through BeginInvoke. CheckPairStatus
-                    // below may therefore run before that item exists.
+                    // below is queued after it, so it sees that item.
                     base.BeginInvoke((MethodInvoker)delegate
                     {
                         this.CreateSettingsDeviceItem(vid, pid, e.PnpID, this.strCustomerUIImageFolder, e.IsConnected());
@@ -605,7 +611,7 @@ namespace DriverCore.View
                         this.CreateSettingsDeviceItem(vid, pid, e.PnpID, this.strCustomerUIImageFolder, e.IsConnected());
                     });
                 }
-                CheckPairStatus();
+                base.BeginInvoke((MethodInvoker)CheckPairStatus);
             }
         }
 
@@ -678,8 +684,8 @@ namespace DriverCore.View
 
         public void GetLocalSupportUSBDevice(MainForm mainForm)
         {
-            ResetPairAll();
             this.mainForm = mainForm;
+            ResetPairAll();
             foreach (HidDevice hidDevice in DeviceList.Local.GetHidDevices().ToArray<HidDevice>())
             {
                 // Only interface MI_02 paths with a 65-byte feature report are considered, which
@@ -696,7 +702,7 @@ namespace DriverCore.View
                                 {
                                     ushort wiredVid = Convert.ToUInt16(keyValuePair.Value.wired_vid, 16);
                                     ushort wiredPid = Convert.ToUInt16(keyValuePair.Value.wired_pid, 16);
-                                    if (hidDevice.DevicePath.ToUpperInvariant().Contains(wiredVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + wiredPid.ToString("X4")))
+                                    if (hidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + wiredVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + wiredPid.ToString("X4")))
                                     {
                                         // The PnP ID is built from the device path by stripping
                                         // every non-alphanumeric character, removing one fixed hex
@@ -720,7 +726,7 @@ namespace DriverCore.View
                                         {
                                             ushort dongleVid = Convert.ToUInt16(keyValuePair.Value.wireless_vid, 16);
                                             ushort donglePid = Convert.ToUInt16(strDonglePid, 16);
-                                            if (hidDevice.DevicePath.ToUpperInvariant().Contains(dongleVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + donglePid.ToString("X4")))
+                                            if (hidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + dongleVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + donglePid.ToString("X4")))
                                             {
                                                 string strDonglePnpID = Regex.Replace(hidDevice.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
                                                 strDonglePnpID = strDonglePnpID.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
@@ -737,7 +743,7 @@ namespace DriverCore.View
                                 // The wireless PID is skipped when it also appears among the
                                 // golden dongle PIDs, so the same receiver does not create a
                                 // second item.
-                                if (!donglePids.Contains(keyValuePair.Value.wireless_pid) && hidDevice.DevicePath.ToUpperInvariant().Contains(wirelessVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + wirelessPid.ToString("X4")))
+                                if (!donglePids.Contains(keyValuePair.Value.wireless_pid) && hidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + wirelessVid.ToString("X4")) && hidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + wirelessPid.ToString("X4")))
                                 {
                                     string strWirelessPnpID = Regex.Replace(hidDevice.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
                                     strWirelessPnpID = strWirelessPnpID.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
@@ -924,6 +930,10 @@ namespace DriverCore.View
 
         public void SetMouseStatus(Device device,ushort vid,ushort pid,string pnpID, string strCustomerUIImageFolder,bool isConnected)
         {
+            if (comboxModelNo.SelectedItem == null)
+            {
+                return;
+            }
             if (isConnected)
             {
                 this.strModelUIImageFolder = "";
@@ -956,11 +966,11 @@ namespace DriverCore.View
                 device = new Device();
                 FWProtocolBase fwprotocolBase = new MouseProtocol();
                 device.SetFWProtocol(fwprotocolBase);
-                // This loops until InitDevice opens a handle, with no limit or delay. A device
-                // that never opens hangs the UI thread here.
-                while (device.targetDev == null)
+                // A mouse that cannot be opened, e.g. one unplugged right after it arrived, is
+                // not shown.
+                if (!device.InitDevice(vid, pid, fwprotocolBase.GetCmdLength(), pnpID))
                 {
-                    device.InitDevice(vid, pid, fwprotocolBase.GetCmdLength(), pnpID);
+                    return;
                 }
                 deviceMouse = device;
                 strCustomerUIImageFolder = this.strModelUIImageFolder;
@@ -1086,11 +1096,10 @@ namespace DriverCore.View
                 device = new Device();
                 FWProtocolBase fwprotocolBase = new MouseProtocol();
                 device.SetFWProtocol(fwprotocolBase);
-                // This has the same unbounded retry as the mouse path. The loop only ends once the
-                // receiver handle opens.
-                while (device.targetDev == null)
+                // As on the mouse path, a receiver that cannot be opened is not shown.
+                if (!device.InitDevice(vid, pid, fwprotocolBase.GetCmdLength(), pnpID))
                 {
-                    device.InitDevice(vid, pid, fwprotocolBase.GetCmdLength(), pnpID);
+                    return;
                 }
                 deviceReceiver = device;
                 strCustomerUIImageFolder = strModelUIImageFolder;
@@ -1186,6 +1195,8 @@ namespace DriverCore.View
                     nRetry++;
                     Thread.Sleep(50);
                 }
+                // The status picture is replaced below, so the one shown now is released.
+                picPairStatus.BackgroundImage?.Dispose();
                 // Equal 4-byte RF addresses, compared as hyphenated hex text such as
                 // "1A-2B-3C-4D", count as paired. If the mouse also returned zeros, two zero
                 // addresses show as paired.

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Management;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DiagnosticLog;
 using DriverCore.Model;
 using DriverCore.Properties;
 using DriverCore.Utils;
@@ -78,14 +79,15 @@ namespace DriverCore.ViewModel
                         try
                         {
                             // The wired match runs only when both IDs are filled in. IDs are hex
-                            // strings. A value that is not valid hex throws and lands in the empty
-                            // catch below, which skips the rest of this model for this HID device.
+                            // strings. A value that is not valid hex throws and lands in the catch
+                            // below, which logs it and skips the rest of this model for this HID
+                            // device.
                             if (dbDevice.Value.wired_vid != "" && dbDevice.Value.wired_pid != "")
                             {
                                 ushort u16vid = System.Convert.ToUInt16(dbDevice.Value.wired_vid, 16);
                                 ushort u16pid = System.Convert.ToUInt16(dbDevice.Value.wired_pid, 16);
                                 //判断当前USB是否在数据库内
-                                if (localHidDevice.DevicePath.ToUpperInvariant().Contains(u16vid.ToString("X4"))
+                                if (localHidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + u16vid.ToString("X4"))
                                 && localHidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + u16pid.ToString("X4")))
                                 {
                                     // Removes every character except letters, digits, CJK and
@@ -129,7 +131,7 @@ namespace DriverCore.ViewModel
                                         ushort goldenDongleVid = System.Convert.ToUInt16(dbDevice.Value.wireless_vid, 16);
                                         ushort goldenDonglePid = System.Convert.ToUInt16(tmpGoldenDonglePid, 16);
                                         //判断当前USB是否为金冠dongle
-                                        if (localHidDevice.DevicePath.ToUpperInvariant().Contains(goldenDongleVid.ToString("X4"))
+                                        if (localHidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + goldenDongleVid.ToString("X4"))
                                         && localHidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + goldenDonglePid.ToString("X4")))
                                         {
                                             localDevicePath = Regex.Replace(localHidDevice.DevicePath, @"[^a-zA-Z0-9\u4e00-\u9fa5\s]", "");
@@ -163,7 +165,7 @@ namespace DriverCore.ViewModel
 
                             //处理非金冠dongle情况
                             if ((!tmpGoldenDonglePids.Contains(dbDevice.Value.wireless_pid)) &&
-                                localHidDevice.DevicePath.ToUpperInvariant().Contains(vid.ToString("X4"))
+                                localHidDevice.DevicePath.ToUpperInvariant().Contains("VID_" + vid.ToString("X4"))
                                 && localHidDevice.DevicePath.ToUpperInvariant().Contains("PID_" + pid.ToString("X4")))
                             {
                                 localDevicePath = Regex.Replace(localHidDevice.DevicePath, @"[^a-zA-Z0-9\u4e00-\u9fa5\s]", "");
@@ -187,8 +189,9 @@ namespace DriverCore.ViewModel
                                 CreateHomePageDeviceItem(vid, pid, localDevicePath, mainForm.homePage.flowLayoutPanel1, mainForm);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Logger.GetInstance().WriteLog("HomePageViewModel:GetLocalSupportUSBDevice " + ex, 1);
                         }
                     }
                 }
@@ -234,11 +237,11 @@ namespace DriverCore.ViewModel
             fwProtocol = new Hid.Protocol.MouseProtocol();
             device.SetFWProtocol(fwProtocol);
 
-            // Blocks until InitDevice yields a target device. The loop ends only when targetDev is
-            // set.
-            while (device.targetDev == null)
+            // A device that cannot be opened, e.g. one unplugged right after it was listed, gets
+            // no item.
+            if (!device.InitDevice(vid, pid, fwProtocol.GetCmdLength(),pnpID))
             {
-                device.InitDevice(vid, pid, fwProtocol.GetCmdLength(),pnpID);
+                return;
             }
 
             var tmpUCHomeDeviceItem = new UCHomeDeviceItem();
@@ -873,7 +876,7 @@ namespace DriverCore.ViewModel
                     if (tmpDevicePid.ToString("X4") == dbDevice.Value.wired_pid.ToUpperInvariant())
                     {
                         strCustomerModel = dbDevice.Key;
-                        strCustomerModel = dbDevice.Value.customer_cn_customer_model;
+                        strCustomerModel = dbDevice.Value.customer_cn_customer_model != "" ? dbDevice.Value.customer_cn_customer_model : strCustomerModel;
                         strCustomerModelCN = dbDevice.Value.customer_cn_customer_model;
                         strCustomerModelEN = dbDevice.Value.customer_model;
                         strCustomerUIImageFolder = dbDevice.Value.customer_ui_imagefolder;
@@ -952,7 +955,12 @@ namespace DriverCore.ViewModel
         public void RemoveHomePageAllDeviceItem(FlowLayoutPanel panel)
         {
             // The PNP map is cleared along with the panel. A stale entry would make a replugged
-            // device look as if it were already shown.
+            // device look as if it were already shown. Each item is disposed, which also stops
+            // its battery timer.
+            foreach (UCHomeDeviceItem item in panel.Controls.Cast<UCHomeDeviceItem>().ToList())
+            {
+                item.Dispose();
+            }
             panel.Controls.Clear();
             dicPnpIdHidDevice.Clear();
         }
@@ -980,6 +988,7 @@ namespace DriverCore.ViewModel
                 panel.Controls.Remove(tmpUCHomeDeviceItem);
                 //停止计时器
                 tmpUCHomeDeviceItem.timerBat.Stop();
+                tmpUCHomeDeviceItem.Dispose();
                 // Dropping the pnpID lets a replug create a fresh item.
                 dicPnpIdHidDevice.Remove(pnpID);
                 mainForm.btnPair.Visible = false;

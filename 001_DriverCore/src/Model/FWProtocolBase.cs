@@ -446,7 +446,7 @@ namespace DriverCore.Model
         /// <param name="maxSize"></param> 
         /// <param name="avaliableSize"></param>
         [MethodImpl(MethodImplOptions.NoInlining)] //禁用内联：防止编译器把方法优化为内联，使得抓到的堆栈信息是是最新的。
-        public virtual void GetMacroSpaceInfo(uint maxSize, uint avaliableSize)
+        public virtual void GetMacroSpaceInfo(ref uint maxSize, ref uint avaliableSize)
         {
         }
         /// <summary>

@@ -166,6 +166,8 @@ namespace DriverCore.Usb
             m_strBLPID = strBLPID;
             m_strDeviceName = strDeviceName;
             m_strProductName = strProductName;
+            m_strNewFirmwareVersion = strNewFirmwareVersion;
+            m_strOldFirmwareVersion = strOldVer;
             m_nDataPacketSize = uDataPacketSize;
             m_nPageSize = uPageSize;
             m_strBCDPID = strBCDPID;

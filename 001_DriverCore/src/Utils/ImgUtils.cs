@@ -104,14 +104,15 @@ namespace DriverCore.Utils
 
                 if (jpegICIinfo != null)
                 {
-                    bitmap.MakeTransparent(Color.White);
+                    // JPEG has no transparency, so white is saved as it is.
                     bitmap.Save(dFile, jpegICIinfo, ep);
                     // If the output is still over the limit, it retries at 10 lower quality. sfsc
-                    // is false so the copy shortcut is skipped and dFile is overwritten.
+                    // is false so the copy shortcut is skipped and dFile is overwritten; the
+                    // retry's result is returned.
                     if (new FileInfo(dFile).Length > 1024 * size)
                     {
                         flag = flag - 10;
-                        CompressImage(sFile, dFile, flag, size, false);
+                        return CompressImage(sFile, dFile, flag, size, false);
                     }
                 }
                 else

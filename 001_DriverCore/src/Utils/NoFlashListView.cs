@@ -7,11 +7,14 @@ namespace DriverCore.Utils
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public NoFlashListView()
         {
+            // Without EnableNotifyMessage OnNotifyMessage is never called; AllPaintingInWmPaint
+            // is what skips the background erase, and the double buffer paints without flicker.
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.EnableNotifyMessage, true);
         }
 
         /// <summary>
-        /// Drops WM_ERASEBKGND (0x14) so the background is not cleared before each repaint, which
-        /// is what flickers. Every other message passes through.
+        /// Passes on every message but WM_ERASEBKGND (0x14), whose background clear before each
+        /// repaint is what flickers; the style set in the constructor skips that clear.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnNotifyMessage(Message m)

@@ -658,11 +658,13 @@ namespace Hid.Protocol
         /// <summary>
         /// Keeps writing until the reply's bytes 5 and 6 both match the request. There is no
         /// attempt limit, so this blocks for as long as the device never echoes the command.
+        /// Each round reads a fresh reply.
         /// </summary>
         public bool ExchangeUntilMatched(byte[] input, byte[] output)
         {
             while (true)
             {
+                Array.Clear(output, 0, output.Length);
                 WriteAckedFeatureReport(input, CmdLength);
                 SpinWait.SpinUntil(() => false, WaitTimeout);
                 ResendUntilAcked(input, output);
@@ -763,7 +765,7 @@ namespace Hid.Protocol
                 {
                     // The macro length is assembled from reply bytes 9–12; only a positive length
                     // records the ID as existing.
-                    int length = ResultDataBuffer[9] + (ResultDataBuffer[10] << 16) + (ResultDataBuffer[11] << 8) + ResultDataBuffer[12];
+                    int length = (ResultDataBuffer[9] << 24) + (ResultDataBuffer[10] << 16) + (ResultDataBuffer[11] << 8) + ResultDataBuffer[12];
 
                     if (length > 0)
                     {
@@ -818,7 +820,7 @@ namespace Hid.Protocol
         /// <summary>
         /// Get macro space(not be used)
         /// </summary>
-        public override void GetMacroSpaceInfo(uint sum, uint used)
+        public override void GetMacroSpaceInfo(ref uint sum, ref uint used)
         {
         }
         /// <summary>

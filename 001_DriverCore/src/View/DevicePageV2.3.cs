@@ -314,9 +314,9 @@ namespace DriverCore.View
                 chkMSAndKB.ForeColor = IniLanguageData.getInstance().MacroRadioForeColor;
                 chkMSAndKB.BackColor = IniLanguageData.getInstance().MacroRadioBackColor;
                 btnStart.FillColor = IniLanguageData.getInstance().MacroBtnAddFillColor;
-                btnStart.ForeColor = IniLanguageData.getInstance().MacroBtnAddRectColor;
+                btnStart.ForeColor = IniLanguageData.getInstance().MacroBtnForeColor;
                 btnStart.SymbolColor = IniLanguageData.getInstance().MacroBtnAddSymbolColor;
-                btnStart.RectColor = IniLanguageData.getInstance().MacroBtnForeColor;
+                btnStart.RectColor = IniLanguageData.getInstance().MacroBtnAddRectColor;
                 lbTipsMacro.ForeColor = IniLanguageData.getInstance().MacroLabelForeColor;
                 btnPrevPage.FillColor = IniLanguageData.getInstance().PerformBtnFillColor;
                 btnPrevPage.RectColor = IniLanguageData.getInstance().PerformBtnRectColor;

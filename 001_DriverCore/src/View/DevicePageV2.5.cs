@@ -253,7 +253,7 @@ namespace DriverCore.View
             {
                 // The upload runs on saveWorker and reads the encoded buffer; if the worker is
                 // already busy, this call encodes but sends nothing.
-                saveWorker.RunWorkerAsync();
+                saveWorker.RunWorkerAsync(tbMacroID.Text.Trim());
             }
 
         }
@@ -291,7 +291,7 @@ namespace DriverCore.View
             this.Invoke(new MethodInvoker(ShowProgressCentered));
 
 
-            Convert.ToUInt16(tbMacroID.Text.Trim(), 10);
+            Convert.ToUInt16((string)e.Argument, 10);
             this.pollCount = 0;
 
 
@@ -301,7 +301,7 @@ namespace DriverCore.View
             for (int i = 0; i < 3; i++)
             {
                 //分配mcro空间大小，创建并发送数组
-                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(Convert.ToUInt16(tbMacroID.Text.Trim(), 10), (uint)qNWYhL1DEL.Length);
+                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(Convert.ToUInt16((string)e.Argument, 10), (uint)qNWYhL1DEL.Length);
                 if (rSta == true)
                 {
                     break;
@@ -338,7 +338,7 @@ namespace DriverCore.View
                         saveWorker.ReportProgress((int)((groupNum - 1)) * 5100 / qNWYhL1DEL.Length);
                         this.pollCount++;
 
-                        deviceViewModel.device.fwProtocol.SetMacroData(Convert.ToUInt16(tbMacroID.Text, 10), (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
+                        deviceViewModel.device.fwProtocol.SetMacroData(Convert.ToUInt16((string)e.Argument, 10), (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
 
                     } while (flag != 2 && this.pollCount != resend && flag != 3);
                 }
@@ -786,24 +786,27 @@ namespace DriverCore.View
                         {
                             // Each new worker waits until listNtf has one entry per worker already
                             // started, so workers start one at a time. Progress is shown in steps
-                            // of 20 percent per entry and capped at 99; DoEvents keeps the window
-                            // responsive while it waits.
+                            // of 20 percent per entry and capped at 99; this handler runs on a
+                            // worker thread, so the bar is set on the UI thread, without waiting.
                             if (deviceViewModel.listNtf.Count == listBackWorker.Count)
                             {
                                 break;
                             }
                             else
                             {
-                                if ((deviceViewModel.listNtf.Count * 100 / 5) < 100)
+                                BeginInvoke(new MethodInvoker(delegate
                                 {
-                                    progressForm.progressBarupdate.Value = deviceViewModel.listNtf.Count * 100 / 5;
-                                }
-                                else
-                                {
-                                    progressForm.progressBarupdate.Value = 99;
-                                }
+                                    if ((deviceViewModel.listNtf.Count * 100 / 5) < 100)
+                                    {
+                                        progressForm.progressBarupdate.Value = deviceViewModel.listNtf.Count * 100 / 5;
+                                    }
+                                    else
+                                    {
+                                        progressForm.progressBarupdate.Value = 99;
+                                    }
+                                    Application.DoEvents();
+                                }));
                                 Thread.Sleep(100);
-                                Application.DoEvents();
                                 
                             }
                             

@@ -1,3 +1,4 @@
+using DiagnosticLog;
 using DriverCore.Model;
 using DriverCore.Utils;
 using Microsoft.Win32;
@@ -346,8 +347,9 @@ namespace DriverCore.View
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.GetInstance().WriteLog("UCHomeDeviceItem:timerBat_Tick " + ex, 1);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }

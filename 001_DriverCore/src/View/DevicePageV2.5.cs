@@ -291,7 +291,7 @@ namespace DriverCore.View
             this.Invoke(new MethodInvoker(ShowProgressCentered));
 
 
-            Convert.ToUInt16((string)e.Argument, 10);
+            ushort macroID = Convert.ToUInt16((string)e.Argument, 10);
             this.pollCount = 0;
 
 
@@ -301,7 +301,7 @@ namespace DriverCore.View
             for (int i = 0; i < 3; i++)
             {
                 //分配mcro空间大小，创建并发送数组
-                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(Convert.ToUInt16((string)e.Argument, 10), (uint)qNWYhL1DEL.Length);
+                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(macroID, (uint)qNWYhL1DEL.Length);
                 if (rSta == true)
                 {
                     break;
@@ -338,7 +338,7 @@ namespace DriverCore.View
                         saveWorker.ReportProgress((int)((groupNum - 1)) * 5100 / qNWYhL1DEL.Length);
                         this.pollCount++;
 
-                        deviceViewModel.device.fwProtocol.SetMacroData(Convert.ToUInt16((string)e.Argument, 10), (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
+                        deviceViewModel.device.fwProtocol.SetMacroData(macroID, (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
 
                     } while (flag != 2 && this.pollCount != resend && flag != 3);
                 }

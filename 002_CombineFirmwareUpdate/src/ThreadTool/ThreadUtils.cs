@@ -36,7 +36,7 @@ namespace ThreadTool
 
         //线程是否存
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ThreadCheck(string keyWord, ref string threadName)
+        public static bool ThreadCheck(string keyWord, ref string windowTitle)
         {
             // Matches on a case-insensitive substring of the process name and stops at the first
             // hit, so "note" also matches "notepad".
@@ -53,7 +53,7 @@ namespace ThreadTool
                     bFind = true;
                     // The window title is empty for a process without a main window, so a match
                     // can still yield an empty name.
-                    threadName = process.MainWindowTitle;
+                    windowTitle = process.MainWindowTitle;
                     break;
                 }
                 }
@@ -66,7 +66,7 @@ namespace ThreadTool
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ThreadExitis(string threadName, bool kill)
+        public static bool ThreadExitis(string processName, bool kill)
         {
             bool bFind = false;
             Process[] processes = Process.GetProcesses();
@@ -76,9 +76,9 @@ namespace ThreadTool
                 try
                 {
                 Console.WriteLine(process.ProcessName.ToLower());
-                // The equality test alone decides the match; the name must equal threadName
+                // The equality test alone decides the match; the name must equal processName
                 // ignoring case, without the ".exe" extension.
-                if (process.ProcessName.ToLower().Contains(threadName.ToLower()) && process.ProcessName.ToLower() == threadName.ToLower())
+                if (process.ProcessName.ToLower().Contains(processName.ToLower()) && process.ProcessName.ToLower() == processName.ToLower())
                 {
                     // With kill set, every matching process is killed and false is returned even
                     // when some were found.
@@ -207,13 +207,13 @@ namespace ThreadTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Process GetProcess(string threadName)
+        public static Process GetProcess(string windowTitle)
         {
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
                 Console.WriteLine(process.MainWindowTitle.ToLower());
-                if (process.MainWindowTitle.ToLower().Contains(threadName.ToLower()))
+                if (process.MainWindowTitle.ToLower().Contains(windowTitle.ToLower()))
                 {
                     return process;
                 }

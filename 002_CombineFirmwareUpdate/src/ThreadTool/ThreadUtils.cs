@@ -103,7 +103,7 @@ namespace ThreadTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> CmdCallSilient(string p, string strWorkingDir)
+        public static List<string> CmdCallSilient(string strCmd, string strWorkingDir)
         {
             List<string> strResultList = new List<string>();
             List<string> outPut = new List<string>();
@@ -112,7 +112,7 @@ namespace ThreadTool
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "cmd.exe";
             startInfo.WorkingDirectory = strWorkingDir;
-            startInfo.Arguments = "/c " + p;
+            startInfo.Arguments = "/c " + strCmd;
             startInfo.UseShellExecute = false;
             // UseShellExecute is false, so the RunAs verb has no effect and the command runs with
             // the caller's rights.
@@ -172,7 +172,7 @@ namespace ThreadTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> CmdCall(string p, string strWorkingDir)
+        public static List<string> CmdCall(string strCmd, string strWorkingDir)
         {
             List<string> strResultList = new List<string>();
             List<string> outPut = new List<string>();
@@ -181,7 +181,7 @@ namespace ThreadTool
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "cmd.exe";
             startInfo.WorkingDirectory = strWorkingDir;
-            startInfo.Arguments = "/c " + p;
+            startInfo.Arguments = "/c " + strCmd;
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = false;
             startInfo.WindowStyle = ProcessWindowStyle.Normal;

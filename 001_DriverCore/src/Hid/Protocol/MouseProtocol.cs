@@ -326,11 +326,11 @@ namespace Hid.Protocol
         }
         /// <summary>
         /// get active dpi stage value
-        /// stageId -> Colordpi profile id，0->profile1，1->profile2，min:0 max:4
+        /// profileID -> Colordpi profile id，0->profile1，1->profile2，min:0 max:4
         /// </summary>
-        /// <param name="stageID"></param>
-        /// <param name="value"></param>
-        public override void GetActiveDPI(ref byte stageID, ref byte value)
+        /// <param name="profileID"></param>
+        /// <param name="activeStage"></param>
+        public override void GetActiveDPI(ref byte profileID, ref byte activeStage)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -340,23 +340,23 @@ namespace Hid.Protocol
             CmdSetDataBuffer[4] = 0x02;
             CmdSetDataBuffer[5] = 0x01;
             CmdSetDataBuffer[6] = 0x82;
-            CmdSetDataBuffer[7] = stageID;
+            CmdSetDataBuffer[7] = profileID;
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, WaitTimeout);
             ReadAckedFeatureReport(ref ResultDataBuffer, CmdLength);
-            // Reading and retrying repeat until byte 6 echoes 0x82, so value belongs to this
+            // Reading and retrying repeat until byte 6 echoes 0x82, so activeStage belongs to this
             // request.
             ExchangeMatchingCommand(CmdSetDataBuffer, ResultDataBuffer);
-            value = ResultDataBuffer[8];
+            activeStage = ResultDataBuffer[8];
         }
         /// <summary>
         /// set active dpi stage value
-        /// stageId -> Colordpi profile id，0->profile1，1->profile2，min:0 max:4
+        /// profileID -> Colordpi profile id，0->profile1，1->profile2，min:0 max:4
         /// </summary>
-        /// <param name="stageID"></param>
-        /// <param name="value"></param>
-        public override void SetActiveDPI(byte stageID, byte value)
+        /// <param name="profileID"></param>
+        /// <param name="activeStage"></param>
+        public override void SetActiveDPI(byte profileID, byte activeStage)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -366,8 +366,8 @@ namespace Hid.Protocol
             CmdSetDataBuffer[4] = 0x02;
             CmdSetDataBuffer[5] = 0x01;
             CmdSetDataBuffer[6] = 0x02;
-            CmdSetDataBuffer[7] = stageID;
-            CmdSetDataBuffer[8] = value;
+            CmdSetDataBuffer[7] = profileID;
+            CmdSetDataBuffer[8] = activeStage;
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, WaitTimeout);
@@ -591,10 +591,10 @@ namespace Hid.Protocol
         /// <summary>
         /// get the dpi information of a stage
         /// </summary>
-        /// <param name="stageID"></param>
-        /// <param name="dpi"></param>
+        /// <param name="stageNum"></param>
+        /// <param name="activeStage"></param>
         /// <returns></returns>
-        public override byte[] GetDPIStageInfo(byte profileID, byte stageID, ref byte dpi)
+        public override byte[] GetDPIStageInfo(byte profileID, byte stageNum, ref byte activeStage)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -606,7 +606,7 @@ namespace Hid.Protocol
             CmdSetDataBuffer[5] = 0x01;
             CmdSetDataBuffer[6] = 0x81;
             CmdSetDataBuffer[7] = profileID;
-            CmdSetDataBuffer[8] = stageID;
+            CmdSetDataBuffer[8] = stageNum;
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, WaitTimeout);
@@ -614,7 +614,7 @@ namespace Hid.Protocol
             ExchangeMatchingCommand(CmdSetDataBuffer, ResultDataBuffer);
 
             // The stage reply is saved before the buffers are cleared for the second query, which
-            // reads the active stage into dpi.
+            // reads the active stage into activeStage.
             Array.Copy(ResultDataBuffer, 0, tempbuffer, 0, CmdLength);
 
             Array.Clear(CmdSetDataBuffer, 0, CmdLength);
@@ -628,7 +628,7 @@ namespace Hid.Protocol
             SpinWait.SpinUntil(() => false, WaitTimeout);
             ReadAckedFeatureReport(ref ResultDataBuffer, CmdLength);
             ExchangeMatchingCommand(CmdSetDataBuffer, ResultDataBuffer);
-            dpi = ResultDataBuffer[8];
+            activeStage = ResultDataBuffer[8];
 
             return tempbuffer;
         }
@@ -1892,7 +1892,7 @@ namespace Hid.Protocol
 
             return ResultDataBuffer[7];
         }
-        public override void SetDPIStageColors(byte stageID, byte[] colors)
+        public override void SetDPIStageColors(byte profileID, byte[] colors)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -1903,7 +1903,7 @@ namespace Hid.Protocol
             CmdSetDataBuffer[4] = 0x13;
             CmdSetDataBuffer[5] = 0x02;
             CmdSetDataBuffer[6] = 0x01;
-            CmdSetDataBuffer[7] = stageID;
+            CmdSetDataBuffer[7] = profileID;
             // Colours fill from byte 8, so colors may be at most 57 bytes long.
             Array.Copy(colors, 0, CmdSetDataBuffer, 0x08, colors.Length);
 
@@ -1911,7 +1911,7 @@ namespace Hid.Protocol
             SpinWait.SpinUntil(() => false, WaitTimeout);
             ReadAckedFeatureReport(ref ResultDataBuffer, CmdLength);
         }
-        public override void GetDPIStageColors(byte stageID, ref byte[] colors, int length)
+        public override void GetDPIStageColors(byte profileID, ref byte[] colors, int length)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -1922,7 +1922,7 @@ namespace Hid.Protocol
             CmdSetDataBuffer[4] = 0x13;
             CmdSetDataBuffer[5] = 0x02;
             CmdSetDataBuffer[6] = 0x81;
-            CmdSetDataBuffer[7] = stageID;
+            CmdSetDataBuffer[7] = profileID;
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, WaitTimeout);

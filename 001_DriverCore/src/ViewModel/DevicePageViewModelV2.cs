@@ -1313,16 +1313,16 @@ namespace DriverCore.ViewModel
 			switch (functionID)
 			{
 			case "disableToolStripMenuItem":
-				b = 0;
+				b = (byte)Device.FunctionID.OFF;
 				dataPSize = 0;
 				break;
 			case "ButtonCode":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = 0;
 				break;
 			case "lDoubleClickToolStripMenuItem":
-				b = 2;
+				b = (byte)Device.FunctionID.X_Click;
 				dataPSize = 5;
 				dataP[0] = 1;
 				dataP[1] = 1;
@@ -1331,74 +1331,74 @@ namespace DriverCore.ViewModel
 				dataP[4] = 100;
 				break;
 			case "leftButtonToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 1;
+				dataP[0] = (byte)Device.ButtonID.LeftButton;
 				break;
 			case "rightButtonToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 2;
+				dataP[0] = (byte)Device.ButtonID.RightButton;
 				break;
 			case "middleButtonToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 3;
+				dataP[0] = (byte)Device.ButtonID.MiddleButton;
 				break;
 			case "backwardToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 4;
+				dataP[0] = (byte)Device.ButtonID.BackwardButton;
 				break;
 			case "forwardToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 5;
+				dataP[0] = (byte)Device.ButtonID.ForwardButton;
 				break;
 			case "scrollUpToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 16;
+				dataP[0] = (byte)Device.ButtonID.ScrollUp;
 				break;
 			case "scrollDownToolStripMenuItem":
-				b = 1;
+				b = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
-				dataP[0] = 17;
+				dataP[0] = (byte)Device.ButtonID.ScrollDown;
 				break;
 			case "profileToolStripMenuItem":
-				b = 8;
+				b = (byte)Device.FunctionID.Profile;
 				dataPSize = 1;
-				dataP[0] = 3;
+				dataP[0] = (byte)Device.Profile.ProfileLoopUp;
 				break;
 			case "pollingRateToolStripMenuItem":
-				b = 13;
+				b = (byte)Device.FunctionID.ReportRate;
 				dataPSize = 1;
-				dataP[0] = 3;
+				dataP[0] = (byte)Device.PollingRate.LoopUp;
 				break;
 			case "lODToolStripMenuItem":
-				b = 14;
+				b = (byte)Device.FunctionID.LOD;
 				dataPSize = 1;
-				dataP[0] = 3;
+				dataP[0] = (byte)Device.LOD.LoopUp;
 				break;
 			case "dPILoopToolStripMenuItem":
-				b = 7;
+				b = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
-				dataP[0] = 6;
+				dataP[0] = (byte)Device.DPI.DPIStageCycleUp;
 				break;
 			case "dPILoopDownToolStripMenuItem":
-				b = 7;
+				b = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
-				dataP[0] = 2;
+				dataP[0] = (byte)Device.DPI.DPIStageDown;
 				break;
 			case "dPILoopUpToolStripMenuItem":
-				b = 7;
+				b = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
-				dataP[0] = 1;
+				dataP[0] = (byte)Device.DPI.DPIStageUp;
 				break;
 			case "dPILockToolStripMenuItem":
-				b = 7;
+				b = (byte)Device.FunctionID.DPI;
 				dataPSize = 5;
-				dataP[0] = 5;
+				dataP[0] = (byte)Device.DPI.DPIStageLock;
 				// The lock DPI goes out big-endian and is written twice, once for X and once for
 				// Y. For example, 1600 = 0x0640 gives dataP = 05 06 40 06 40.
 				byte[] bytes2 = BitConverter.GetBytes(this.dpiLockDPI);
@@ -1408,133 +1408,133 @@ namespace DriverCore.ViewModel
 				dataP[4] = bytes2[0];
 				break;
 			case "multiMediaPlayerToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 131;
 				break;
 			case "playPauseToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 205;
 				break;
 			case "nextToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 181;
 				break;
 			case "previousToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 182;
 				break;
 			case "volumeUpToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 233;
 				break;
 			case "volumeDownToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 234;
 				break;
 			case "muteToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 226;
 				break;
 			case "stopToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 183;
 				break;
 			case "calculatorToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 146;
 				break;
 			case "myPCToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 148;
 				break;
 			case "homeToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 35;
 				break;
 			case "refreshToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 39;
 				break;
 			case "emailToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 138;
 				break;
 			case "explorerToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 150;
 				break;
 			case "lightingUpToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 111;
 				break;
 			case "lightingDownToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 112;
 				break;
 			case "switchAppsToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 163;
 				break;
 			case "copyToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 27;
 				break;
 			case "cutToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 28;
 				break;
 			case "pasteToolStripMenuItem":
-				b = 5;
+				b = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 29;
 				break;
 			case "keyboardCodeToolStripMenuItem":
-				b = 4;
+				b = (byte)Device.FunctionID.KeyboardCode;
 				dataPSize = 2;
 				dataP[0] = this.byteModifier;
 				dataP[1] = this.byteKeyCode;
 				break;
 			case "Macro":
-				b = 16;
+				b = (byte)Device.FunctionID.MacroI;
 				dataPSize = 3;
 				// The macro ID is sent high byte first. For example, ID 258 gives dataP 01 02,
 				// followed by a repeat count of 1.
@@ -1544,7 +1544,7 @@ namespace DriverCore.ViewModel
 				dataP[2] = 1;
 				break;
 			case "Macro1":
-				b = 16;
+				b = (byte)Device.FunctionID.MacroI;
 				dataPSize = 3;
 				byte[] bytes3 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes3[1];
@@ -1554,14 +1554,14 @@ namespace DriverCore.ViewModel
 				dataP[2] = this.macroRepeatCount;
 				break;
 			case "Macro2":
-				b = 17;
+				b = (byte)Device.FunctionID.MacroII;
 				dataPSize = 2;
 				byte[] bytes4 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes4[1];
 				dataP[1] = bytes4[0];
 				break;
 			case "Macro3":
-				b = 18;
+				b = (byte)Device.FunctionID.MacroIII;
 				dataPSize = 2;
 				byte[] bytes5 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes5[1];
@@ -1587,70 +1587,70 @@ namespace DriverCore.ViewModel
 			bool flag = buttonID.Contains("Left");
 			if (flag)
 			{
-				b = 1;
+				b = (byte)Device.ButtonID.LeftButton;
 			}
 			else
 			{
 				bool flag2 = buttonID.Contains("Right");
 				if (flag2)
 				{
-					b = 2;
+					b = (byte)Device.ButtonID.RightButton;
 				}
 				else
 				{
 					bool flag3 = buttonID.Contains("Middle");
 					if (flag3)
 					{
-						b = 3;
+						b = (byte)Device.ButtonID.MiddleButton;
 					}
 					else
 					{
 						bool flag4 = buttonID.Contains("Backward");
 						if (flag4)
 						{
-							b = 4;
+							b = (byte)Device.ButtonID.BackwardButton;
 						}
 						else
 						{
 							bool flag5 = buttonID.Contains("Forward");
 							if (flag5)
 							{
-								b = 5;
+								b = (byte)Device.ButtonID.ForwardButton;
 							}
 							else
 							{
 								bool flag6 = buttonID.Contains("ReceiverPollingRate");
 								if (flag6)
 								{
-									b = 48;
+									b = (byte)Device.ButtonID.DongleBtn1;
 								}
 								else
 								{
 									bool flag7 = buttonID.Contains("ReceiverDPI");
 									if (flag7)
 									{
-										b = 49;
+										b = (byte)Device.ButtonID.DongleBtn2;
 									}
 									else
 									{
 										bool flag8 = buttonID.Contains("ReceiverLOD");
 										if (flag8)
 										{
-											b = 50;
+											b = (byte)Device.ButtonID.DongleBtn3;
 										}
 										else
 										{
 											bool flag9 = buttonID.Contains("DPILoopDown");
 											if (flag9)
 											{
-												b = 21;
+												b = (byte)Device.ButtonID.DPILoopDown;
 											}
 											else
 											{
 												bool flag10 = buttonID.Contains("DPI");
 												if (flag10)
 												{
-													b = 20;
+													b = (byte)Device.ButtonID.DPILoopUp;
 												}
 											}
 										}

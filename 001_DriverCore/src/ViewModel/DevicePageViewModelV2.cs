@@ -1309,20 +1309,20 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte GetFunctionID(string functionID, ref byte[] dataP, ref byte dataPSize)
 		{
-			byte b = 0;
+			byte byteFunctionID = 0;
 			switch (functionID)
 			{
 			case "disableToolStripMenuItem":
-				b = (byte)Device.FunctionID.OFF;
+				byteFunctionID = (byte)Device.FunctionID.OFF;
 				dataPSize = 0;
 				break;
 			case "ButtonCode":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = 0;
 				break;
 			case "lDoubleClickToolStripMenuItem":
-				b = (byte)Device.FunctionID.X_Click;
+				byteFunctionID = (byte)Device.FunctionID.X_Click;
 				dataPSize = 5;
 				dataP[0] = 1;
 				dataP[1] = 1;
@@ -1331,72 +1331,72 @@ namespace DriverCore.ViewModel
 				dataP[4] = 100;
 				break;
 			case "leftButtonToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.LeftButton;
 				break;
 			case "rightButtonToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.RightButton;
 				break;
 			case "middleButtonToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.MiddleButton;
 				break;
 			case "backwardToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.BackwardButton;
 				break;
 			case "forwardToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.ForwardButton;
 				break;
 			case "scrollUpToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.ScrollUp;
 				break;
 			case "scrollDownToolStripMenuItem":
-				b = (byte)Device.FunctionID.ButtonCode;
+				byteFunctionID = (byte)Device.FunctionID.ButtonCode;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.ButtonID.ScrollDown;
 				break;
 			case "profileToolStripMenuItem":
-				b = (byte)Device.FunctionID.Profile;
+				byteFunctionID = (byte)Device.FunctionID.Profile;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.Profile.ProfileLoopUp;
 				break;
 			case "pollingRateToolStripMenuItem":
-				b = (byte)Device.FunctionID.ReportRate;
+				byteFunctionID = (byte)Device.FunctionID.ReportRate;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.PollingRate.LoopUp;
 				break;
 			case "lODToolStripMenuItem":
-				b = (byte)Device.FunctionID.LOD;
+				byteFunctionID = (byte)Device.FunctionID.LOD;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.LOD.LoopUp;
 				break;
 			case "dPILoopToolStripMenuItem":
-				b = (byte)Device.FunctionID.DPI;
+				byteFunctionID = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.DPI.DPIStageCycleUp;
 				break;
 			case "dPILoopDownToolStripMenuItem":
-				b = (byte)Device.FunctionID.DPI;
+				byteFunctionID = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.DPI.DPIStageDown;
 				break;
 			case "dPILoopUpToolStripMenuItem":
-				b = (byte)Device.FunctionID.DPI;
+				byteFunctionID = (byte)Device.FunctionID.DPI;
 				dataPSize = 1;
 				dataP[0] = (byte)Device.DPI.DPIStageUp;
 				break;
 			case "dPILockToolStripMenuItem":
-				b = (byte)Device.FunctionID.DPI;
+				byteFunctionID = (byte)Device.FunctionID.DPI;
 				dataPSize = 5;
 				dataP[0] = (byte)Device.DPI.DPIStageLock;
 				// The lock DPI goes out big-endian and is written twice, once for X and once for
@@ -1408,133 +1408,133 @@ namespace DriverCore.ViewModel
 				dataP[4] = bytes2[0];
 				break;
 			case "multiMediaPlayerToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 131;
 				break;
 			case "playPauseToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 205;
 				break;
 			case "nextToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 181;
 				break;
 			case "previousToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 182;
 				break;
 			case "volumeUpToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 233;
 				break;
 			case "volumeDownToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 234;
 				break;
 			case "muteToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 226;
 				break;
 			case "stopToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 183;
 				break;
 			case "calculatorToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 146;
 				break;
 			case "myPCToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 148;
 				break;
 			case "homeToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 35;
 				break;
 			case "refreshToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 39;
 				break;
 			case "emailToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 138;
 				break;
 			case "explorerToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 150;
 				break;
 			case "lightingUpToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 111;
 				break;
 			case "lightingDownToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 0;
 				dataP[1] = 112;
 				break;
 			case "switchAppsToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 1;
 				dataP[1] = 163;
 				break;
 			case "copyToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 27;
 				break;
 			case "cutToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 28;
 				break;
 			case "pasteToolStripMenuItem":
-				b = (byte)Device.FunctionID.ConsumerKeys;
+				byteFunctionID = (byte)Device.FunctionID.ConsumerKeys;
 				dataPSize = 2;
 				dataP[0] = 2;
 				dataP[1] = 29;
 				break;
 			case "keyboardCodeToolStripMenuItem":
-				b = (byte)Device.FunctionID.KeyboardCode;
+				byteFunctionID = (byte)Device.FunctionID.KeyboardCode;
 				dataPSize = 2;
 				dataP[0] = this.byteModifier;
 				dataP[1] = this.byteKeyCode;
 				break;
 			case "Macro":
-				b = (byte)Device.FunctionID.MacroI;
+				byteFunctionID = (byte)Device.FunctionID.MacroI;
 				dataPSize = 3;
 				// The macro ID is sent high byte first. For example, ID 258 gives dataP 01 02,
 				// followed by a repeat count of 1.
@@ -1544,7 +1544,7 @@ namespace DriverCore.ViewModel
 				dataP[2] = 1;
 				break;
 			case "Macro1":
-				b = (byte)Device.FunctionID.MacroI;
+				byteFunctionID = (byte)Device.FunctionID.MacroI;
 				dataPSize = 3;
 				byte[] bytes3 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes3[1];
@@ -1554,14 +1554,14 @@ namespace DriverCore.ViewModel
 				dataP[2] = this.macroRepeatCount;
 				break;
 			case "Macro2":
-				b = (byte)Device.FunctionID.MacroII;
+				byteFunctionID = (byte)Device.FunctionID.MacroII;
 				dataPSize = 2;
 				byte[] bytes4 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes4[1];
 				dataP[1] = bytes4[0];
 				break;
 			case "Macro3":
-				b = (byte)Device.FunctionID.MacroIII;
+				byteFunctionID = (byte)Device.FunctionID.MacroIII;
 				dataPSize = 2;
 				byte[] bytes5 = BitConverter.GetBytes(this.macroID);
 				dataP[0] = bytes5[1];
@@ -1570,87 +1570,87 @@ namespace DriverCore.ViewModel
 			// Any name not listed here returns 255. SetButton treats 255 as "write nothing", and
 			// GetButton passes an empty function string, so it always takes this branch.
 			default:
-				b = byte.MaxValue;
+				byteFunctionID = byte.MaxValue;
 				dataPSize = 10;
 				break;
 			}
-			return b;
+			return byteFunctionID;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte GetButtonID(string buttonID)
 		{
-			byte b = 0;
+			byte byteButtonID = 0;
 			// The checks are order-sensitive because they use Contains. "ReceiverDPI" must be
 			// matched before the plain "DPI" test, and "DPILoopDown" must be matched before "DPI"
 			// too, or both would map to 20. A name matching none of these returns 0.
 			bool flag = buttonID.Contains("Left");
 			if (flag)
 			{
-				b = (byte)Device.ButtonID.LeftButton;
+				byteButtonID = (byte)Device.ButtonID.LeftButton;
 			}
 			else
 			{
 				bool flag2 = buttonID.Contains("Right");
 				if (flag2)
 				{
-					b = (byte)Device.ButtonID.RightButton;
+					byteButtonID = (byte)Device.ButtonID.RightButton;
 				}
 				else
 				{
 					bool flag3 = buttonID.Contains("Middle");
 					if (flag3)
 					{
-						b = (byte)Device.ButtonID.MiddleButton;
+						byteButtonID = (byte)Device.ButtonID.MiddleButton;
 					}
 					else
 					{
 						bool flag4 = buttonID.Contains("Backward");
 						if (flag4)
 						{
-							b = (byte)Device.ButtonID.BackwardButton;
+							byteButtonID = (byte)Device.ButtonID.BackwardButton;
 						}
 						else
 						{
 							bool flag5 = buttonID.Contains("Forward");
 							if (flag5)
 							{
-								b = (byte)Device.ButtonID.ForwardButton;
+								byteButtonID = (byte)Device.ButtonID.ForwardButton;
 							}
 							else
 							{
 								bool flag6 = buttonID.Contains("ReceiverPollingRate");
 								if (flag6)
 								{
-									b = (byte)Device.ButtonID.DongleBtn1;
+									byteButtonID = (byte)Device.ButtonID.DongleBtn1;
 								}
 								else
 								{
 									bool flag7 = buttonID.Contains("ReceiverDPI");
 									if (flag7)
 									{
-										b = (byte)Device.ButtonID.DongleBtn2;
+										byteButtonID = (byte)Device.ButtonID.DongleBtn2;
 									}
 									else
 									{
 										bool flag8 = buttonID.Contains("ReceiverLOD");
 										if (flag8)
 										{
-											b = (byte)Device.ButtonID.DongleBtn3;
+											byteButtonID = (byte)Device.ButtonID.DongleBtn3;
 										}
 										else
 										{
 											bool flag9 = buttonID.Contains("DPILoopDown");
 											if (flag9)
 											{
-												b = (byte)Device.ButtonID.DPILoopDown;
+												byteButtonID = (byte)Device.ButtonID.DPILoopDown;
 											}
 											else
 											{
 												bool flag10 = buttonID.Contains("DPI");
 												if (flag10)
 												{
-													b = (byte)Device.ButtonID.DPILoopUp;
+													byteButtonID = (byte)Device.ButtonID.DPILoopUp;
 												}
 											}
 										}
@@ -1661,7 +1661,7 @@ namespace DriverCore.ViewModel
 					}
 				}
 			}
-			return b;
+			return byteButtonID;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -566,7 +566,7 @@ namespace DriverCore.ViewModel
 			Console.WriteLine(((Device.EffectList)this.effect).ToString());
 			// Effect code 0 is matched to dicEffect key "8", and codes 1 to 8 to keys "0" to "7".
 			// This is the reverse of the index-to-code table in RefreshLightUI.
-			bool flag36 = this.effect == 0;
+			bool flag36 = this.effect == (byte)Device.EffectList.OFF;
 			if (flag36)
 			{
 				num = 8;
@@ -2855,10 +2855,10 @@ namespace DriverCore.ViewModel
 				b2 = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 			}
 			this.device.fwProtocol.GetLightingEffect(b2, ref profileID, ref b, ref this.effect, ref effectList, ref effectParam, ref array, ref num3);
-			bool flag = this.effect != 4;
+			bool flag = this.effect != (byte)Device.EffectList.Single_Color;
 			if (flag)
 			{
-				bool flag2 = this.effect == 2;
+				bool flag2 = this.effect == (byte)Device.EffectList.Seamless_Breathing;
 				if (flag2)
 				{
 					// For effect 2, the raw speed value moves in steps of 20 from 28 to 128 and is
@@ -3313,56 +3313,56 @@ namespace DriverCore.ViewModel
 				bool flag30 = num2 == 1;
 				if (flag30)
 				{
-					this.effect = 2;
+					this.effect = (byte)Device.EffectList.Seamless_Breathing;
 				}
 				else
 				{
 					bool flag31 = num2 == 2;
 					if (flag31)
 					{
-						this.effect = 3;
+						this.effect = (byte)Device.EffectList.Breathing_RGB;
 					}
 					else
 					{
 						bool flag32 = num2 == 4;
 						if (flag32)
 						{
-							this.effect = 5;
+							this.effect = (byte)Device.EffectList.Breathing_Single_Color;
 						}
 						else
 						{
 							bool flag33 = num2 == 3;
 							if (flag33)
 							{
-								this.effect = 4;
+								this.effect = (byte)Device.EffectList.Single_Color;
 							}
 							else
 							{
 								bool flag34 = num2 == 5;
 								if (flag34)
 								{
-									this.effect = 6;
+									this.effect = (byte)Device.EffectList.Tail;
 								}
 								else
 								{
 									bool flag35 = num2 == 6;
 									if (flag35)
 									{
-										this.effect = 7;
+										this.effect = (byte)Device.EffectList.Rave;
 									}
 									else
 									{
 										bool flag36 = num2 == 7;
 										if (flag36)
 										{
-											this.effect = 8;
+											this.effect = (byte)Device.EffectList.Wave;
 										}
 										else
 										{
 											bool flag37 = num2 == 8;
 											if (flag37)
 											{
-												this.effect = 0;
+												this.effect = (byte)Device.EffectList.OFF;
 											}
 										}
 									}

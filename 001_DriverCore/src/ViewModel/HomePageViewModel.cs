@@ -719,7 +719,7 @@ namespace DriverCore.ViewModel
             //加载完主页自动触发一次厂商页面，SettingsPageStatus=1表示厂商状态
             if (mainForm.settingsPage.nSettingsPageStatus != 1 && panel.Controls.Count > 0)
             {
-                mainForm.SelectPage(1001);
+                mainForm.SelectPage(MainForm.HomePageIndex);
             }
         }
 

@@ -145,15 +145,13 @@ namespace DriverCore.ViewModel
 					if (flag5)
 					{
 						byte receiverEID = this.device.fwProtocol.GetReceiverEID(1);
-						string str3 = "\\EID_" + receiverEID.ToString("X2");
-						str2 = this.strCustomerUIImageFolder + str3 + "\\Receiver.png";
+						str2 = this.strCustomerUIImageFolder + "\\EID_" + receiverEID.ToString("X2") + "\\Receiver.png";
 					}
 					else
 					{
 						str2 = this.strCustomerUIImageFolder + "\\Receiver.png";
 					}
-					Bitmap backgroundImage = new Bitmap(str2);
-					devicePage.picDeviceLight.BackgroundImage = backgroundImage;
+					devicePage.picDeviceLight.BackgroundImage = new Bitmap(str2);
 				}
 				devicePage.picDeviceLight.BackgroundImageLayout = ImageLayout.Zoom;
 				string str4 = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
@@ -171,13 +169,11 @@ namespace DriverCore.ViewModel
 				bool flag7 = this.strDeviceMode != "Wireless" && this.strDeviceMode != "无线";
 				if (flag7)
 				{
-					Bitmap bitmap2 = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wired.png");
-					devicePage.picDongle.BackgroundImage = bitmap2;
+					devicePage.picDongle.BackgroundImage = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wired.png");
 				}
 				else
 				{
-					Bitmap bitmap3 = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wireless.png");
-					devicePage.picDongle.BackgroundImage = bitmap3;
+					devicePage.picDongle.BackgroundImage = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wireless.png");
 				}
 			}
 			catch (Exception ex)
@@ -1116,14 +1112,12 @@ namespace DriverCore.ViewModel
 			this.device.GetLiftOffDis(profileID, ref b);
 			devicePage.trackBarLiftOffDis.Value = (b == 135) ? 0 : (int)b;
 			devicePage.lbLiftOffDis.Text = ((b == 135) ? "0.7" : b.ToString()) + IniLanguageData.getInstance().strMm;
-			byte b2 = b;
-			byte b3 = b2;
-			if (b3 != 0)
+			if (b != 0)
 			{
 				// A raw value of 135 selects the 0.7 mm radio. Other non-zero values look for a
 				// radio named radioBtn_{value}mm, and nothing is checked when no such radio
 				// exists. A value of 0 leaves every radio unchanged.
-				if (b3 == 135)
+				if (b == 135)
 				{
 					devicePage.radioBtn_0Dot7mm.Checked = true;
 				}
@@ -2864,8 +2858,7 @@ namespace DriverCore.ViewModel
 					// For effect 2, the raw speed value moves in steps of 20 from 28 to 128 and is
 					// mapped to slider steps 1 to 6. For example, 68 becomes 3. Any other raw
 					// value is passed through unchanged.
-					int num5 = (int)effectParam;
-					switch (num5)
+					switch (effectParam)
 					{
 					case 28:
 						effectParam = 1;
@@ -2904,8 +2897,7 @@ namespace DriverCore.ViewModel
 			this.device.fwProtocol.GetLightingBrightness(b2, ref profileID, ref deviceType, ref effectParam2);
 			// The device reports brightness as 0..255, and it is shown as a rounded percentage.
 			// For example, 128 × 100 / 255 = 50.2, which shows as 50.
-			double num6 = (double)effectParam2 * 100.0 / 255.0;
-			devicePage.trackBarBrightness.Value = (int)Math.Round(num6, 0);
+			devicePage.trackBarBrightness.Value = (int)Math.Round((double)effectParam2 * 100.0 / 255.0, 0);
 			devicePage.lbBrightness.Text = string.Format("{0} %", devicePage.trackBarBrightness.Value);
 			// Each lighting INI entry has the form
 			// name_effectIndex_speedFlag_brightnessFlag_colourCount, and a flag of 1 shows the

@@ -284,8 +284,7 @@ namespace DriverCore.ViewModel
                 for (int i = 0; i < tmpGoldenDonglePids.Length; i++)
                 {
                     string tmpGoldPid = tmpGoldenDonglePids[i].ToLowerInvariant();
-                    var r = device.targetDev.ProductID;
-                    if (tmpGoldPid == r.ToString("x4"))
+                    if (tmpGoldPid == device.targetDev.ProductID.ToString("x4"))
                     {
                         if (tmpGoldenDongleNames[i] == "1K")
                         {
@@ -512,8 +511,7 @@ namespace DriverCore.ViewModel
                     deviceUrl = strConfigPath + mainForm.strCustomerUIImageFolder + eidFolder + "\\" + "Device.png";
                     dongleUrl = strConfigPath + mainForm.strCustomerUIImageFolder + eidFolder + "\\" + "Wired.png";
                 }
-                var tmpDeviceBitMap = new Bitmap(deviceUrl);
-                tmpUCHomeDeviceItem.picDevice.BackgroundImage = tmpDeviceBitMap;
+                tmpUCHomeDeviceItem.picDevice.BackgroundImage = new Bitmap(deviceUrl);
 
                 tmpUCHomeDeviceItem.picDongle.BackgroundImage = new Bitmap(dongleUrl);
                 tmpUCHomeDeviceItem.picDongle.Tag =

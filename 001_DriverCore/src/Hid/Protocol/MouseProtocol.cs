@@ -1987,8 +1987,7 @@ namespace Hid.Protocol
             Array.Copy(name, 0, CmdSetDataBuffer, 0x09, name.Length);
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
-            const int delay = 200;
-            SpinWait.SpinUntil(() => false, delay);
+            SpinWait.SpinUntil(() => false, 200);
             ReadAckedFeatureReport(ref ResultDataBuffer, CmdLength);
             SendWithRetry(CmdSetDataBuffer, ResultDataBuffer, 200);
         }
@@ -2006,14 +2005,12 @@ namespace Hid.Protocol
             CmdSetDataBuffer[8] = 0x38;
 
             WriteAckedFeatureReport(CmdSetDataBuffer, CmdLength);
-            const int delay = 200;
-            SpinWait.SpinUntil(() => false, delay);
+            SpinWait.SpinUntil(() => false, 200);
             ReadAckedFeatureReport(ref ResultDataBuffer, CmdLength);
             SendWithRetry(CmdSetDataBuffer, ResultDataBuffer, 200);
             // The copy length comes from reply byte 8, so name must be large enough for whatever
             // the device reports, up to 56 bytes.
-            var length = ResultDataBuffer[8];
-            Array.Copy(ResultDataBuffer, 9, name, 0, length);
+            Array.Copy(ResultDataBuffer, 9, name, 0, ResultDataBuffer[8]);
         }
         public override byte GetEID(ref byte state)
         {

@@ -289,7 +289,7 @@ namespace DriverCore.ViewModel
 				bool flag18 = profileID != 0;
 				if (flag18)
 				{
-					devicePage.comboxProfile.SelectedIndex = (int)(profileID - 1);
+					devicePage.comboxProfile.SelectedIndex = profileID - 1;
 				}
 				else
 				{
@@ -352,8 +352,8 @@ namespace DriverCore.ViewModel
 				bool flag22 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
 				if (flag22)
 				{
-					devicePage.btnReceiverPollingRate.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
-					devicePage.btnReceiverLOD.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverPollingRate.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
 					bool flag23 = !devicePage.btnReceiverLOD.Text.Contains("01.");
 					if (flag23)
 					{
@@ -367,8 +367,8 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					devicePage.btnReceiverPollingRate.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
-					devicePage.btnReceiverLOD.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverPollingRate.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
 					bool flag25 = !devicePage.btnReceiverLOD.Text.Contains("03.");
 					if (flag25)
 					{
@@ -572,7 +572,7 @@ namespace DriverCore.ViewModel
 				bool flag37 = this.effect >= 1 && this.effect <= 8;
 				if (flag37)
 				{
-					num = (int)(this.effect - 1);
+					num = this.effect - 1;
 				}
 			}
 			this.dicEffect.Clear();
@@ -842,13 +842,13 @@ namespace DriverCore.ViewModel
 			byte profileID2 = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			byte[] dpistageInfo = this.device.GetDPIStageInfo(profileID2, 6, ref activeStage);
 			List<string> list = new List<string>();
-			for (int i = 0; i < (int)dpistageInfo[8]; i++)
+			for (int i = 0; i < dpistageInfo[8]; i++)
 			{
 				// Each stage record is 4 bytes and the records start at offset 9. The stage count
 				// is at offset 8. X is big-endian in the first two bytes of a record; for example,
 				// bytes 0x06 0x40 give 1600. Stages whose X is 0 are left out, so the returned
 				// array can be shorter than the count byte.
-				int num = (int)(((int)dpistageInfo[9 + 4 * i] << 8) + (int)dpistageInfo[10 + 4 * i]);
+				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
 				bool flag = num != 0;
 				if (flag)
 				{
@@ -863,13 +863,13 @@ namespace DriverCore.ViewModel
 		{
 			byte profileID2 = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			byte[] dpistageInfo = this.device.GetDPIStageInfo(profileID2, 6, ref activeStage);
-			for (int i = 0; i < (int)dpistageInfo[8]; i++)
+			for (int i = 0; i < dpistageInfo[8]; i++)
 			{
 				// Same record layout as GetDPIStageInfo: X is at offsets 9+4i and 10+4i, and Y at
 				// 11+4i and 12+4i, both big-endian. A zero X or zero Y is skipped on its own, so
 				// dpisX and dpisY can end up with different lengths.
-				int num = (int)(((int)dpistageInfo[9 + 4 * i] << 8) + (int)dpistageInfo[10 + 4 * i]);
-				int num2 = (int)(((int)dpistageInfo[11 + 4 * i] << 8) + (int)dpistageInfo[12 + 4 * i]);
+				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
+				int num2 = (dpistageInfo[11 + 4 * i] << 8) + dpistageInfo[12 + 4 * i];
 				bool flag = num != 0;
 				if (flag)
 				{
@@ -958,7 +958,7 @@ namespace DriverCore.ViewModel
 			// active stage is pulled back. It goes to 1 when only one stage exists, otherwise to
 			// the last stage. For example, with 4 stages and active stage 6, the active stage is
 			// set to 4.
-			bool flag = dpistageInfo.Length < (int)b;
+			bool flag = dpistageInfo.Length < b;
 			if (flag)
 			{
 				bool flag2 = dpistageInfo.Length == 1;
@@ -970,7 +970,7 @@ namespace DriverCore.ViewModel
 				{
 					byte b2 = 0;
 					this.device.fwProtocol.GetActiveDPI(ref profileID, ref b2);
-					bool flag3 = (int)b2 > dpistageInfo.Length;
+					bool flag3 = b2 > dpistageInfo.Length;
 					if (flag3)
 					{
 						b2 = (byte)dpistageInfo.Length;
@@ -1034,7 +1034,7 @@ namespace DriverCore.ViewModel
 					devicePage.listBoxExistMacroID.Items.Add(num2.ToString(""));
 					// Stops once macroCnt IDs have been listed. The 255-entry array is not ended
 					// by a zero, so the count is what marks the end.
-					bool flag2 = devicePage.comboxExistIDList.Items.Count == (int)this.macroCnt;
+					bool flag2 = devicePage.comboxExistIDList.Items.Count == this.macroCnt;
 					if (flag2)
 					{
 						break;
@@ -1063,7 +1063,7 @@ namespace DriverCore.ViewModel
 			bool flag = num != ushort.MaxValue && num != 65280 && num > 0;
 			if (flag)
 			{
-				devicePage.trackBarSleepTime.Value = (int)num;
+				devicePage.trackBarSleepTime.Value = num;
 				devicePage.lbSleepTime1.Text = (num / 60).ToString() + IniLanguageData.getInstance().strMins;
 				devicePage.chkSleepEnable.Active = true;
 				devicePage.trackBarSleepTime.Visible = true;
@@ -1126,7 +1126,7 @@ namespace DriverCore.ViewModel
 					UIRadioButton uiradioButton = devicePage.gboxLOD.Controls[string.Format("radioBtn_{0}mm", b)] as UIRadioButton;
 					if (uiradioButton != null)
 					{
-						(uiradioButton as UIRadioButton).Checked = true;
+						uiradioButton.Checked = true;
 					}
 				}
 			}
@@ -1144,7 +1144,7 @@ namespace DriverCore.ViewModel
 			byte b = 0;
 			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			this.device.GetDebouceTime(ref profile, ref b);
-			devicePage.trackBarDebounceTime.Value = (int)b;
+			devicePage.trackBarDebounceTime.Value = b;
 			devicePage.lbDebounceTime.Text = b.ToString() + IniLanguageData.getInstance().strMs;
 		}
 
@@ -1159,7 +1159,7 @@ namespace DriverCore.ViewModel
 			// the icon is left unchanged.
 			this.device.GetBat(ref b, ref b2);
 			devicePage.lbBatPer.Text = ((int)b2).ToString("F0") + "%";
-			bool flag = (int)b2 > 0 && b2 <= 20;
+			bool flag = b2 > 0 && b2 <= 20;
 			if (flag)
 			{
 				bool flag2 = b == 1;
@@ -1174,7 +1174,7 @@ namespace DriverCore.ViewModel
 			}
 			else
 			{
-				bool flag3 = (int)b2 > 20 && b2 <= 40;
+				bool flag3 = b2 > 20 && b2 <= 40;
 				if (flag3)
 				{
 					bool flag4 = b == 1;
@@ -1189,7 +1189,7 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					bool flag5 = (int)b2 > 40 && b2 <= 60;
+					bool flag5 = b2 > 40 && b2 <= 60;
 					if (flag5)
 					{
 						bool flag6 = b == 1;
@@ -1204,7 +1204,7 @@ namespace DriverCore.ViewModel
 					}
 					else
 					{
-						bool flag7 = (int)b2 > 60 && b2 <= 80;
+						bool flag7 = b2 > 60 && b2 <= 80;
 						if (flag7)
 						{
 							bool flag8 = b == 1;
@@ -1219,7 +1219,7 @@ namespace DriverCore.ViewModel
 						}
 						else
 						{
-							bool flag9 = (int)b2 > 80 && b2 < 100;
+							bool flag9 = b2 > 80 && b2 < 100;
 							if (flag9)
 							{
 								bool flag10 = b == 1;
@@ -1234,7 +1234,7 @@ namespace DriverCore.ViewModel
 							}
 							else
 							{
-								bool flag11 = (int)b2 == 100;
+								bool flag11 = b2 == 100;
 								if (flag11)
 								{
 									devicePage.picBat.Image = Resources.Battery100Percent();
@@ -1269,8 +1269,8 @@ namespace DriverCore.ViewModel
 				bool flag3 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
 				if (flag3)
 				{
-					devicePage.btnReceiverPollingRate.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
-					devicePage.btnReceiverLOD.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverPollingRate.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
 					bool flag4 = !devicePage.btnReceiverLOD.Text.Contains("01.");
 					if (flag4)
 					{
@@ -1284,8 +1284,8 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					devicePage.btnReceiverPollingRate.Location = new Point(25, (int)devicePage.btnReceiverLOD.Location.Y);
-					devicePage.btnReceiverLOD.Location = new Point(787, (int)devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverPollingRate.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
+					devicePage.btnReceiverLOD.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
 					bool flag6 = !devicePage.btnReceiverLOD.Text.Contains("03.");
 					if (flag6)
 					{
@@ -1868,7 +1868,7 @@ namespace DriverCore.ViewModel
 							{
 								// Consumer keys are two bytes, high byte first. For example, bytes
 								// 0x00 0xE9 give 0x00E9. An unknown code leaves the label empty.
-								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((int)((int)array2[12] << 8) + (int)array2[13]);
+								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((array2[12] << 8) + array2[13]);
 								string text2 = "";
 								bool flag22 = consumerKey == Device.ConsumerKey.MediaSelect;
 								if (flag22)
@@ -2051,7 +2051,7 @@ namespace DriverCore.ViewModel
 											{
 												// The lock DPI comes back big-endian in bytes 13 and
 												// 14. For example, 0x06 0x40 shows "… Lock 1600".
-												result = IniLanguageData.getInstance().strDPI + " Lock" + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+												result = IniLanguageData.getInstance().strDPI + " Lock" + string.Format(" {0}", (array2[13] << 8) + array2[14]);
 											}
 											else
 											{
@@ -2090,7 +2090,7 @@ namespace DriverCore.ViewModel
 												bool flag50 = dpi == Device.DPI.DPIStageLock;
 												if (flag50)
 												{
-													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (array2[13] << 8) + array2[14]);
 												}
 												else
 												{
@@ -2126,7 +2126,7 @@ namespace DriverCore.ViewModel
 												bool flag54 = dpi == Device.DPI.DPIStageLock;
 												if (flag54)
 												{
-													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (int)((int)array2[13] << 8) + (int)array2[14]);
+													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (array2[13] << 8) + array2[14]);
 												}
 												else
 												{
@@ -2214,7 +2214,7 @@ namespace DriverCore.ViewModel
 															// The macro ID is big-endian in bytes 12 and 13. The
 															// prefix I, II or III tells the three macro function
 															// types apart.
-															ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+															ushort num = (ushort)((array2[12] << 8) + array2[13]);
 															result = string.Format("{0} I-{1}", IniLanguageData.getInstance().strMacro, num);
 														}
 														else
@@ -2222,7 +2222,7 @@ namespace DriverCore.ViewModel
 															bool flag65 = functionID3 == Device.FunctionID.MacroII;
 															if (flag65)
 															{
-																ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+																ushort num = (ushort)((array2[12] << 8) + array2[13]);
 																result = string.Format("{0} II-{1}", IniLanguageData.getInstance().strMacro, num);
 															}
 															else
@@ -2230,7 +2230,7 @@ namespace DriverCore.ViewModel
 																bool flag66 = functionID3 == Device.FunctionID.MacroIII;
 																if (flag66)
 																{
-																	ushort num = (ushort)((int)((int)array2[12] << 8) + (int)array2[13]);
+																	ushort num = (ushort)((array2[12] << 8) + array2[13]);
 																	result = string.Format("{0} III-{1}", IniLanguageData.getInstance().strMacro, num);
 																}
 																else
@@ -2881,7 +2881,7 @@ namespace DriverCore.ViewModel
 					}
 				}
 			}
-			devicePage.trackBarSpeed.Value = (int)effectParam;
+			devicePage.trackBarSpeed.Value = effectParam;
 			devicePage.lbSpeed.Text = string.Format("{0}", devicePage.trackBarSpeed.Value);
 			byte deviceType = 0;
 			bool flag3 = this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线";
@@ -3214,7 +3214,7 @@ namespace DriverCore.ViewModel
 				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor1.Name.Replace("btnColor", ""), 10);
 				// The colour data is 3 bytes (R, G, B) per colour, packed in order. The second
 				// colour therefore starts at offset 3.
-				devicePage.btnColor1.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				devicePage.btnColor1.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
 				devicePage.btnColor1.Symbol = 61453;
 				devicePage.tbNumR.Text = array[num7].ToString();
 				devicePage.tbNumG.Text = array[num7 + 1].ToString();
@@ -3231,9 +3231,9 @@ namespace DriverCore.ViewModel
 				devicePage.btnColor1.Visible = true;
 				devicePage.btnColor2.Visible = true;
 				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor2.Name.Replace("btnColor", ""), 10);
-				devicePage.btnColor1.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				devicePage.btnColor1.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
 				num7 += 3;
-				devicePage.btnColor2.FillColor = Color.FromArgb((int)array[num7], (int)array[num7 + 1], (int)array[num7 + 2]);
+				devicePage.btnColor2.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
 				devicePage.tbNumR.Text = array[num7].ToString();
 				devicePage.tbNumG.Text = array[num7 + 1].ToString();
 				devicePage.tbNumB.Text = array[num7 + 2].ToString();

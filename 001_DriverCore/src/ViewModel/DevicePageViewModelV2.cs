@@ -99,7 +99,7 @@ namespace DriverCore.ViewModel
 			GC.WaitForPendingFinalizers();
 			try
 			{
-				string str = "";
+				string eidFolder = "";
 				// Images are looked up in a per-device subfolder named EID_ plus the hex EID, with
 				// gHasHold appended when it is neither 0 nor 255. An EID of 255 with no usable
 				// gHasHold uses the base folder.
@@ -109,11 +109,11 @@ namespace DriverCore.ViewModel
 					bool flag2 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
 					if (flag2)
 					{
-						str = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
+						eidFolder = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
 					}
 					else
 					{
-						str = "";
+						eidFolder = "";
 					}
 				}
 				else
@@ -121,14 +121,14 @@ namespace DriverCore.ViewModel
 					bool flag3 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
 					if (flag3)
 					{
-						str = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
+						eidFolder = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
 					}
 					else
 					{
-						str = "\\EID_" + devicePage.gEID.ToString("X2");
+						eidFolder = "\\EID_" + devicePage.gEID.ToString("X2");
 					}
 				}
-				Bitmap bitmap = new Bitmap(this.strCustomerUIImageFolder + str + "\\Device.png");
+				Bitmap bitmap = new Bitmap(this.strCustomerUIImageFolder + eidFolder + "\\Device.png");
 				devicePage.picDeviceDetails.Image = bitmap;
 				devicePage.picDeviceDetails.BackgroundImageLayout = ImageLayout.Zoom;
 				bool flag4 = this.strDeviceMode == "Wired";
@@ -154,14 +154,14 @@ namespace DriverCore.ViewModel
 					devicePage.picDeviceLight.BackgroundImage = new Bitmap(str2);
 				}
 				devicePage.picDeviceLight.BackgroundImageLayout = ImageLayout.Zoom;
-				string str4 = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
-				string backgroundKey = this.strCustomerUIImageFolder + str + "\\Device_Key.png";
+				string strConfigPath = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
+				string backgroundKey = this.strCustomerUIImageFolder + eidFolder + "\\Device_Key.png";
 				devicePage.picDeviceKey.BackgroundImage = new Bitmap(backgroundKey);
 				devicePage.picDeviceKey.BackgroundImageLayout = ImageLayout.Zoom;
 				bool flag6 = IniLanguageData.getInstance().strReceiverKeyBind == "1";
 				if (flag6)
 				{
-					string backgroundReceiverKey = this.strCustomerUIImageFolder + str + "\\Receiver_Key.png";
+					string backgroundReceiverKey = this.strCustomerUIImageFolder + eidFolder + "\\Receiver_Key.png";
 					devicePage.picReceiverKey.BackgroundImage = new Bitmap(backgroundReceiverKey);
 					devicePage.picReceiverKey.BackgroundImageLayout = ImageLayout.Zoom;
 				}
@@ -169,11 +169,11 @@ namespace DriverCore.ViewModel
 				bool flag7 = this.strDeviceMode != "Wireless" && this.strDeviceMode != "无线";
 				if (flag7)
 				{
-					devicePage.picDongle.BackgroundImage = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wired.png");
+					devicePage.picDongle.BackgroundImage = new Bitmap(strConfigPath + IniLanguageData.getInstance().strDefaultUIFolder + eidFolder + "\\Wired.png");
 				}
 				else
 				{
-					devicePage.picDongle.BackgroundImage = new Bitmap(str4 + IniLanguageData.getInstance().strDefaultUIFolder + str + "\\Wireless.png");
+					devicePage.picDongle.BackgroundImage = new Bitmap(strConfigPath + IniLanguageData.getInstance().strDefaultUIFolder + eidFolder + "\\Wireless.png");
 				}
 			}
 			catch (Exception ex)
@@ -313,13 +313,13 @@ namespace DriverCore.ViewModel
 				// throws.
 				devicePage.flowLayoutPanelPollingRate.Controls[string.Format("btn{0}Hz", keyValuePair.Value)].Visible = true;
 			}
-			byte b = 0;
-			this.device.GetPollingRate(profileID, ref b);
-			bool flag19 = this.device.dicPollingRate.ContainsKey(b);
+			byte pollingRate = 0;
+			this.device.GetPollingRate(profileID, ref pollingRate);
+			bool flag19 = this.device.dicPollingRate.ContainsKey(pollingRate);
 			if (flag19)
 			{
-				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[b].ToString() + IniLanguageData.getInstance().strHz;
-				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[b].ToString() + "Hz"] as UIButton;
+				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[pollingRate].ToString() + IniLanguageData.getInstance().strHz;
+				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[pollingRate].ToString() + "Hz"] as UIButton;
 				devicePage.flowLayoutPanelPollingRate.Controls.OfType<UIButton>().ToList().ForEach(other => other.FillColor = Color.Transparent);
 				uibutton.FillColor = uibutton.RectColor;
 			}
@@ -886,11 +886,11 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool ExistDPIStage(DevicePageV2 devicePage, string dpi)
 		{
-			byte b = 0;
-			string[] arrayDPIList = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
-			foreach (string b2 in arrayDPIList)
+			byte activeStage = 0;
+			string[] arrayDPIList = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
+			foreach (string stageDPI in arrayDPIList)
 			{
-				bool flag = b2 == dpi;
+				bool flag = stageDPI == dpi;
 				if (flag)
 				{
 					return true;
@@ -941,9 +941,9 @@ namespace DriverCore.ViewModel
 			devicePage.btnDPI6.TipsText = "";
 			devicePage.btnDPI6.ShowTips = false;
 			devicePage.comboxDPIStageInfo.Clear();
-			byte b = 0;
+			byte activeStage = 0;
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			string[] dpistageInfo = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+			string[] dpistageInfo = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
 			devicePage.comboxDPIGrade.TextChanged -= new EventHandler(devicePage.comboxDPIGrade_TextChanged);
 			devicePage.comboxDPIGrade.Items.Clear();
 			for (int i = 0; i < 6; i++)
@@ -958,7 +958,7 @@ namespace DriverCore.ViewModel
 			// active stage is pulled back. It goes to 1 when only one stage exists, otherwise to
 			// the last stage. For example, with 4 stages and active stage 6, the active stage is
 			// set to 4.
-			bool flag = dpistageInfo.Length < b;
+			bool flag = dpistageInfo.Length < activeStage;
 			if (flag)
 			{
 				bool flag2 = dpistageInfo.Length == 1;
@@ -981,14 +981,14 @@ namespace DriverCore.ViewModel
 						this.device.fwProtocol.SetActiveDPI(profileID, b2);
 					}
 				}
-				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
 			}
 			// An active stage of 0 with a single stage is corrected to stage 1.
-			bool flag4 = b == 0 && dpistageInfo.Length == 1;
+			bool flag4 = activeStage == 0 && dpistageInfo.Length == 1;
 			if (flag4)
 			{
 				this.device.fwProtocol.SetActiveDPI(profileID, 1);
-				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref b);
+				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
 			}
 			devicePage.ResetUIDPIStages();
 			devicePage.ResetUIDPIColors();
@@ -1054,17 +1054,17 @@ namespace DriverCore.ViewModel
 		{
 			devicePage.trackBarSleepTime.Maximum = 1800;
 			devicePage.trackBarSleepTime.Minimum = 60;
-			ushort num = 0;
+			ushort sleepTime = 0;
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			this.device.GetSleepTime(profileID, ref num);
+			this.device.GetSleepTime(profileID, ref sleepTime);
 			devicePage.chkSleepEnable.ValueChanged -= new UISwitch.OnValueChanged(devicePage.SleepEnableChanged);
 			// Sleep time is in seconds, from 60 to 1800. 0, 0xFF00 and 0xFFFF all mean sleep is
 			// off. The label shows whole minutes, so 90 shows as 1.
-			bool flag = num != ushort.MaxValue && num != 65280 && num > 0;
+			bool flag = sleepTime != ushort.MaxValue && sleepTime != 65280 && sleepTime > 0;
 			if (flag)
 			{
-				devicePage.trackBarSleepTime.Value = num;
-				devicePage.lbSleepTime1.Text = (num / 60).ToString() + IniLanguageData.getInstance().strMins;
+				devicePage.trackBarSleepTime.Value = sleepTime;
+				devicePage.lbSleepTime1.Text = (sleepTime / 60).ToString() + IniLanguageData.getInstance().strMins;
 				devicePage.chkSleepEnable.Active = true;
 				devicePage.trackBarSleepTime.Visible = true;
 				devicePage.lbSleepTime1.Visible = true;
@@ -1082,13 +1082,13 @@ namespace DriverCore.ViewModel
 		public void RefreshPollingRate(DevicePageV2 devicePage)
 		{
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			byte b = 0;
-			this.device.GetPollingRate(profileID, ref b);
-			bool flag = this.device.dicPollingRate.ContainsKey(b);
+			byte pollingRate = 0;
+			this.device.GetPollingRate(profileID, ref pollingRate);
+			bool flag = this.device.dicPollingRate.ContainsKey(pollingRate);
 			if (flag)
 			{
-				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[b].ToString() + IniLanguageData.getInstance().strHz;
-				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[b].ToString() + "Hz"] as UIButton;
+				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[pollingRate].ToString() + IniLanguageData.getInstance().strHz;
+				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[pollingRate].ToString() + "Hz"] as UIButton;
 				uibutton.FillColor = uibutton.RectColor;
 			}
 			else
@@ -1108,22 +1108,22 @@ namespace DriverCore.ViewModel
 			devicePage.radioBtn_0Dot7mm.CheckedChanged -= new EventHandler(devicePage.radioBtn_1mm_CheckedChanged);
 			devicePage.trackBarLiftOffDis.Maximum = 2;
 			devicePage.trackBarLiftOffDis.Minimum = 0;
-			byte b = 0;
-			this.device.GetLiftOffDis(profileID, ref b);
-			devicePage.trackBarLiftOffDis.Value = (b == 135) ? 0 : (int)b;
-			devicePage.lbLiftOffDis.Text = ((b == 135) ? "0.7" : b.ToString()) + IniLanguageData.getInstance().strMm;
-			if (b != 0)
+			byte liftOffDis = 0;
+			this.device.GetLiftOffDis(profileID, ref liftOffDis);
+			devicePage.trackBarLiftOffDis.Value = (liftOffDis == 135) ? 0 : (int)liftOffDis;
+			devicePage.lbLiftOffDis.Text = ((liftOffDis == 135) ? "0.7" : liftOffDis.ToString()) + IniLanguageData.getInstance().strMm;
+			if (liftOffDis != 0)
 			{
 				// A raw value of 135 selects the 0.7 mm radio. Other non-zero values look for a
 				// radio named radioBtn_{value}mm, and nothing is checked when no such radio
 				// exists. A value of 0 leaves every radio unchanged.
-				if (b == 135)
+				if (liftOffDis == 135)
 				{
 					devicePage.radioBtn_0Dot7mm.Checked = true;
 				}
 				else
 				{
-					UIRadioButton uiradioButton = devicePage.gboxLOD.Controls[string.Format("radioBtn_{0}mm", b)] as UIRadioButton;
+					UIRadioButton uiradioButton = devicePage.gboxLOD.Controls[string.Format("radioBtn_{0}mm", liftOffDis)] as UIRadioButton;
 					if (uiradioButton != null)
 					{
 						uiradioButton.Checked = true;
@@ -1141,28 +1141,28 @@ namespace DriverCore.ViewModel
 			// The debounce slider runs from 0 to 15 ms. Its minimum is left at the control's
 			// default.
 			devicePage.trackBarDebounceTime.Maximum = 15;
-			byte b = 0;
+			byte debounceTime = 0;
 			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			this.device.GetDebouceTime(ref profile, ref b);
-			devicePage.trackBarDebounceTime.Value = b;
-			devicePage.lbDebounceTime.Text = b.ToString() + IniLanguageData.getInstance().strMs;
+			this.device.GetDebouceTime(ref profile, ref debounceTime);
+			devicePage.trackBarDebounceTime.Value = debounceTime;
+			devicePage.lbDebounceTime.Text = debounceTime.ToString() + IniLanguageData.getInstance().strMs;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RefreshBat(DevicePageV2 devicePage)
 		{
-			byte b = 0;
-			byte b2 = 0;
+			byte chargeStatus = 0;
+			byte batPer = 0;
 			// The first value is the charging flag (1 means charging) and the second is the
 			// percentage. The ranges are 1-20, 21-40, 41-60, 61-80 and 81-99, each with a charging
 			// and a not-charging icon. At 100 the same icon shows whether charging or not. At 0
 			// the icon is left unchanged.
-			this.device.GetBat(ref b, ref b2);
-			devicePage.lbBatPer.Text = ((int)b2).ToString("F0") + "%";
-			bool flag = b2 > 0 && b2 <= 20;
+			this.device.GetBat(ref chargeStatus, ref batPer);
+			devicePage.lbBatPer.Text = ((int)batPer).ToString("F0") + "%";
+			bool flag = batPer > 0 && batPer <= 20;
 			if (flag)
 			{
-				bool flag2 = b == 1;
+				bool flag2 = chargeStatus == 1;
 				if (flag2)
 				{
 					devicePage.picBat.Image = Resources.Charge0To20();
@@ -1174,10 +1174,10 @@ namespace DriverCore.ViewModel
 			}
 			else
 			{
-				bool flag3 = b2 > 20 && b2 <= 40;
+				bool flag3 = batPer > 20 && batPer <= 40;
 				if (flag3)
 				{
-					bool flag4 = b == 1;
+					bool flag4 = chargeStatus == 1;
 					if (flag4)
 					{
 						devicePage.picBat.Image = Resources.Charge20To40();
@@ -1189,10 +1189,10 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					bool flag5 = b2 > 40 && b2 <= 60;
+					bool flag5 = batPer > 40 && batPer <= 60;
 					if (flag5)
 					{
-						bool flag6 = b == 1;
+						bool flag6 = chargeStatus == 1;
 						if (flag6)
 						{
 							devicePage.picBat.Image = Resources.Charge40To60();
@@ -1204,10 +1204,10 @@ namespace DriverCore.ViewModel
 					}
 					else
 					{
-						bool flag7 = b2 > 60 && b2 <= 80;
+						bool flag7 = batPer > 60 && batPer <= 80;
 						if (flag7)
 						{
-							bool flag8 = b == 1;
+							bool flag8 = chargeStatus == 1;
 							if (flag8)
 							{
 								devicePage.picBat.Image = Resources.Charge60To80();
@@ -1219,10 +1219,10 @@ namespace DriverCore.ViewModel
 						}
 						else
 						{
-							bool flag9 = b2 > 80 && b2 < 100;
+							bool flag9 = batPer > 80 && batPer < 100;
 							if (flag9)
 							{
-								bool flag10 = b == 1;
+								bool flag10 = chargeStatus == 1;
 								if (flag10)
 								{
 									devicePage.picBat.Image = Resources.Charge80To100();
@@ -1234,7 +1234,7 @@ namespace DriverCore.ViewModel
 							}
 							else
 							{
-								bool flag11 = b2 == 100;
+								bool flag11 = batPer == 100;
 								if (flag11)
 								{
 									devicePage.picBat.Image = Resources.Battery100Percent();

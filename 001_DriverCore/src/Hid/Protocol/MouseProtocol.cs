@@ -976,10 +976,10 @@ namespace Hid.Protocol
         /// <summary>
         /// Get macro data
         /// </summary>
-        /// <param name="offset"></param>
+        /// <param name="macroID"></param>
         /// <param name="cmddata"></param>
         /// <param name="size"></param>
-        public override void GetMacroData(ushort offset, byte[] cmddata, uint size)
+        public override void GetMacroData(ushort macroID, byte[] cmddata, uint size)
         {
             // cmddata holds the ID in bytes 0–1, the big-endian offset in bytes 2–5 and the chunk
             // length in byte 6. The reply is copied into cmddata from byte 7 onward.
@@ -1765,7 +1765,7 @@ namespace Hid.Protocol
             // The 4 address bytes start at reply byte 7; rfaddress4byte needs at least 4 elements.
             Array.Copy(ResultDataBuffer, 7, rfaddress4byte, 0, 4);
         }
-        public override void SetRFAddress(byte[] rfaddress4byte, byte receiverEID, ushort migPairingTimeout, ushort rfPairingTimeout)
+        public override void SetRFAddress(byte[] rfaddress4byte, byte receiverEID, ushort deviceVID, ushort devicePID)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -1792,19 +1792,19 @@ namespace Hid.Protocol
             CmdSetDataBuffer[7] = 0x02;
             CmdSetDataBuffer[8] = 0x01;
 
-            // Both timeouts are sent big-endian: mig in bytes 9–10 and rf in bytes 11–12.
-            byte[] migbyte = BitConverter.GetBytes(migPairingTimeout);
-            CmdSetDataBuffer[9] = migbyte[1];
-            CmdSetDataBuffer[10] = migbyte[0];
-            byte[] rfbyte = BitConverter.GetBytes(rfPairingTimeout);
-            CmdSetDataBuffer[11] = rfbyte[1];
-            CmdSetDataBuffer[12] = rfbyte[0];
+            // Both IDs are sent big-endian: VID in bytes 9–10 and PID in bytes 11–12.
+            byte[] vidbyte = BitConverter.GetBytes(deviceVID);
+            CmdSetDataBuffer[9] = vidbyte[1];
+            CmdSetDataBuffer[10] = vidbyte[0];
+            byte[] pidbyte = BitConverter.GetBytes(devicePID);
+            CmdSetDataBuffer[11] = pidbyte[1];
+            CmdSetDataBuffer[12] = pidbyte[0];
 
             WriteFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, 200);
             TryReadFeatureReport(ref ResultDataBuffer, CmdLength);
         }
-        public override void DeviceSwitchDongle(byte receiverEID)
+        public override void DeviceSwitchDongle(byte dongleType)
         {
             byte[] CmdSetDataBuffer;
             byte[] ResultDataBuffer;
@@ -1815,7 +1815,7 @@ namespace Hid.Protocol
             CmdSetDataBuffer[4] = 0x01;
             CmdSetDataBuffer[5] = 0x00;
             CmdSetDataBuffer[6] = 0x0F;
-            CmdSetDataBuffer[7] = receiverEID;
+            CmdSetDataBuffer[7] = dongleType;
             WriteFeatureReport(CmdSetDataBuffer, CmdLength);
             SpinWait.SpinUntil(() => false, WaitTimeout);
             TryReadFeatureReport(ref ResultDataBuffer, CmdLength);

@@ -239,49 +239,49 @@ namespace DriverCore.ViewModel
 				devicePage.comboxProfile.SelectedIndexChanged -= new EventHandler(devicePage.comboxProfile_SelectedIndexChanged);
 				devicePage.comboxProfile.Items.Clear();
 				UnicodeEncoding unicodeEncoding = new UnicodeEncoding();
-				byte[] array = new byte[56];
-				this.device.fwProtocol.GetProfileName(1, ref array);
+				byte[] profileNameBytes = new byte[56];
+				this.device.fwProtocol.GetProfileName(1, ref profileNameBytes);
 				// A 100 ms pause follows each profile-name read before the next device command is
 				// sent.
 				Thread.Sleep(100);
 				// Profile names are 56 bytes of UTF-16, which is 28 characters. Trailing NUL
 				// characters are trimmed. The default names are replaced by the localized "Profile
 				// n" label.
-				string @string = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
-				bool flag15 = @string == "Profile 1" || @string == "倀爀漀昀椀氀攀\u2000\u3100";
+				string profileName1 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
+				bool flag15 = profileName1 == "Profile 1" || profileName1 == "倀爀漀昀椀氀攀\u2000\u3100";
 				if (flag15)
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 1");
 				}
 				else
 				{
-					devicePage.comboxProfile.Items.Add(@string ?? "");
+					devicePage.comboxProfile.Items.Add(profileName1 ?? "");
 				}
-				Array.Clear(array, 0, array.Length);
-				this.device.fwProtocol.GetProfileName(2, ref array);
+				Array.Clear(profileNameBytes, 0, profileNameBytes.Length);
+				this.device.fwProtocol.GetProfileName(2, ref profileNameBytes);
 				Thread.Sleep(100);
-				string string2 = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
-				bool flag16 = string2 == "Profile 2" || string2 == "倀爀漀昀椀氀攀\u2000㈀";
+				string profileName2 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
+				bool flag16 = profileName2 == "Profile 2" || profileName2 == "倀爀漀昀椀氀攀\u2000㈀";
 				if (flag16)
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 2");
 				}
 				else
 				{
-					devicePage.comboxProfile.Items.Add(string2 ?? "");
+					devicePage.comboxProfile.Items.Add(profileName2 ?? "");
 				}
-				Array.Clear(array, 0, array.Length);
-				this.device.fwProtocol.GetProfileName(3, ref array);
+				Array.Clear(profileNameBytes, 0, profileNameBytes.Length);
+				this.device.fwProtocol.GetProfileName(3, ref profileNameBytes);
 				Thread.Sleep(100);
-				string string3 = unicodeEncoding.GetString(array).TrimEnd(new char[1]);
-				bool flag17 = string3 == "Profile 3" || string3 == "倀爀漀昀椀氀攀\u2000㌀";
+				string profileName3 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
+				bool flag17 = profileName3 == "Profile 3" || profileName3 == "倀爀漀昀椀氀攀\u2000㌀";
 				if (flag17)
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 3");
 				}
 				else
 				{
-					devicePage.comboxProfile.Items.Add(string3 ?? "");
+					devicePage.comboxProfile.Items.Add(profileName3 ?? "");
 				}
 				// profileID 0 means "read the active profile from the device". The device reports
 				// it 1-based, so it is converted to a combo index by subtracting 1.
@@ -424,11 +424,11 @@ namespace DriverCore.ViewModel
 			devicePage.chkRippleControl.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkRippleControl_ValueChanged);
 			devicePage.chkHyperMode.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkHyperMode_ValueChanged);
 			devicePage.chkTrackingMode.ValueChanged -= new UISwitch.OnValueChanged(devicePage.chkTrackingMode_ValueChanged);
-			byte b2 = 0;
-			b2 = 0;
-			this.device.fwProtocol.GetHyperModeOnOff(profileID, ref b2);
+			byte enable = 0;
+			enable = 0;
+			this.device.fwProtocol.GetHyperModeOnOff(profileID, ref enable);
 			// The tracking-mode switch can only be used while hyper mode is on.
-			bool flag27 = b2 == 1;
+			bool flag27 = enable == 1;
 			if (flag27)
 			{
 				devicePage.chkHyperMode.Active = true;
@@ -439,9 +439,9 @@ namespace DriverCore.ViewModel
 				devicePage.chkHyperMode.Active = false;
 				devicePage.chkTrackingMode.Enabled = false;
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetTrackingModeOnOff(profileID, ref b2);
-			bool flag28 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetTrackingModeOnOff(profileID, ref enable);
+			bool flag28 = enable == 1;
 			if (flag28)
 			{
 				devicePage.chkTrackingMode.Active = true;
@@ -450,9 +450,9 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.chkTrackingMode.Active = false;
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetAngleSnapOnOff(profileID, ref b2);
-			bool flag29 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetAngleSnapOnOff(profileID, ref enable);
+			bool flag29 = enable == 1;
 			if (flag29)
 			{
 				devicePage.chkAngleSnap.Active = true;
@@ -461,9 +461,9 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.chkAngleSnap.Active = false;
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetDPIXYOnOff(profileID, ref b2);
-			bool flag30 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetDPIXYOnOff(profileID, ref enable);
+			bool flag30 = enable == 1;
 			if (flag30)
 			{
 				devicePage.chkDPIXY.Active = true;
@@ -474,9 +474,9 @@ namespace DriverCore.ViewModel
 				devicePage.chkDPIXY.Active = false;
 				devicePage.ResetUIEnableXY(false);
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetButtonCombineOnOff(profileID, ref b2);
-			bool flag31 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetButtonCombineOnOff(profileID, ref enable);
+			bool flag31 = enable == 1;
 			if (flag31)
 			{
 				devicePage.chkButtonCombine.Active = true;
@@ -485,10 +485,10 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.chkButtonCombine.Active = false;
 			}
-			// b2 is not reset before this read. If the call leaves it unchanged, the
+			// enable is not reset before this read. If the call leaves it unchanged, the
 			// button-combine value is reused.
-			this.device.fwProtocol.GetRippleControlOnOff(profileID, ref b2);
-			bool flag32 = b2 == 1;
+			this.device.fwProtocol.GetRippleControlOnOff(profileID, ref enable);
+			bool flag32 = enable == 1;
 			if (flag32)
 			{
 				devicePage.chkRippleControl.Active = true;
@@ -497,9 +497,9 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.chkRippleControl.Active = false;
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetMotionSyncOnOff(profileID, ref b2);
-			bool flag33 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetMotionSyncOnOff(profileID, ref enable);
+			bool flag33 = enable == 1;
 			if (flag33)
 			{
 				devicePage.chkMotionSync.Active = true;
@@ -508,9 +508,9 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.chkMotionSync.Active = false;
 			}
-			b2 = 0;
-			this.device.fwProtocol.GetDeviceLightControlRelatedMouseMove(profileID, ref b2);
-			bool flag34 = b2 == 1;
+			enable = 0;
+			this.device.fwProtocol.GetDeviceLightControlRelatedMouseMove(profileID, ref enable);
+			bool flag34 = enable == 1;
 			if (flag34)
 			{
 				devicePage.chkDeviceLightControlMouseMove.Active = true;

@@ -102,7 +102,7 @@ namespace DriverCore.View
                     }
 
                     //KeyCode
-                    deviceViewModel.byteKeyCode = batteryState.GetUsageCode(keyCombineEditor.tbSingleKey.Text);
+                    deviceViewModel.byteKeyCode = keyNameMapper.GetUsageCode(keyCombineEditor.tbSingleKey.Text);
 
                     //Set
                     deviceViewModel.SetButton(this, comboxProfile.Text, buttonID, functionName);
@@ -163,7 +163,7 @@ namespace DriverCore.View
 
 
         /// <summary>
-        /// Starts or stops recording depending on isLoaded. Starting subscribes the hook handlers
+        /// Starts or stops recording depending on isRecording. Starting subscribes the hook handlers
         /// for the ticked input types. Stopping always unsubscribes every handler, including
         /// MouseMove, which this method never subscribes. Unsubscribing a handler that was never
         /// added does nothing.
@@ -171,7 +171,7 @@ namespace DriverCore.View
         private void btnRecord_Click(object sender, EventArgs e)
         {
             // 开始录制
-            if (isLoaded == false)
+            if (isRecording == false)
             {
                 if (chkKB.Checked == true)
                 {
@@ -212,14 +212,14 @@ namespace DriverCore.View
                 // Resets the key-repeat filter and the mouse-delta origin. A lastMouseX or
                 // lastMouseY of 0 means "no previous point", so the first move records a delta of
                 // 0.
-                currentProfileName = "";
+                lastKeyName = "";
                 currentKeyName = "";
                 deltaX = 0;
                 deltaY = 0;
                 lastMouseX = 0;
                 lastMouseY = 0;
 
-                isLoaded = true;
+                isRecording = true;
                 btnRecord.Text = "Stop";
             }
             // 停止录制
@@ -236,7 +236,7 @@ namespace DriverCore.View
                 keyboardHook.Stop();
                 this.Focus();
 
-                isLoaded = false;
+                isRecording = false;
                 btnRecord.Text = "Record";
             }
         }
@@ -271,7 +271,7 @@ namespace DriverCore.View
                 // Rounds the elapsed seconds to three decimals through a formatted string. For
                 // example, 0.12345 s becomes "0.123" and then 0.123. The parse uses the current
                 // culture, like the format.
-                double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastBatteryCheck).TotalSeconds));
+                double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastEventTime).TotalSeconds));
 
                 ListViewItem listViewItem = new ListViewItem();
                 listViewItem.ImageIndex = 0;
@@ -288,7 +288,7 @@ namespace DriverCore.View
         }
         /// <summary>
         /// Adds a delay row before a new action, but not before the first action of a recording or
-        /// of an insert run. In that case it only restarts the delay clock in lastBatteryCheck, so
+        /// of an insert run. In that case it only restarts the delay clock in lastEventTime, so
         /// the first action gets no leading delay.
         /// </summary>
         private void InsertDelayIfNeeded()
@@ -300,7 +300,7 @@ namespace DriverCore.View
                     if (listView_MacroRecord.Items.Count != 0)
                     {
                         currentEventTime = DateTime.Now;
-                        double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastBatteryCheck).TotalSeconds));
+                        double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastEventTime).TotalSeconds));
 
                         ListViewItem listViewItem = new ListViewItem();
                         listViewItem.ImageIndex = 0;
@@ -309,7 +309,7 @@ namespace DriverCore.View
                     }
                     else
                     {
-                        lastBatteryCheck = DateTime.Now;
+                        lastEventTime = DateTime.Now;
                     }
                 }
                 else
@@ -319,7 +319,7 @@ namespace DriverCore.View
                     if(deviceViewModel.nInsertMacroListViewStartIndex != deviceViewModel.nInsertMacroListViewIndex)
                     {
                         currentEventTime = DateTime.Now;
-                        double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastBatteryCheck).TotalSeconds));
+                        double dDelay = Convert.ToDouble(string.Format("{0:N3}", (currentEventTime - lastEventTime).TotalSeconds));
 
                         ListViewItem listViewItem = new ListViewItem();
                         listViewItem.ImageIndex = 0;
@@ -328,7 +328,7 @@ namespace DriverCore.View
                     }
                     else
                     {
-                        lastBatteryCheck = DateTime.Now;
+                        lastEventTime = DateTime.Now;
                     }
                 }
                 
@@ -349,12 +349,12 @@ namespace DriverCore.View
                 }
                 else
                 {
-                    lastBatteryCheck = DateTime.Now;
+                    lastEventTime = DateTime.Now;
                 }
             }
             else if (rBtn_NoDelay.Checked)
             {
-                lastBatteryCheck = DateTime.Now;
+                lastEventTime = DateTime.Now;
             }
         }
         private void OnRecordKeyPress(object sender, KeyPressEventArgs e)
@@ -364,7 +364,7 @@ namespace DriverCore.View
         }
         /// <summary>
         /// Key up always records a delay row first, taken from the last key event. It then clears
-        /// currentProfileName so the same key can be recorded as pressed again.
+        /// lastKeyName so the same key can be recorded as pressed again.
         /// </summary>
         private void OnRecordKeyUp2(Object sender, KeyEventArgs e)
         {
@@ -382,10 +382,10 @@ namespace DriverCore.View
             KeysConverter kc = new KeysConverter();
             AddDelayRecord();
             // Converts the Keys value to its display name, then to the label used in the list.
-            string temp =  batteryState.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
+            string temp =  keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
             AddKeyRecord("KeyUp", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
-            currentProfileName = "";
-            lastBatteryCheck = DateTime.Now;
+            lastKeyName = "";
+            lastEventTime = DateTime.Now;
         }
         private void OnRecordKeyDown(Object sender, KeyEventArgs e)
         {
@@ -400,16 +400,16 @@ namespace DriverCore.View
             KeysConverter kc = new KeysConverter();
             currentKeyName = e.KeyCode.ToString();
             // Held keys repeat KeyDown. Only the first KeyDown until the next KeyUp is recorded,
-            // because currentProfileName holds the last key pressed.
-            if (currentKeyName != currentProfileName)
+            // because lastKeyName holds the last key pressed.
+            if (currentKeyName != lastKeyName)
             {
                 InsertDelayIfNeeded();
 
-                string temp = batteryState.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
+                string temp = keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
                 AddKeyRecord("KeyDown", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
 
-                currentProfileName = currentKeyName;
-                lastBatteryCheck = DateTime.Now;
+                lastKeyName = currentKeyName;
+                lastEventTime = DateTime.Now;
             }
         }
         /// <summary>
@@ -484,14 +484,14 @@ namespace DriverCore.View
         private void RecordMouseMove(int x, int y)
         {
             InsertDelayIfNeeded();
-            if (deviceTag != currentMousePoint)
+            if (lastMousePoint != currentMousePoint)
             {
-                lastBatteryCheck = DateTime.Now;
-                deviceTag = currentMousePoint;
+                lastEventTime = DateTime.Now;
+                lastMousePoint = currentMousePoint;
             }
             else
             {
-                lastBatteryCheck = DateTime.Now;
+                lastEventTime = DateTime.Now;
             }
             ListViewItem listViewItem = new ListViewItem();
             if (lastMouseX != x)
@@ -538,14 +538,14 @@ namespace DriverCore.View
         private void RecordMousePosition(int x, int y)
         {
             InsertDelayIfNeeded();
-            if (deviceTag == currentMousePoint)
+            if (lastMousePoint == currentMousePoint)
             {
-                lastBatteryCheck = DateTime.Now;
+                lastEventTime = DateTime.Now;
             }
             else
             {
-                lastBatteryCheck = DateTime.Now;
-                deviceTag = currentMousePoint;
+                lastEventTime = DateTime.Now;
+                lastMousePoint = currentMousePoint;
             }
             ListViewItem listViewItem = new ListViewItem();
 
@@ -564,7 +564,7 @@ namespace DriverCore.View
         private void RecordMouseWheel(int x)
         {
             InsertDelayIfNeeded();
-            lastBatteryCheck = DateTime.Now;
+            lastEventTime = DateTime.Now;
 
             ListViewItem listViewItem = new ListViewItem();
 
@@ -725,15 +725,15 @@ namespace DriverCore.View
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
-                        i0Yoy6RSOW.Enabled = true;
+                        btnNewMacro.Enabled = true;
                         if (IniLanguageData.getInstance().strLanguage == "CN")
                         {
-                            i0Yoy6RSOW.Text = "新建宏";
+                            btnNewMacro.Text = "新建宏";
                         }
                             
                         else
                         {
-                            i0Yoy6RSOW.Text = "New Macro";
+                            btnNewMacro.Text = "New Macro";
                         }
                     }
 
@@ -761,7 +761,7 @@ namespace DriverCore.View
                         {
                             MessageBox.Show("매크로를 만들 수 없습니다");
                         }
-                        i0Yoy6RSOW.Enabled = true;
+                        btnNewMacro.Enabled = true;
                         return;
                     }
                 }
@@ -783,7 +783,7 @@ namespace DriverCore.View
                     {
                         MessageBox.Show("녹음을 중단하고 매크로를 설정해 주세요");
                     }
-                    i0Yoy6RSOW.Enabled = true;
+                    btnNewMacro.Enabled = true;
                     return;
                 }
             }
@@ -805,7 +805,7 @@ namespace DriverCore.View
                 {
                     MessageBox.Show("먼저 매크로 내용을 녹음하세요.");
                 }
-                i0Yoy6RSOW.Enabled = true;
+                btnNewMacro.Enabled = true;
                 return;
             }
             #endregion

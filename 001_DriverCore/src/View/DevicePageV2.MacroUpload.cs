@@ -30,8 +30,8 @@ namespace DriverCore.View
         {
             Convert.ToUInt16(tbMacroID.Text.Trim(), 10);
             uint dataLength = (uint)listView_MacroRecord.Items.Count * 5;  //等待创建的数组大小
-            qNWYhL1DEL = new byte[dataLength];
-            Array.Clear(qNWYhL1DEL, 0, qNWYhL1DEL.Length);  //每个byte清零
+            encodedMacroData = new byte[dataLength];
+            Array.Clear(encodedMacroData, 0, encodedMacroData.Length);  //每个byte清零
             int StartIndex = 0;     //开始位置
             if (StartIndex < dataLength)
             {
@@ -57,8 +57,8 @@ namespace DriverCore.View
                                     // so the record grows from 2 to 5 bytes with the delay.
                                     if (ms <= 255)
                                     {
-                                        qNWYhL1DEL[StartIndex] = 0x20;
-                                        qNWYhL1DEL[StartIndex + 1] = Convert.ToByte(ms);
+                                        encodedMacroData[StartIndex] = 0x20;
+                                        encodedMacroData[StartIndex + 1] = Convert.ToByte(ms);
                                         StartIndex += 2;
                                     }
                                     else if (ms > 255 && ms <= 65535)
@@ -67,9 +67,9 @@ namespace DriverCore.View
                                         // are big-endian, so bytes 6 and 7 are the low 16 bits
                                         // high byte first. For 1500 ms that is 0x05, 0xDC.
                                         byte[] buffer = BitConverter.GetBytes(ms).Reverse().ToArray();
-                                        qNWYhL1DEL[StartIndex] = 0x21;
-                                        qNWYhL1DEL[StartIndex + 1] = buffer[6];
-                                        qNWYhL1DEL[StartIndex + 2] = buffer[7];
+                                        encodedMacroData[StartIndex] = 0x21;
+                                        encodedMacroData[StartIndex + 1] = buffer[6];
+                                        encodedMacroData[StartIndex + 2] = buffer[7];
                                         StartIndex += 3;
                                     }
                                     else if (ms > 65535 && ms <= 16777215)
@@ -77,10 +77,10 @@ namespace DriverCore.View
                                         // Same big-endian layout; bytes 5 to 7 hold the low 24
                                         // bits, so 70000 ms is written as 0x01, 0x11, 0x70.
                                         byte[] buffer = BitConverter.GetBytes(ms).Reverse().ToArray();
-                                        qNWYhL1DEL[StartIndex] = 0x22;
-                                        qNWYhL1DEL[StartIndex + 1] = buffer[5];
-                                        qNWYhL1DEL[StartIndex + 2] = buffer[6];
-                                        qNWYhL1DEL[StartIndex + 3] = buffer[7];
+                                        encodedMacroData[StartIndex] = 0x22;
+                                        encodedMacroData[StartIndex + 1] = buffer[5];
+                                        encodedMacroData[StartIndex + 2] = buffer[6];
+                                        encodedMacroData[StartIndex + 3] = buffer[7];
                                         StartIndex += 4;
                                     }
                                     else if (ms > 16777215 && ms <= 4294967295)
@@ -88,11 +88,11 @@ namespace DriverCore.View
                                         // Bytes 4 to 7 hold the low 32 bits. A delay above
                                         // 4294967295 ms matches no branch and adds nothing.
                                         byte[] buffer = BitConverter.GetBytes(ms).Reverse().ToArray();
-                                        qNWYhL1DEL[StartIndex] = 0x23;
-                                        qNWYhL1DEL[StartIndex + 1] = buffer[4];
-                                        qNWYhL1DEL[StartIndex + 2] = buffer[5];
-                                        qNWYhL1DEL[StartIndex + 3] = buffer[6];
-                                        qNWYhL1DEL[StartIndex + 4] = buffer[7];
+                                        encodedMacroData[StartIndex] = 0x23;
+                                        encodedMacroData[StartIndex + 1] = buffer[4];
+                                        encodedMacroData[StartIndex + 2] = buffer[5];
+                                        encodedMacroData[StartIndex + 3] = buffer[6];
+                                        encodedMacroData[StartIndex + 4] = buffer[7];
                                         StartIndex += 5;
                                     }
                                 }
@@ -100,21 +100,21 @@ namespace DriverCore.View
                             case 1:
                                 // This byte is overwritten by both branches below, so it only
                                 // matters if an exception stops the branch.
-                                qNWYhL1DEL[StartIndex + 1] = batteryState.GetUsageCode(listView_MacroRecord.Items[i].Text);
+                                encodedMacroData[StartIndex + 1] = keyNameMapper.GetUsageCode(listView_MacroRecord.Items[i].Text);
                                 // The eight modifier names get their own opcodes, 0x09 for press
                                 // and 0x0A for release, with a modifier value in place of a usage
                                 // code; every other key uses 0x02 for press and 0x03 for release.
                                 if (listView_MacroRecord.Items[i].Text == "LCtrl" || listView_MacroRecord.Items[i].Text == "LShift" || listView_MacroRecord.Items[i].Text == "LAlt" || listView_MacroRecord.Items[i].Text == "LWin"
                                     || listView_MacroRecord.Items[i].Text == "RCtrl" || listView_MacroRecord.Items[i].Text == "RShift" || listView_MacroRecord.Items[i].Text == "RAlt" || listView_MacroRecord.Items[i].Text == "RWin")
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x09;
-                                    qNWYhL1DEL[StartIndex + 1] = GetModifierKeyFromString(listView_MacroRecord.Items[i].Text);
+                                    encodedMacroData[StartIndex] = 0x09;
+                                    encodedMacroData[StartIndex + 1] = GetModifierKeyFromString(listView_MacroRecord.Items[i].Text);
                                     StartIndex += 2;
                                 }
                                 else
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x02;
-                                    qNWYhL1DEL[StartIndex + 1] = batteryState.GetUsageCode(listView_MacroRecord.Items[i].Text);
+                                    encodedMacroData[StartIndex] = 0x02;
+                                    encodedMacroData[StartIndex + 1] = keyNameMapper.GetUsageCode(listView_MacroRecord.Items[i].Text);
                                     StartIndex += 2;
                                 }
                                 break;
@@ -123,17 +123,17 @@ namespace DriverCore.View
                                 // ordinary keys, because the 0x03 branch below only writes the
                                 // opcode. Removing it would leave a zero key code in every key-up
                                 // record.
-                                qNWYhL1DEL[StartIndex + 1] = batteryState.GetUsageCode(listView_MacroRecord.Items[i].Text);
+                                encodedMacroData[StartIndex + 1] = keyNameMapper.GetUsageCode(listView_MacroRecord.Items[i].Text);
                                 if (listView_MacroRecord.Items[i].Text == "LCtrl" || listView_MacroRecord.Items[i].Text == "LShift" || listView_MacroRecord.Items[i].Text == "LAlt" || listView_MacroRecord.Items[i].Text == "LWin"
                                     || listView_MacroRecord.Items[i].Text == "RCtrl" || listView_MacroRecord.Items[i].Text == "RShift" || listView_MacroRecord.Items[i].Text == "RAlt" || listView_MacroRecord.Items[i].Text == "RWin")
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x0A;
-                                    qNWYhL1DEL[StartIndex + 1] = GetModifierKeyFromString(listView_MacroRecord.Items[i].Text);
+                                    encodedMacroData[StartIndex] = 0x0A;
+                                    encodedMacroData[StartIndex + 1] = GetModifierKeyFromString(listView_MacroRecord.Items[i].Text);
                                     StartIndex += 2;
                                 }
                                 else
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x03;
+                                    encodedMacroData[StartIndex] = 0x03;
                                     StartIndex += 2;
                                 }
                                 break;
@@ -144,7 +144,7 @@ namespace DriverCore.View
                                 k = listView_MacroRecord.Items[i].SubItems[0].Text.IndexOf("X=");
                                 if (k > 0)
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x08;
+                                    encodedMacroData[StartIndex] = 0x08;
                                     // The coordinate part is expected as "X=<n>, Y=<n>"; Remove(0,
                                     // 2) drops the "X=" and "Y=" prefixes, and the comma splits
                                     // the two values.
@@ -155,10 +155,10 @@ namespace DriverCore.View
                                     string sY = sXY.Substring(kyp, sXY.Length - kyp).Remove(0, 2);
                                     if (sX == "0" && sY == "0")
                                     {
-                                        qNWYhL1DEL[StartIndex + 1] = 0x00;
-                                        qNWYhL1DEL[StartIndex + 2] = 0x00;
-                                        qNWYhL1DEL[StartIndex + 3] = 0x00;
-                                        qNWYhL1DEL[StartIndex + 4] = 0x00;
+                                        encodedMacroData[StartIndex + 1] = 0x00;
+                                        encodedMacroData[StartIndex + 2] = 0x00;
+                                        encodedMacroData[StartIndex + 3] = 0x00;
+                                        encodedMacroData[StartIndex + 4] = 0x00;
                                     }
                                     else
                                     {
@@ -169,11 +169,11 @@ namespace DriverCore.View
                                         byte[] bX = BitConverter.GetBytes(Convert.ToInt16(sX)).Reverse().ToArray();
                                         byte[] bY = BitConverter.GetBytes(Convert.ToInt16(sY)).Reverse().ToArray();
 
-                                        qNWYhL1DEL[StartIndex + 1] = bX[0];
-                                        qNWYhL1DEL[StartIndex + 2] = bX[1];
+                                        encodedMacroData[StartIndex + 1] = bX[0];
+                                        encodedMacroData[StartIndex + 2] = bX[1];
 
-                                        qNWYhL1DEL[StartIndex + 3] = bY[0];
-                                        qNWYhL1DEL[StartIndex + 4] = bY[1];
+                                        encodedMacroData[StartIndex + 3] = bY[0];
+                                        encodedMacroData[StartIndex + 4] = bY[1];
                                     }
                                     // A move record is always 5 bytes: opcode and two 2-byte
                                     // coordinates. This is the largest record, which is why the
@@ -182,7 +182,7 @@ namespace DriverCore.View
                                 }
                                 else if (listView_MacroRecord.Items[i].SubItems[0].Text.IndexOf("Button") > 0)
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x01;
+                                    encodedMacroData[StartIndex] = 0x01;
                                     if (listView_MacroRecord.Items[i].SubItems[0].Text.IndexOf("Down") > 0)
                                     {
                                         // Button numbers are 1 left, 2 right, 3 middle, 4 backward
@@ -191,47 +191,47 @@ namespace DriverCore.View
                                         // button to name it.
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0]==ButtonID.LeftButton.ToString())
                                         {
-                                            qNWYhL1DEL[StartIndex + 1] = 0x01;
+                                            encodedMacroData[StartIndex + 1] = 0x01;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0] == ButtonID.RightButton.ToString())
                                         {
-                                            qNWYhL1DEL[StartIndex + 1] = 0x02;
+                                            encodedMacroData[StartIndex + 1] = 0x02;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0] == ButtonID.MiddleButton.ToString())
                                         {
-                                            qNWYhL1DEL[StartIndex + 1] = 0x03;
+                                            encodedMacroData[StartIndex + 1] = 0x03;
                                         }
                                         // Backward and forward are matched with Contains rather
                                         // than equality, so a first word that only contains these
                                         // names still maps to 4 or 5.
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0].Contains(ButtonID.BackwardButton.ToString()))
                                         {
-                                            qNWYhL1DEL[StartIndex + 1] = 0x04;
+                                            encodedMacroData[StartIndex + 1] = 0x04;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0].Contains(ButtonID.ForwardButton.ToString()))
                                         {
-                                            qNWYhL1DEL[StartIndex + 1] = 0x05;
+                                            encodedMacroData[StartIndex + 1] = 0x05;
                                         }
                                     }
                                     else
                                     {
-                                        qNWYhL1DEL[StartIndex + 1] = 0x00;
+                                        encodedMacroData[StartIndex + 1] = 0x00;
                                     }
                                     StartIndex += 2;
                                 }
                                 else if (listView_MacroRecord.Items[i].SubItems[0].Text.IndexOf("Wheel") > 0)
                                 {
-                                    qNWYhL1DEL[StartIndex] = 0x10;
+                                    encodedMacroData[StartIndex] = 0x10;
                                     if (listView_MacroRecord.Items[i].SubItems[0].Text.IndexOf("Down") > 0)
                                     {
                                         // A wheel-down step is the signed byte -1 (0xFF) and a
                                         // wheel-up step is +1; the reader decodes 0x01 and 0xFF
                                         // the same way.
-                                        qNWYhL1DEL[StartIndex + 1] = 0xFF;
+                                        encodedMacroData[StartIndex + 1] = 0xFF;
                                     }
                                     else
                                     {
-                                        qNWYhL1DEL[StartIndex + 1] = 0x01;
+                                        encodedMacroData[StartIndex + 1] = 0x01;
                                     }
                                     StartIndex += 2;
                                 }
@@ -247,7 +247,7 @@ namespace DriverCore.View
             }
             // The buffer was sized for the worst case of 5 bytes per entry; it is trimmed to the
             // bytes actually written, so its length is the exact macro size sent to the device.
-            Array.Resize(ref qNWYhL1DEL, StartIndex);
+            Array.Resize(ref encodedMacroData, StartIndex);
             //回调函数开始发送数据
             if (saveWorker.IsBusy == false)
             {
@@ -292,7 +292,7 @@ namespace DriverCore.View
 
 
             ushort macroID = Convert.ToUInt16((string)e.Argument, 10);
-            this.pollCount = 0;
+            this.sendCount = 0;
 
 
             bool rSta = false;
@@ -301,7 +301,7 @@ namespace DriverCore.View
             for (int i = 0; i < 3; i++)
             {
                 //分配mcro空间大小，创建并发送数组
-                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(macroID, (uint)qNWYhL1DEL.Length);
+                rSta = deviceViewModel.device.fwProtocol.AllocateMacroDataSize(macroID, (uint)encodedMacroData.Length);
                 if (rSta == true)
                 {
                     break;
@@ -323,24 +323,24 @@ namespace DriverCore.View
             {
                 // Chunks are 51 bytes, and each chunk's device offset is its zero-based number
                 // times 51, matching the split here.
-                List<Byte[]> lb = SplitIntoChunks(qNWYhL1DEL, 51);
+                List<Byte[]> lb = SplitIntoChunks(encodedMacroData, 51);
                 short groupNum = 0;
                 int resend = 3;
                 foreach (byte[] array1 in lb)
                 {
                     groupNum++;
-                    this.pollCount = 0;
+                    this.sendCount = 0;
                     do
                     {
                         // The percentage is the share of bytes sent before this chunk: with 153
                         // bytes, the chunks report 0, 33 and 66. It never reaches 100 inside the
                         // loop.
-                        saveWorker.ReportProgress((int)((groupNum - 1)) * 5100 / qNWYhL1DEL.Length);
-                        this.pollCount++;
+                        saveWorker.ReportProgress((int)((groupNum - 1)) * 5100 / encodedMacroData.Length);
+                        this.sendCount++;
 
                         deviceViewModel.device.fwProtocol.SetMacroData(macroID, (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
 
-                    } while (flag != 2 && this.pollCount != resend && flag != 3);
+                    } while (flag != 2 && this.sendCount != resend && flag != 3);
                 }
                 e.Result = flag;
             }
@@ -430,7 +430,7 @@ namespace DriverCore.View
                         case 0x02:
                             ListViewItem lvKeyBoardDown = new ListViewItem();
                             lvKeyBoardDown.ImageIndex = 1;
-                            lvKeyBoardDown.Text = this.itemPrefix + batteryState.GetUsageKeyName(recDate[macroIndex + 1]);
+                            lvKeyBoardDown.Text = this.itemPrefix + keyNameMapper.GetUsageKeyName(recDate[macroIndex + 1]);
                             lvKeyBoardDown.SubItems.Add((recDate[macroIndex + 1]).ToString());
                             this.listView_MacroRecord.Items.Add(lvKeyBoardDown);
                             macroIndex = macroIndex + 2;
@@ -438,7 +438,7 @@ namespace DriverCore.View
                         case 0x09:
                             ListViewItem lvBoardDown = new ListViewItem();
                             lvBoardDown.ImageIndex = 1;
-                            lvBoardDown.Text = this.itemPrefix + batteryState.GetModifierName(recDate[macroIndex + 1]);
+                            lvBoardDown.Text = this.itemPrefix + keyNameMapper.GetModifierName(recDate[macroIndex + 1]);
                             lvBoardDown.SubItems.Add((recDate[macroIndex + 1]).ToString());
                             this.listView_MacroRecord.Items.Add(lvBoardDown);
                             macroIndex = macroIndex + 2;
@@ -447,7 +447,7 @@ namespace DriverCore.View
                         case 0x03:
                             ListViewItem lvKeyBoardUp = new ListViewItem();
                             lvKeyBoardUp.ImageIndex = 2;
-                            lvKeyBoardUp.Text = this.itemPrefix + batteryState.GetUsageKeyName(recDate[macroIndex + 1]);
+                            lvKeyBoardUp.Text = this.itemPrefix + keyNameMapper.GetUsageKeyName(recDate[macroIndex + 1]);
                             lvKeyBoardUp.SubItems.Add((recDate[macroIndex + 1]).ToString());
                             this.listView_MacroRecord.Items.Add(lvKeyBoardUp);
                             macroIndex = macroIndex + 2;
@@ -455,7 +455,7 @@ namespace DriverCore.View
                         case 0x0A:
                             ListViewItem lvBoardUp = new ListViewItem();
                             lvBoardUp.ImageIndex = 2;
-                            lvBoardUp.Text = this.itemPrefix + batteryState.GetModifierName(recDate[macroIndex + 1]);
+                            lvBoardUp.Text = this.itemPrefix + keyNameMapper.GetModifierName(recDate[macroIndex + 1]);
                             lvBoardUp.SubItems.Add((recDate[macroIndex + 1]).ToString());
                             this.listView_MacroRecord.Items.Add(lvBoardUp);
                             macroIndex = macroIndex + 2;
@@ -673,7 +673,7 @@ namespace DriverCore.View
                 // The stage list is rebuilt from the button positions, so the button has to be
                 // moved before this call.
                 deviceViewModel.SetDPIStage(this);
-                btnApply = p;
+                appliedDpiButton = p;
                 deviceViewModel.RefreshDPI(this, p);
             }
             else
@@ -710,7 +710,7 @@ namespace DriverCore.View
                 }
                 deviceViewModel.SetDPIStage(this);
 
-                btnApply = p;
+                appliedDpiButton = p;
                 deviceViewModel.RefreshDPI(this, p);
 
             }

@@ -272,7 +272,7 @@ namespace DriverCore.View
                     dpiButton.Text = dialogIntForm.tbEditDPIValue.Text;
                     (gboxDPI.Controls["btnDPI_" + dpiButton.Name.Replace("btnDPI", "")] as UIButton).Text = dialogIntForm.tbEditDPIValue.Text;
                     deviceViewModel.SetDPIStage(this);
-                    btnApply = dpiButton;
+                    appliedDpiButton = dpiButton;
                     deviceViewModel.RefreshDPI(this, dpiButton);
                 }
             }
@@ -295,7 +295,7 @@ namespace DriverCore.View
                 {
                     dpiButton.FillColor = colorPickerForm.colorRgb;
                     deviceViewModel.SetDPIStageColor(this, false);
-                    btnApply = dpiButton;
+                    appliedDpiButton = dpiButton;
                     deviceViewModel.RefreshDPI(this, dpiButton);
                 }
                 colorPickerForm.Dispose();

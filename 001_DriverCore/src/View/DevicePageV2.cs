@@ -87,7 +87,7 @@ namespace DriverCore.View
         /// </summary>
         public byte curProfileID;
 
-        private UIButton btnApply;
+        private UIButton appliedDpiButton;
 
         /// <summary>
         /// Background workers started by this page are collected here so they can all be reached
@@ -133,20 +133,20 @@ namespace DriverCore.View
         /// </summary>
         public List<string> listGoldenSampleDPI = new List<string>();
 
-        private ControlDragger deviceComm;
+        private ControlDragger dpiButtonDragger;
         public DriverCore.ViewModel.DevicePageViewModelV2 deviceViewModel;
         private MacroTypeEditForm macroTypeEditor;
         private KeyCombineEditForm keyCombineEditor;
         private MouseHook mouseHook;
         private KeyboardHook keyboardHook;
         /// <summary>
-        /// Set once loading has finished. It lets handlers ignore change events that fire while
-        /// controls are still being filled in.
+        /// True while a macro recording runs. btnRecord_Click starts the recording when it is false
+        /// and stops it when it is true.
         /// </summary>
-        private bool isLoaded;
-        private string currentProfileName;
+        private bool isRecording;
+        private string lastKeyName;
         private string currentKeyName;
-        private string deviceTag;
+        private string lastMousePoint;
         private string currentMousePoint;
         /// <summary>
         /// The last pointer position, kept so that deltaX and deltaY can be worked out. For
@@ -156,12 +156,12 @@ namespace DriverCore.View
         private int lastMouseY;
         private int deltaX;
         private int deltaY;
-        private KeyNameMapper batteryState;
+        private KeyNameMapper keyNameMapper;
         /// <summary>
-        /// The time of the last battery check. It is compared with the current time so that battery
-        /// queries are spaced out.
+        /// The time of the last recorded event. It is compared with the current time to give the
+        /// delay recorded before the next event.
         /// </summary>
-        private DateTime lastBatteryCheck;
+        private DateTime lastEventTime;
         private DateTime currentEventTime;
         private string itemPrefix;
         /// <summary>
@@ -169,7 +169,7 @@ namespace DriverCore.View
         /// that a reload does not overwrite the edits on display.
         /// </summary>
         private byte[] curMacroDataToShow;
-        private int pollCount;
+        private int sendCount;
         private byte[] macroData;
         public ProgressBarForm progressForm;
 

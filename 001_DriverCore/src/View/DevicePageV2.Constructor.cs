@@ -212,7 +212,7 @@ namespace DriverCore.View
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void CenterParent1()
+		public void CenterProgressForm()
 		{
 			// Parent.Parent.Parent must exist, or this throws. Example: page width 800 and dialog
 			// width 300 give 250, plus 50, so the dialog sits 300 px from that ancestor's left

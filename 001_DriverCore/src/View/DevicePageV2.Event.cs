@@ -263,31 +263,31 @@ namespace DriverCore.View
             // 颜色设置
             ResetNavColor(navDetails);
         }
-        private void NavigateToTabOne(object sender, EventArgs e)
+        private void lbPollingRateTips_Click(object sender, EventArgs e)
         {
             this.tabControl.SelectedIndex = 1;
             picLightMode.Left = this.lbPollingRateTips.Left;
             ResetNavColor(lbPollingRateTips);
         }
-        private void NavigateToTabTwo(object sender, EventArgs e)
+        private void lbSleepTimeTips_Click(object sender, EventArgs e)
         {
             this.tabControl.SelectedIndex = 2;
             picLightMode.Left = lbSleepTimeTips.Left;
             ResetNavColor(lbSleepTimeTips);
         }
-        private void NavigateToTabThree(object sender, EventArgs e)
+        private void navKeyBindingReceiver_Click(object sender, EventArgs e)
         {
             this.tabControl.SelectedIndex = 3;
             picLightMode.Left = this.navKeyBindingReceiver.Left;
             ResetNavColor(navKeyBindingReceiver);
         }
-        private void NavigateToTabFour(object sender, EventArgs e)
+        private void lbDebounceTips_Click(object sender, EventArgs e)
         {
             tabControl.SelectedIndex = 4;
             picLightMode.Left = this.lbDebounceTips.Left;
             ResetNavColor(lbDebounceTips);
         }
-        private void NavigateToTabFive(object sender, EventArgs e)
+        private void navLighting_Click(object sender, EventArgs e)
         {
             this.tabControl.SelectedIndex = 5;
             picLightMode.Left = this.navLighting.Left;
@@ -545,7 +545,7 @@ namespace DriverCore.View
             this.timerBat.Enabled = true;
         }
 
-        private void RenameProfileFromMenu(object sender, EventArgs e)
+        private void btnInsertEventAdd_Click(object sender, EventArgs e)
         {
             RenameProfile(this.comboxProfile, null);
         }

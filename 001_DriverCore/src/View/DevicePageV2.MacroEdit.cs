@@ -74,8 +74,8 @@ namespace DriverCore.View
             {
                 // The handler is removed before it is added, so repeated checkbox changes leave it
                 // attached at most once instead of stacking duplicate subscriptions.
-                this.KeyDown -= OnRecordKeyDown2;
-                this.KeyDown += OnRecordKeyDown2;
+                this.KeyDown -= DevicePageV2_KeyDown;
+                this.KeyDown += DevicePageV2_KeyDown;
             }
 
             if (chkKB.Checked == true && chkMouse.Checked == false)
@@ -102,7 +102,7 @@ namespace DriverCore.View
 
                 // In keyboard-only mode the key-down hook is detached, so recording has to be
                 // started with the "+" button.
-                this.KeyDown -= OnRecordKeyDown2;
+                this.KeyDown -= DevicePageV2_KeyDown;
             }
         }
 
@@ -111,9 +111,9 @@ namespace DriverCore.View
         {
             if (chkKB.Checked == true && chkMouse.Checked == true || chkMouse.Checked == true && chkKB.Checked == false || chkMSAndKB.Checked == true)
             {
-                // The same remove-then-add pattern keeps OnRecordKeyUp attached at most once.
-                this.KeyUp -= OnRecordKeyUp;
-                this.KeyUp += OnRecordKeyUp;
+                // The same remove-then-add pattern keeps DevicePageV2_KeyUp attached at most once.
+                this.KeyUp -= DevicePageV2_KeyUp;
+                this.KeyUp += DevicePageV2_KeyUp;
                 if ("CN" == IniLanguageData.getInstance().strLanguage)
                 {
                     this.lbMacroRecordShortcutTips.Text = " (快捷键操作)\"ESC\"键启动与结束录制宏";
@@ -161,17 +161,17 @@ namespace DriverCore.View
 
                 // In keyboard-only mode Escape must not control recording, so the key-up hook is
                 // detached.
-                this.KeyUp -= OnRecordKeyUp;
+                this.KeyUp -= DevicePageV2_KeyUp;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRecordKeyDown2(object e, KeyEventArgs g)
+        void DevicePageV2_KeyDown(object e, KeyEventArgs g)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRecordKeyUp(object e, KeyEventArgs g)
+        void DevicePageV2_KeyUp(object e, KeyEventArgs g)
         {
             // Key-up events are handled one at a time, so one Escape press cannot toggle recording
             // twice.
@@ -228,7 +228,7 @@ namespace DriverCore.View
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnDeleteAllMacrosClick(object e, EventArgs g)
         {
-            CenterParent1();
+            CenterProgressForm();
             this.progressForm.Show();
             // The progress bar runs from 1/n to n/n. For example, with 4 stored IDs it shows 25,
             // 50, 75 and then 100.
@@ -264,7 +264,7 @@ namespace DriverCore.View
         public bool CheckRGBValue()
         {
             // Convert.ToInt32 throws on empty or non-numeric text rather than returning false.
-            // OnRgbApplyClick catches that exception.
+            // OnRgbTextBoxLeave catches that exception.
             bool isNumR = (Convert.ToInt32(tbNumR.Text,10) >= 0) && (Convert.ToInt32(tbNumR.Text, 10) <= 255);
             bool isNumG = (Convert.ToInt32(tbNumG.Text, 10) >= 0) && (Convert.ToInt32(tbNumG.Text, 10) <= 255);
             bool isNumB = (Convert.ToInt32(tbNumB.Text, 10) >= 0) && (Convert.ToInt32(tbNumB.Text, 10) <= 255);
@@ -278,7 +278,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRgbApplyClick(object e, EventArgs g)
+        void OnRgbTextBoxLeave(object e, EventArgs g)
         {
             if (this.deviceViewModel.bChangeRGBEnable)
             {
@@ -690,7 +690,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnDeleteMacroClick2(object e, EventArgs g)
+        void btnMacroRemove_Click(object e, EventArgs g)
         {
             if (this.listView_MacroRecord.SelectedItems.Count != 0)
             {
@@ -780,7 +780,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void ResetMacroEditor(object e, EventArgs g)
+        void btnMacroSearch_Click(object e, EventArgs g)
         {
             this.btnMacroSearch.Enabled = false;
             this.btnKeyDown.Enabled = false;

@@ -176,7 +176,7 @@ namespace DriverCore.View
                 if (chkKB.Checked == true)
                 {
                     keyboardHook.KeyDown += new KeyEventHandler(OnRecordKeyDown);
-                    keyboardHook.KeyUp += new KeyEventHandler(OnRecordKeyUp2);
+                    keyboardHook.KeyUp += new KeyEventHandler(OnRecordKeyUp);
                     keyboardHook.Start();
                 }
                 if (chkMouse.Checked == true)
@@ -192,7 +192,7 @@ namespace DriverCore.View
                 if (chkMSAndKB.Checked == true)
                 {
                     keyboardHook.KeyDown += new KeyEventHandler(OnRecordKeyDown);
-                    keyboardHook.KeyUp += new KeyEventHandler(OnRecordKeyUp2);
+                    keyboardHook.KeyUp += new KeyEventHandler(OnRecordKeyUp);
                     keyboardHook.Start();
                     mouseHook.MouseDown += new MouseEventHandler(OnRecordMouseDown);
                     mouseHook.MouseWheel += new MouseEventHandler(OnRecordMouseWheel);
@@ -232,7 +232,7 @@ namespace DriverCore.View
                 mouseHook.Stop();
 
                 keyboardHook.KeyDown -= new KeyEventHandler(OnRecordKeyDown);
-                keyboardHook.KeyUp -= new KeyEventHandler(OnRecordKeyUp2);
+                keyboardHook.KeyUp -= new KeyEventHandler(OnRecordKeyUp);
                 keyboardHook.Stop();
                 this.Focus();
 
@@ -366,7 +366,7 @@ namespace DriverCore.View
         /// Key up always records a delay row first, taken from the last key event. It then clears
         /// lastKeyName so the same key can be recorded as pressed again.
         /// </summary>
-        private void OnRecordKeyUp2(Object sender, KeyEventArgs e)
+        private void OnRecordKeyUp(Object sender, KeyEventArgs e)
         {
             // When both mouse and keyboard are recorded, Escape is ignored. The && binds tighter
             // than the ||.

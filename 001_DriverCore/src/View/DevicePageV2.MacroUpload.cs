@@ -385,7 +385,7 @@ namespace DriverCore.View
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnMacroSelectionChanged2(object sender, EventArgs e)
+        private void ReloadSelectedExistMacro(object sender, EventArgs e)
         {
             if (listBoxExistMacroID.SelectedItem == null)
             {
@@ -575,7 +575,7 @@ namespace DriverCore.View
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ReloadDeviceState(object sender, DoWorkEventArgs e)
+        private void loadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Both steps touch controls, so they are marshalled to the UI thread; Invoke waits, so
             // the progress is reset before the read begins.
@@ -762,8 +762,8 @@ namespace DriverCore.View
             for (int i = 0; i < listBackWorker.Count; i++)
             {
                 // The handler is detached before Dispose so an old worker does not run
-                // BgTmp_DoWork again once it is dropped from the list.
-                listBackWorker[i].DoWork -= BgTmp_DoWork;
+                // ListenToDeviceReports again once it is dropped from the list.
+                listBackWorker[i].DoWork -= ListenToDeviceReports;
                 listBackWorker[i].Dispose();
             }
 
@@ -814,7 +814,7 @@ namespace DriverCore.View
                         }
                         Console.WriteLine("##########" + deviceViewModel.listNtf.Count);
                         BackgroundWorker tWorker = new BackgroundWorker();
-                        tWorker.DoWork += BgTmp_DoWork;
+                        tWorker.DoWork += ListenToDeviceReports;
                         // The HID device is passed as the worker argument, so each worker serves a
                         // single interface.
                         tWorker.RunWorkerAsync(d);

@@ -20,7 +20,7 @@ namespace DriverCore.View
         /// Listen to the input reports of the device until notifications are stopped
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BgTmp_DoWork(object sender, DoWorkEventArgs e)
+        public void ListenToDeviceReports(object sender, DoWorkEventArgs e)
         {
             HidDevice hidDevice = e.Argument as HidDevice;
             // This method runs on a BackgroundWorker thread and expects e.Argument to be a
@@ -150,7 +150,7 @@ namespace DriverCore.View
             // 0.
             byte profileId = Convert.ToByte(comboxProfile.SelectedIndex + 1);
             deviceViewModel.device.fwProtocol.ResetProfile(profileId);
-            CenterParent1();
+            CenterProgressForm();
             progressForm.Show();
             progressForm.progressBarupdate.Value = 50;
             progressForm.Refresh();

@@ -22,7 +22,7 @@ namespace DriverCore.View
         {
             progressForm.progressBarupdate.Value = 0;
             progressForm.Show();
-            CenterParent1();
+            CenterProgressForm();
             progressForm.Refresh();
             Thread.Sleep(10);
             Application.DoEvents();
@@ -30,14 +30,14 @@ namespace DriverCore.View
 
         private void ShowProgressCentered()
         {
-            CenterParent1();
+            CenterProgressForm();
             progressForm.Show();
         }
 
         private void ResetAndShowProgress()
         {
             progressForm.progressBarupdate.Value = 0;
-            CenterParent1();
+            CenterProgressForm();
             progressForm.Show();
             Thread.Sleep(50);
             Application.DoEvents();
@@ -260,7 +260,7 @@ namespace DriverCore.View
                 // that arrives during one does not start another.
                 if (packet[0] == 4 && packet[1] == 2 && !page.progressForm.progressBarupdate.Visible)
                 {
-                    page.CenterParent1();
+                    page.CenterProgressForm();
                     page.progressForm.Show();
                     page.progressForm.progressBarupdate.Value = 50;
                     page.progressForm.Refresh();

@@ -197,7 +197,7 @@ namespace DriverCore.View
 
                         // Escape starts recording only when the step list is empty and btnRecord
                         // shows symbol 61543.
-                        if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == 61543)
+                        if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Start)
                         {
                             if (this.listView_MacroRecord.Items.Count == 0)
                             {
@@ -209,7 +209,7 @@ namespace DriverCore.View
                         {
                             // Escape stops recording only when btnRecord shows symbol 61516 and at
                             // least one step has been recorded.
-                            if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == 61516)
+                            if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Stop)
                             {
                                 if (this.listView_MacroRecord.Items.Count > 0)
                                 {
@@ -456,7 +456,7 @@ namespace DriverCore.View
             {
                 // A new recording can only be started when btnRecord shows symbol 61543. Otherwise
                 // the user is asked to finish the current recording first.
-                if (this.btnRecord.Symbol == 61543)
+                if (this.btnRecord.Symbol == (int)RecordBtn.Start)
                 {
                     // A recording started from here inserts its steps starting at the selected
                     // step's index, i.e. above it; on an empty list, at the start.
@@ -494,7 +494,7 @@ namespace DriverCore.View
 
             else if (comboxInsertType.SelectedIndex == 3)
             {
-                if (this.btnRecord.Symbol == 61543)
+                if (this.btnRecord.Symbol == (int)RecordBtn.Start)
                 {
                     // Using index + 1 makes the recording insert below the selected step; on an
                     // empty list it starts at the start.
@@ -792,7 +792,7 @@ namespace DriverCore.View
             this.btnMacroSearch.Text = IniLanguageData.getInstance().strMacroEditSave ?? "";
             // If a recording is in progress it is stopped here and the method returns without
             // encoding the list.
-            if (this.btnRecord.Symbol == 61516)
+            if (this.btnRecord.Symbol == (int)RecordBtn.Stop)
             {
                 this.OnMacroEditClick(this.btnRecord, null);
                 this.listView_MacroRecord.Focus();

@@ -191,26 +191,26 @@ namespace DriverCore.View
                                         // button to name it.
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0]==ButtonID.LeftButton.ToString())
                                         {
-                                            encodedMacroData[StartIndex + 1] = 0x01;
+                                            encodedMacroData[StartIndex + 1] = (byte)ButtonID.LeftButton;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0] == ButtonID.RightButton.ToString())
                                         {
-                                            encodedMacroData[StartIndex + 1] = 0x02;
+                                            encodedMacroData[StartIndex + 1] = (byte)ButtonID.RightButton;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0] == ButtonID.MiddleButton.ToString())
                                         {
-                                            encodedMacroData[StartIndex + 1] = 0x03;
+                                            encodedMacroData[StartIndex + 1] = (byte)ButtonID.MiddleButton;
                                         }
                                         // Backward and forward are matched with Contains rather
                                         // than equality, so a first word that only contains these
                                         // names still maps to 4 or 5.
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0].Contains(ButtonID.BackwardButton.ToString()))
                                         {
-                                            encodedMacroData[StartIndex + 1] = 0x04;
+                                            encodedMacroData[StartIndex + 1] = (byte)ButtonID.BackwardButton;
                                         }
                                         if (listView_MacroRecord.Items[i].SubItems[0].Text.Split(' ')[0].Contains(ButtonID.ForwardButton.ToString()))
                                         {
-                                            encodedMacroData[StartIndex + 1] = 0x05;
+                                            encodedMacroData[StartIndex + 1] = (byte)ButtonID.ForwardButton;
                                         }
                                     }
                                     else

@@ -387,12 +387,12 @@ namespace DriverCore.View
             }
             // Symbol 61543 means create mode and 61516 means save mode. Each branch switches the
             // button to the other mode.
-            if (btn.Symbol == 61543)
+            if (btn.Symbol == (int)RecordBtn.Start)
             {
                 btnResetToDefault_Click(null, null);
                 gboxMacroEditor.Text = IniLanguageData.getInstance().strMacroEdit + " (" + IniLanguageData.getInstance().strMacroID + ":" + tbMacroID.Text + ")";
                 btnMacroIDEdit.Text = IniLanguageData.getInstance().strMacroID + ":" + tbMacroID.Text;
-                btn.Symbol = 61516;//保存宏模式，保存新建or修改的宏
+                btn.Symbol = (int)RecordBtn.Stop;//保存宏模式，保存新建or修改的宏
                 if (IniLanguageData.getInstance().strLanguage == "CN")
                 {
                     btnMacroCreateToggleBtn.Text = "保存新宏 宏ID:" + tbMacroID.Text;
@@ -412,14 +412,14 @@ namespace DriverCore.View
                 btnAddMouseWheel.Enabled = false;
                 btnPrevPage.Enabled = false;
             }//Record模式 点击退出记录模式
-            else if (btn.Symbol == 61516)
+            else if (btn.Symbol == (int)RecordBtn.Stop)
             {
                 // Saving an empty recording is ignored, and the button stays in save mode.
                 if (listView_MacroRecord.Items.Count < 1)
                 {
                     return;
                 }
-                btn.Symbol = 61543;//创建宏record模式
+                btn.Symbol = (int)RecordBtn.Start;//创建宏record模式
                 gboxMacroEditor.Text = IniLanguageData.getInstance().strMacroEdit ?? "";
                 btnMacroIDEdit.Text = "";
                 if (IniLanguageData.getInstance().strLanguage == "CN")

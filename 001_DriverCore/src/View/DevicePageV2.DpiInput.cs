@@ -107,7 +107,7 @@ namespace DriverCore.View
 		{
 			// This relays an EventArgs handler to the mouse handler. The cast throws unless the
 			// event really supplied MouseEventArgs.
-			OnDpiPanelMouseUp(sender, (MouseEventArgs)(object)e);
+			OnDpiPanelMouseUp(sender, (MouseEventArgs)e);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -163,9 +163,7 @@ namespace DriverCore.View
             kk.Multiselect = false;
             if (kk.ShowDialog() == DialogResult.OK)
             {
-                string fileName = kk.FileName;
-
-                LoadMacroFromCsv(fileName);
+                LoadMacroFromCsv(kk.FileName);
             }
             listView_MacroRecord.Focus();
             this.Invalidate();

@@ -163,11 +163,11 @@ namespace DriverCore.View
             byte curProfile = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             if (this.chkButtonCombine.Active)
             {
-                deviceViewModel.device.fwProtocol.ButtonCombineOnOff(curProfile, (byte)1);
+                deviceViewModel.device.fwProtocol.ButtonCombineOnOff(curProfile, 1);
             }
             else
             {
-                deviceViewModel.device.fwProtocol.ButtonCombineOnOff(curProfile, (byte)0);
+                deviceViewModel.device.fwProtocol.ButtonCombineOnOff(curProfile, 0);
             }
         }
         /// <summary>
@@ -180,11 +180,11 @@ namespace DriverCore.View
             byte curProfile = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             if (this.chkAngleSnap.Active)
             {
-                deviceViewModel.device.fwProtocol.AngleSnapOnOff(curProfile, (byte)1);
+                deviceViewModel.device.fwProtocol.AngleSnapOnOff(curProfile, 1);
             }
             else
             {
-                deviceViewModel.device.fwProtocol.AngleSnapOnOff(curProfile, (byte)0);
+                deviceViewModel.device.fwProtocol.AngleSnapOnOff(curProfile, 0);
             }
         }
         /// <summary>
@@ -197,11 +197,11 @@ namespace DriverCore.View
             byte curProfile = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             if (this.chkMotionSync.Active)
             {
-                deviceViewModel.device.fwProtocol.MotionSyncOnOff(curProfile, (byte)1);
+                deviceViewModel.device.fwProtocol.MotionSyncOnOff(curProfile, 1);
             }
             else
             {
-                deviceViewModel.device.fwProtocol.MotionSyncOnOff(curProfile, (byte)0);
+                deviceViewModel.device.fwProtocol.MotionSyncOnOff(curProfile, 0);
             }
         }
         /// <summary>
@@ -214,11 +214,11 @@ namespace DriverCore.View
             byte curProfile = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             if (this.chkRippleControl.Active)
             {
-                deviceViewModel.device.fwProtocol.RippleControlOnOff(curProfile, (byte)1);
+                deviceViewModel.device.fwProtocol.RippleControlOnOff(curProfile, 1);
             }
             else
             {
-                deviceViewModel.device.fwProtocol.RippleControlOnOff(curProfile, (byte)0);
+                deviceViewModel.device.fwProtocol.RippleControlOnOff(curProfile, 0);
             }
         }
         /// <summary>
@@ -231,11 +231,11 @@ namespace DriverCore.View
             byte curProfile = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             if (this.chkDeviceLightControlMouseMove.Active)
             {
-                deviceViewModel.device.fwProtocol.DeviceLightControlRelatedMouseMove(curProfile, (byte)1);
+                deviceViewModel.device.fwProtocol.DeviceLightControlRelatedMouseMove(curProfile, 1);
             }
             else
             {
-                deviceViewModel.device.fwProtocol.DeviceLightControlRelatedMouseMove(curProfile, (byte)0);
+                deviceViewModel.device.fwProtocol.DeviceLightControlRelatedMouseMove(curProfile, 0);
             }
         }
 
@@ -306,7 +306,7 @@ namespace DriverCore.View
             UIButton btn = sender as UIButton;
             // The rate is taken from the button name, e.g. "btn1000Hz" becomes "1000", so button
             // names must follow that pattern.
-            string name = btn.Name.ToString().Replace("btn", "").Replace("Hz", "");
+            string name = btn.Name.Replace("btn", "").Replace("Hz", "");
             comboxPollingRate.Text = name + IniLanguageData.getInstance().strHz;
 
             // Setting Text does not send the rate by itself, so the combo handler is called
@@ -330,13 +330,13 @@ namespace DriverCore.View
             }
             else if (r.Name == this.radioBtn_2mm.Name)
             {
-                strtime = (byte)2;
+                strtime = 2;
             }
             else if (r.Name == this.radioBtn_0Dot7mm.Name)
             {
                 // The 0.7 mm option is sent as 0x87, not as a plain millimetre count like 1 and 2;
                 // a sender matching none of the three names sends 0.
-                strtime = (byte)0x87;
+                strtime = 0x87;
             }
             deviceViewModel.device.SetLiftOffDis(strIndex, ref strtime);
             deviceViewModel.RefreshLiftOffDis(this);

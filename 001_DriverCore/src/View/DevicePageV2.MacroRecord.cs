@@ -282,7 +282,7 @@ namespace DriverCore.View
             {
                 ListViewItem listViewItem = new ListViewItem();
                 listViewItem.ImageIndex = 0;
-                listViewItem.Text = itemPrefix + tb_MacroKeyDelay.Text.ToString() + " s";
+                listViewItem.Text = itemPrefix + tb_MacroKeyDelay.Text + " s";
                 AddItem(listViewItem);
             }
         }
@@ -339,7 +339,7 @@ namespace DriverCore.View
                 {
                     ListViewItem listViewItem = new ListViewItem();
                     listViewItem.ImageIndex = 0;
-                    listViewItem.Text = itemPrefix +  tb_MacroKeyIntervalDelay.Text.ToString() + " s";
+                    listViewItem.Text = itemPrefix +  tb_MacroKeyIntervalDelay.Text + " s";
 
                     // Always true here, because the outer check already ensured it.
                     if (listView_MacroRecord.Items.Count != 0)
@@ -382,7 +382,7 @@ namespace DriverCore.View
             KeysConverter kc = new KeysConverter();
             AddDelayRecord();
             // Converts the Keys value to its display name, then to the label used in the list.
-            string temp =  keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
+            string temp =  keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
             AddKeyRecord("KeyUp", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
             lastKeyName = "";
             lastEventTime = DateTime.Now;
@@ -405,7 +405,7 @@ namespace DriverCore.View
             {
                 InsertDelayIfNeeded();
 
-                string temp = keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode).ToString());
+                string temp = keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
                 AddKeyRecord("KeyDown", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
 
                 lastKeyName = currentKeyName;

@@ -335,7 +335,7 @@ namespace DriverCore.View
                         // The percentage is the share of bytes sent before this chunk: with 153
                         // bytes, the chunks report 0, 33 and 66. It never reaches 100 inside the
                         // loop.
-                        saveWorker.ReportProgress((int)((groupNum - 1)) * 5100 / encodedMacroData.Length);
+                        saveWorker.ReportProgress((groupNum - 1) * 5100 / encodedMacroData.Length);
                         this.sendCount++;
 
                         deviceViewModel.device.fwProtocol.SetMacroData(macroID, (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);

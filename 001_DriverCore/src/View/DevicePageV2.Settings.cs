@@ -582,8 +582,7 @@ namespace DriverCore.View
             // which would otherwise write back to this slider.
             if (!isDragging)
             {
-                HslColor hslColor = colorSlider.ColorHSL;
-                currentHsl = hslColor;
+                currentHsl = colorSlider.ColorHSL;
                 pickedColor = currentHsl.RgbValue;
                 isDragging = true;
                 colorBox2D.ColorHSL = currentHsl;  //联动
@@ -655,8 +654,7 @@ namespace DriverCore.View
             }
             if (!isDragging)
             {
-                HslColor hslColor = colorBox2D.ColorHSL;
-                currentHsl = hslColor;
+                currentHsl = colorBox2D.ColorHSL;
                 pickedColor = currentHsl.RgbValue;
                 isDragging = true;
                 colorSlider.ColorHSL = currentHsl;  //联动

@@ -73,15 +73,15 @@ namespace DriverCore.View
             if (e.ClickedItem.Name == "delayToolStripMenuItem")
             {
                 //克隆对话框界面  
-                DialogIntForm2 form_inputSensitivity = new DialogIntForm2();
-                form_inputSensitivity.Text = IniLanguageData.getInstance().strKeyDelay;
-                form_inputSensitivity.tbEditDPIValue.Text = "50";
+                DialogIntForm2 delayDialog = new DialogIntForm2();
+                delayDialog.Text = IniLanguageData.getInstance().strKeyDelay;
+                delayDialog.tbEditDPIValue.Text = "50";
                 //显示界面  
-                form_inputSensitivity.ShowDialog();
+                delayDialog.ShowDialog();
                 //确认OK  
-                if (form_inputSensitivity.bOK)
+                if (delayDialog.bOK)
                 {
-                    double Delay = Convert.ToDouble(form_inputSensitivity.tbEditDPIValue.Text) / 1000;
+                    double Delay = Convert.ToDouble(delayDialog.tbEditDPIValue.Text) / 1000;
                     ListViewItem lvItem = new ListViewItem();
                     // ImageIndex 0 marks a delay row. Remove-delays and CSV round-trips rely on
                     // this.
@@ -106,7 +106,7 @@ namespace DriverCore.View
                     listView_MacroRecord.Items[index + 1].EnsureVisible();
                     listView_MacroRecord.Items[index + 1].Selected = true;
                 }
-                form_inputSensitivity.Dispose();
+                delayDialog.Dispose();
 
 
             }
@@ -157,13 +157,13 @@ namespace DriverCore.View
         /// <param name="e"></param>  
         void OnImportMacroClicked(object sender, EventArgs e)
         {
-            OpenFileDialog kk = new OpenFileDialog();
+            OpenFileDialog dlg = new OpenFileDialog();
 
-            kk.Filter = "(*.csv)|*.csv";
-            kk.Multiselect = false;
-            if (kk.ShowDialog() == DialogResult.OK)
+            dlg.Filter = "(*.csv)|*.csv";
+            dlg.Multiselect = false;
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
-                LoadMacroFromCsv(kk.FileName);
+                LoadMacroFromCsv(dlg.FileName);
             }
             listView_MacroRecord.Focus();
             this.Invalidate();
@@ -188,18 +188,18 @@ namespace DriverCore.View
             }
 
 
-            SaveFileDialog kk = new SaveFileDialog();
-            kk.Filter = "Text Files (*.csv)|*.csv|All Files (*.*)|*.*";
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "Text Files (*.csv)|*.csv|All Files (*.*)|*.*";
 
             if (IniLanguageData.getInstance().strLanguage == "CN")
-                kk.FileName = "编辑宏名字";
+                dlg.FileName = "编辑宏名字";
             else
-                kk.FileName = "MacroName";
+                dlg.FileName = "MacroName";
 
             string filePath = "";
-            if (kk.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
-                 filePath = kk.FileName;
+                 filePath = dlg.FileName;
                  Console.WriteLine("您选择的文件路径是: " + filePath);
             }
 

@@ -320,25 +320,24 @@ namespace DriverCore.View
             byte strIndex = Convert.ToByte(this.comboxProfile.SelectedIndex + 1);
             UIRadioButton r = sender as UIRadioButton;
 
-            // This value is the lift-off distance code sent to the device, despite the variable
-            // name.
-            byte strtime = 0;
+            // This value is the lift-off distance code sent to the device.
+            byte liftOffDis = 0;
 
             if (r.Name == this.radioBtn_1mm.Name)
             {
-                strtime = 1;
+                liftOffDis = 1;
             }
             else if (r.Name == this.radioBtn_2mm.Name)
             {
-                strtime = 2;
+                liftOffDis = 2;
             }
             else if (r.Name == this.radioBtn_0Dot7mm.Name)
             {
                 // The 0.7 mm option is sent as 0x87, not as a plain millimetre count like 1 and 2;
                 // a sender matching none of the three names sends 0.
-                strtime = 0x87;
+                liftOffDis = 0x87;
             }
-            deviceViewModel.device.SetLiftOffDis(strIndex, ref strtime);
+            deviceViewModel.device.SetLiftOffDis(strIndex, ref liftOffDis);
             deviceViewModel.RefreshLiftOffDis(this);
         }
         #endregion

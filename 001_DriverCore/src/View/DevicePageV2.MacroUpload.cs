@@ -409,7 +409,7 @@ namespace DriverCore.View
         /// <param name="recDate"></param>
         /// <param name="recDateLen"></param>
         /// <returns></returns>
-        private string ParserMacroRecordToDataGridView(byte[] recDate, int recDateLen)
+        private string ParserMacroRecordToListView(byte[] recDate, int recDateLen)
         {
             // Returns an empty string when the data parses to its end or an exception stops it,
             // and "1" when an unknown opcode is met. The items added before that point stay in the

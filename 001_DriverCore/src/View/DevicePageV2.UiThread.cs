@@ -104,9 +104,9 @@ namespace DriverCore.View
 
         private void FinishMacroRead()
         {
-            // ParserMacroRecordToDataGridView returns "1" for data it cannot parse; either way the
+            // ParserMacroRecordToListView returns "1" for data it cannot parse; either way the
             // progress form is filled and hidden before returning.
-            if ("1" == ParserMacroRecordToDataGridView(macroData, macroData.Length))
+            if ("1" == ParserMacroRecordToListView(macroData, macroData.Length))
             {
                 MessageBox.Show("Error Data.");
                 progressForm.progressBarupdate.Value = 100;

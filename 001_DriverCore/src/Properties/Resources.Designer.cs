@@ -330,11 +330,6 @@ namespace DriverCore.Properties
             return ((global::System.Drawing.Bitmap)(obj));
         }
 
-        internal static global::System.Drawing.Bitmap b0SffeaodY() {
-            object obj = ResourceManager.GetObject("winsysmouse", resourceCulture);
-            return ((global::System.Drawing.Bitmap)(obj));
-        }
-
         internal static global::System.Drawing.Bitmap WinSysMouseAlt() {
             object obj = ResourceManager.GetObject("winsysmouse1", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));

@@ -266,7 +266,7 @@ namespace DriverCore.View
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = DriverCore.Properties.Resources.b0SffeaodY();
+            this.pictureBox1.BackgroundImage = DriverCore.Properties.Resources.WinSysMouse();
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox1.Location = new System.Drawing.Point(25, 101);
             this.pictureBox1.Name = "pictureBox1";

@@ -62,19 +62,19 @@ namespace Bootstrap
                         // From a package, the lock is keyed on the parent executable's file name,
                         // so separately named packages do not block each other.
                         mtx = Path.GetFileName(parentProcess.MainModule.FileName);
-                        ImageResources.EmptyText = parentProcess.MainModule.FileName;
+                        ImageResources.ParentProcessPath = parentProcess.MainModule.FileName;
                     }
                     else
                     {
                         mtx = Application.ProductName;
                     }
-                    ImageResources.IsReady = bRuningFrom7z;
+                    ImageResources.IsRunningFrom7z = bRuningFrom7z;
                 }
             }
             catch (Exception)
             {
                 mtx = Application.ProductName;
-                ImageResources.IsReady = bRuningFrom7z;
+                ImageResources.IsRunningFrom7z = bRuningFrom7z;
             }
 
             // When the check fails, the app opens the download page, launches a bundled installer

@@ -5,9 +5,9 @@ namespace DriverCore.Resources2 {
     
     internal class ImageResources {
         
-        public static string EmptyText = "";
+        public static string ParentProcessPath = "";
         
-        public static bool IsReady;
+        public static bool IsRunningFrom7z;
         
         public static Bitmap LogoImage;
         

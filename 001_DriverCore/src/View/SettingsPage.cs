@@ -104,9 +104,9 @@ namespace DriverCore.View
             {
                 // The startup command must be fixed before GetStartUp below, because the
                 // comparison there uses it.
-                if (ImageResources.IsReady)
+                if (ImageResources.IsRunningFrom7z)
                 {
-                    SettingsPage.strStartUpCommand = "\"" + ImageResources.EmptyText + "\" /s";
+                    SettingsPage.strStartUpCommand = "\"" + ImageResources.ParentProcessPath + "\" /s";
                 }
                 else
                 {

@@ -466,19 +466,19 @@ namespace DriverCore.View
                 bInternalChange = true;
                 //直接设置RGB颜色值为空间模型控件大小
                 ////最大值为 255超出最大值会报错提示
-                numRed.Value = (decimal)colorRgb.R;
-                numGreen.Value = (decimal)colorRgb.G;
-                numBlue.Value = (decimal)colorRgb.B;
+                numRed.Value = colorRgb.R;
+                numGreen.Value = colorRgb.G;
+                numBlue.Value = colorRgb.B;
                 //设置HSL值乘以100以百分比显示
                 //数据类型转换
-                numHue.Value = (decimal)((int)((decimal)hslColor.H * 360));
+                numHue.Value = (int)((decimal)hslColor.H * 360);
                 tbNumR.Text = colorRgb.R.ToString();
                 tbNumG.Text = colorRgb.G.ToString();
                 tbNumB.Text = colorRgb.B.ToString();
                 Console.WriteLine(numHue.Value);
                 // S and L are shown as whole percentages, so a value of 0.756 shows as 75.
-                numSaturation.Value = (decimal)((int)((decimal)hslColor.S * 100));
-                numLuminance.Value = (decimal)((int)((decimal)hslColor.L * 100));
+                numSaturation.Value = (int)((decimal)hslColor.S * 100);
+                numLuminance.Value = (int)((decimal)hslColor.L * 100);
 
                 bInternalChange = false;
             }

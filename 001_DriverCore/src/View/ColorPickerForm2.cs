@@ -209,7 +209,7 @@ namespace DriverCore.View
 				tbNumB.Refresh();
 				// numHue.Maximum is 359, so a hue of exactly 1.0 (360 degrees) would make the
 				// Value setter throw; it is clamped instead. Example: H = 0.5 gives 180.
-				if ((decimal)(int)((decimal)currentHsl.H * 360m) > numHue.Maximum)
+				if ((int)((decimal)currentHsl.H * 360m) > numHue.Maximum)
 				{
 					numHue.Value = numHue.Maximum;
 				}

@@ -102,9 +102,7 @@ namespace DriverCore.View
 
             // The background image is loaded from Config\<theme folder>\主页背景.png under the app
             // directory; the constructor throws if that file is missing.
-            string so = path + IniLanguageData.getInstance().strDefaultUIFolder + @"\主页背景.png";
-
-            this.BackgroundImage = new Bitmap(so);
+            this.BackgroundImage = new Bitmap(path + IniLanguageData.getInstance().strDefaultUIFolder + @"\主页背景.png");
         }
 
 
@@ -129,8 +127,7 @@ namespace DriverCore.View
 			// rounded value.
 			if (!isUpdating)
 			{
-				HslColor currentHsl = colorSlider.ColorHSL;
-				this.currentHsl = currentHsl;
+				this.currentHsl = colorSlider.ColorHSL;
 				colorRgb = this.currentHsl.RgbValue;
 				isUpdating = true;
 				colorBox2D.ColorHSL = this.currentHsl;
@@ -146,8 +143,7 @@ namespace DriverCore.View
 		{
 			if (!isUpdating)
 			{
-				HslColor currentHsl = colorBox2D.ColorHSL;
-				this.currentHsl = currentHsl;
+				this.currentHsl = colorBox2D.ColorHSL;
 				colorRgb = this.currentHsl.RgbValue;
 				isUpdating = true;
 				colorSlider.ColorHSL = this.currentHsl;

@@ -325,8 +325,7 @@ namespace DriverCore.View
                     // These images are rebuilt from disk on every tick, and the previous bitmaps
                     // are not disposed here. The forced collections that follow are what reclaim
                     // them.
-                    Bitmap bitmapTemp = new Bitmap(strDevicePath);
-                    picDevice.BackgroundImage = bitmapTemp;
+                    picDevice.BackgroundImage = new Bitmap(strDevicePath);
                     if (nDeviceMode == 1)
                     {
                         picDongle.BackgroundImage = new Bitmap(strDonglePath);

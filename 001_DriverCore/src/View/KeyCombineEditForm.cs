@@ -19,7 +19,7 @@ namespace DriverCore.View
         public int nStatus = 0;
         KeyboardHook hook;
 
-        KeyNameMapper func;
+        KeyNameMapper keyNameMapper;
         public System.Windows.Forms.KeyEventArgs curKey = null;
         private System.ComponentModel.IContainer components;
         public UIButton btnSetMacroType;
@@ -46,7 +46,7 @@ namespace DriverCore.View
             // The hook is created here but starts only when AddKBHook is called, so keys are
             // captured only after the caller invokes it.
             hook = new KeyboardHook();
-            func = new KeyNameMapper();
+            keyNameMapper = new KeyNameMapper();
             InitializeComponent();
         }
 
@@ -60,7 +60,7 @@ namespace DriverCore.View
             KeysConverter converter = new KeysConverter();
             // KeysConverter yields the Keys name, for example "F5", which the mapper turns into
             // the text shown.
-            string keyString = func.ToDisplayKeyName(converter.ConvertToString(e.KeyCode).ToString());
+            string keyString = keyNameMapper.ToDisplayKeyName(converter.ConvertToString(e.KeyCode).ToString());
 
             // Each press overwrites curKey, so only the last key pressed before Apply is kept.
             curKey = e;

@@ -60,7 +60,7 @@ namespace DriverCore.View
             KeysConverter converter = new KeysConverter();
             // KeysConverter yields the Keys name, for example "F5", which the mapper turns into
             // the text shown.
-            string keyString = keyNameMapper.ToDisplayKeyName(converter.ConvertToString(e.KeyCode).ToString());
+            string keyString = keyNameMapper.ToDisplayKeyName(converter.ConvertToString(e.KeyCode));
 
             // Each press overwrites curKey, so only the last key pressed before Apply is kept.
             curKey = e;

@@ -1381,17 +1381,17 @@ namespace DriverCore.View
             // the highest one. A name with none of the tags sends no switch command.
             if (strDongleName.Contains("8K"))
             {
-                deviceMouse.fwProtocol.DeviceSwitchDongle(3);
+                deviceMouse.fwProtocol.DeviceSwitchDongle((byte)Device.DongleType.Dongle8K);
                 return;
             }
             if (strDongleName.Contains("4K"))
             {
-                deviceMouse.fwProtocol.DeviceSwitchDongle(2);
+                deviceMouse.fwProtocol.DeviceSwitchDongle((byte)Device.DongleType.Dongle4K);
                 return;
             }
             if (strDongleName.Contains("1K"))
             {
-                deviceMouse.fwProtocol.DeviceSwitchDongle(1);
+                deviceMouse.fwProtocol.DeviceSwitchDongle((byte)Device.DongleType.Dongle1K);
             }
         }
 

@@ -828,10 +828,10 @@ namespace DriverCore.View
                 if (nMouseState == 0)
                 {
                     nMouseState |= 1;
-                    string nPid = Regex.Replace(hidMouse.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
-                    nPid = nPid.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
-                    nPid = nPid.ToLowerInvariant();
-                    DeviceArrived("mouse", hidMouse.VendorID, hidMouse.ProductID, nPid, strCustomerUIImageFolder);
+                    string strPnpID = Regex.Replace(hidMouse.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
+                    strPnpID = strPnpID.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
+                    strPnpID = strPnpID.ToLowerInvariant();
+                    DeviceArrived("mouse", hidMouse.VendorID, hidMouse.ProductID, strPnpID, strCustomerUIImageFolder);
                 }
             }
             else
@@ -847,10 +847,10 @@ namespace DriverCore.View
                 if (nDongleState == 0)
                 {
                     nDongleState |= 1;
-                    string nPid = Regex.Replace(hidDongle.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
-                    nPid = nPid.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
-                    nPid = nPid.ToLowerInvariant();
-                    DeviceArrived("dongle", hidDongle.VendorID, hidDongle.ProductID, nPid, strCustomerUIImageFolder);
+                    string strPnpID = Regex.Replace(hidDongle.DevicePath, "[^a-zA-Z0-9\\u4e00-\\u9fa5\\s]", "");
+                    strPnpID = strPnpID.ToLowerInvariant().Replace("4d1e55b2f16f11cf88cb001111000030", "");
+                    strPnpID = strPnpID.ToLowerInvariant();
+                    DeviceArrived("dongle", hidDongle.VendorID, hidDongle.ProductID, strPnpID, strCustomerUIImageFolder);
                     // nReplugState is a bit set: 1 is armed, 2 is dongle removed, 4 is dongle
                     // back. Only the full 1→3→7 sequence triggers a check, and the state then
                     // resets to 0. Nothing shown here sets bit 1, so the sequence runs only if

@@ -459,8 +459,7 @@ namespace DriverCore.View
                 }
                 pairForm.btnApply.Visible = false;
                 pairForm.btnIcon.Symbol = 61533;
-                Control lbTips = pairForm.lbTips;
-                lbTips.Text = lbTips.Text + " " + pairForm.btnApply.Text;
+                pairForm.lbTips.Text = pairForm.lbTips.Text + " " + pairForm.btnApply.Text;
             }
             if (pairStatus == 3)
             {
@@ -516,8 +515,7 @@ namespace DriverCore.View
                 }
                 pairForm.btnApply.Visible = false;
                 pairForm.btnIcon.Symbol = 61532;
-                Control lbTips2 = pairForm.lbTips;
-                lbTips2.Text = lbTips2.Text + " " + pairForm.btnApply.Text;
+                pairForm.lbTips.Text = pairForm.lbTips.Text + " " + pairForm.btnApply.Text;
             }
         }
 

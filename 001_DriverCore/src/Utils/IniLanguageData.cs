@@ -674,7 +674,7 @@ namespace DriverCore.Utils
         /// <summary>
         /// This is the shared instance handed out by getInstance, newInstance and setInstance.
         /// </summary>
-        private static IniLanguageData singleton1 = null;
+        private static IniLanguageData singleton = null;
 
         /// <summary>
         /// All text fields start as "" and are then overwritten by GetIniData, which may set them
@@ -1307,24 +1307,24 @@ namespace DriverCore.Utils
         {
             // This always replaces the singleton with a freshly loaded instance, rereading
             // Language.ini, even when one already exists.
-            singleton1 = new IniLanguageData();
-            return singleton1;
+            singleton = new IniLanguageData();
+            return singleton;
         }
 
         public static IniLanguageData getInstance()
         {
             // The instance is created lazily with no locking, so two threads calling this at the
             // same time may each build an instance.
-            if (singleton1 == null)
+            if (singleton == null)
             {
-                singleton1 = new IniLanguageData();
+                singleton = new IniLanguageData();
             }
-            return singleton1;
+            return singleton;
         }
 
         public static IniLanguageData setInstance(string selectLanguage)
         {
-            if (singleton1 != null)
+            if (singleton != null)
             {
                 // This only acts once an instance exists. With no singleton the language is not
                 // saved and null is returned. The selection goes to three places, App.Select in
@@ -1340,9 +1340,9 @@ namespace DriverCore.Utils
                 // A new instance is built so that every string field is loaded again from the
                 // section of the newly selected language. Callers holding the old instance keep
                 // the old texts.
-                singleton1 = new IniLanguageData();
+                singleton = new IniLanguageData();
             }
-            return singleton1;
+            return singleton;
         }
         #endregion
 

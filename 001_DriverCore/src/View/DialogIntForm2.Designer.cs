@@ -94,7 +94,7 @@ namespace DriverCore.View
             this.Text = "Please edit your dpi value";
             this.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(21)))), ((int)(((byte)(21)))));
             this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            this.Shown += new System.EventHandler(this.DialogIntForm_Shown);
+            this.Shown += new System.EventHandler(this.DialogIntForm2_Shown);
             this.ResumeLayout(false);
 
         }

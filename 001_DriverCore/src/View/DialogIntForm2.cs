@@ -45,7 +45,7 @@ namespace DriverCore.View
             }
         }
 
-        private void DialogIntForm_Shown(object sender, EventArgs e)
+        private void DialogIntForm2_Shown(object sender, EventArgs e)
         {
             tbEditDPIValue.Focus();
         }

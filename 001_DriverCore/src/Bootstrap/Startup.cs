@@ -176,7 +176,7 @@ namespace Bootstrap
                 {
                     if (managementObjectSearcher != null)
                     {
-                        ((IDisposable)managementObjectSearcher).Dispose();
+                        managementObjectSearcher.Dispose();
                     }
                 }
             }

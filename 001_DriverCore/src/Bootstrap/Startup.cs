@@ -144,9 +144,8 @@ namespace Bootstrap
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            var exception = e.Exception;
             // The exception is shown; the window goes on running.
-            MessageBox.Show(exception.Message);
+            MessageBox.Show(e.Exception.Message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

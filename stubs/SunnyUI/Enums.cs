@@ -1,5 +1,4 @@
-// Stand-in for Sunny.UI: the enums and small helpers (StringEx, ControlEx) the driver uses,
-// plus the otherwise empty root namespace SunnyUI.
+// Stand-in for Sunny.UI: the enums and small helpers (StringEx, ControlEx) the driver uses.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -31,10 +30,4 @@ namespace Sunny.UI
             menu.Show(c, new Point(x, y));
         }
     }
-}
-
-namespace SunnyUI
-{
-    // Keeps the namespace present in the assembly's metadata so `using SunnyUI;` resolves.
-    internal static class NamespaceAnchor { }
 }

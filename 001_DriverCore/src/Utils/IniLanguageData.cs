@@ -4,7 +4,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using DriverCore.Resources2;
-using SunnyUI;
+using Sunny.UI;
 using System.Windows.Forms;
 using System.IO;
 

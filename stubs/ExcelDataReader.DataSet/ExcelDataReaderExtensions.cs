@@ -1,5 +1,5 @@
 // Stand-in for the ExcelDataReader.DataSet package (not served by the registry): AsDataSet and
-// its two configuration classes, as 001_DriverCore/src/Model/SupportModel.cs uses them.
+// its two configuration classes, as DriverCore/Model/SupportModel.cs uses them.
 using System;
 using System.Data;
 

@@ -1,5 +1,5 @@
 // Stand-in for USBClassLibrary's USBClass: only the nested DeviceProperties record that
-// 001_DriverCore/src/Usb/UsbMgr.cs reads. The device enumeration itself is not provided.
+// DriverCore/Usb/UsbMgr.cs reads. The device enumeration itself is not provided.
 namespace USBClassLibrary
 {
     public class USBClass

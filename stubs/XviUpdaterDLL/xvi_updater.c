@@ -1,6 +1,6 @@
 /*
  * Stand-in for the device's native updater library XviUpdaterDLL.dll, built as
- * libXviUpdaterDLL.so (see 002_CombineFirmwareUpdate/src/CombineFirmwareUpdate.csproj).
+ * libXviUpdaterDLL.so (see CombineFirmwareUpdate/CombineFirmwareUpdate.csproj).
  * The device's flash is a file beside the updater file: "<updater path>.flash".
  * xvi_start_updater writes the loaded file into it block by block, one block per percent;
  * xvi_get_result reads it back and compares it with the loaded file.

@@ -103,11 +103,9 @@ namespace DriverCore.ViewModel
 				// Images are looked up in a per-device subfolder named EID_ plus the hex EID, with
 				// gHasHold appended when it is neither 0 nor 255. An EID of 255 with no usable
 				// gHasHold uses the base folder.
-				bool flag = devicePage.gEID == byte.MaxValue;
-				if (flag)
+				if (devicePage.gEID == byte.MaxValue)
 				{
-					bool flag2 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
-					if (flag2)
+					if (devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue)
 					{
 						eidFolder = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
 					}
@@ -118,8 +116,7 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					bool flag3 = devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue;
-					if (flag3)
+					if (devicePage.gHasHold != 0 && devicePage.gHasHold != byte.MaxValue)
 					{
 						eidFolder = "\\EID_" + devicePage.gEID.ToString("X2") + devicePage.gHasHold.ToString("X2");
 					}
@@ -131,8 +128,7 @@ namespace DriverCore.ViewModel
 				Bitmap bitmap = new Bitmap(this.strCustomerUIImageFolder + eidFolder + "\\Device.png");
 				devicePage.picDeviceDetails.Image = bitmap;
 				devicePage.picDeviceDetails.BackgroundImageLayout = ImageLayout.Zoom;
-				bool flag4 = this.strDeviceMode == "Wired";
-				if (flag4)
+				if (this.strDeviceMode == "Wired")
 				{
 					devicePage.picDeviceLight.BackgroundImage = bitmap;
 				}
@@ -141,8 +137,7 @@ namespace DriverCore.ViewModel
 					string str2 = "";
 					// For this PID, the receiver image comes from an EID_ subfolder given by the
 					// receiver's own EID. Other devices use Receiver.png from the base folder.
-					bool flag5 = this.device.PID == 43128;
-					if (flag5)
+					if (this.device.PID == 43128)
 					{
 						byte receiverEID = this.device.fwProtocol.GetReceiverEID(1);
 						str2 = this.strCustomerUIImageFolder + "\\EID_" + receiverEID.ToString("X2") + "\\Receiver.png";
@@ -158,16 +153,14 @@ namespace DriverCore.ViewModel
 				string backgroundKey = this.strCustomerUIImageFolder + eidFolder + "\\Device_Key.png";
 				devicePage.picDeviceKey.BackgroundImage = new Bitmap(backgroundKey);
 				devicePage.picDeviceKey.BackgroundImageLayout = ImageLayout.Zoom;
-				bool flag6 = IniLanguageData.getInstance().strReceiverKeyBind == "1";
-				if (flag6)
+				if (IniLanguageData.getInstance().strReceiverKeyBind == "1")
 				{
 					string backgroundReceiverKey = this.strCustomerUIImageFolder + eidFolder + "\\Receiver_Key.png";
 					devicePage.picReceiverKey.BackgroundImage = new Bitmap(backgroundReceiverKey);
 					devicePage.picReceiverKey.BackgroundImageLayout = ImageLayout.Zoom;
 				}
 				devicePage.picDongle.Visible = true;
-				bool flag7 = this.strDeviceMode != "Wireless" && this.strDeviceMode != "无线";
-				if (flag7)
+				if (this.strDeviceMode != "Wireless" && this.strDeviceMode != "无线")
 				{
 					devicePage.picDongle.BackgroundImage = new Bitmap(strConfigPath + IniLanguageData.getInstance().strDefaultUIFolder + eidFolder + "\\Wired.png");
 				}
@@ -186,8 +179,7 @@ namespace DriverCore.ViewModel
 			// in, and re-attached after, so loading does not write the rate back.
 			devicePage.comboxPollingRate.SelectedIndexChanged -= new EventHandler(devicePage.comboxPollingRate_SelectedIndexChanged);
 			devicePage.lbCustomerEN.Text = this.device.CustomerEN;
-			bool flag8 = this.strDeviceMode == "Wired";
-			if (flag8)
+			if (this.strDeviceMode == "Wired")
 			{
 				devicePage.lbReceiverFWVer.Visible = false;
 			}
@@ -195,32 +187,28 @@ namespace DriverCore.ViewModel
 			{
 				devicePage.lbReceiverFWVer.Visible = false;
 			}
-			bool flag9 = IniLanguageData.getInstance().strLanguage == "EN";
-			if (flag9)
+			if (IniLanguageData.getInstance().strLanguage == "EN")
 			{
 				devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
 				devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
 			}
 			else
 			{
-				bool flag10 = IniLanguageData.getInstance().strLanguage == "CN";
-				if (flag10)
+				if (IniLanguageData.getInstance().strLanguage == "CN")
 				{
 					devicePage.lbFWVer.Text = "鼠标固件版本: v" + this.device.GetDeviceFWVer();
 					devicePage.lbReceiverFWVer.Text = "接收器固件版本: v" + this.device.GetDongleFWVer();
 				}
 				else
 				{
-					bool flag11 = IniLanguageData.getInstance().strLanguage == "JP";
-					if (flag11)
+					if (IniLanguageData.getInstance().strLanguage == "JP")
 					{
 						devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
 						devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
 					}
 					else
 					{
-						bool flag12 = IniLanguageData.getInstance().strLanguage == "KR";
-						if (flag12)
+						if (IniLanguageData.getInstance().strLanguage == "KR")
 						{
 							devicePage.lbFWVer.Text = "Mouse Firmware Version: v" + this.device.GetDeviceFWVer();
 							devicePage.lbReceiverFWVer.Text = "Receiver Firmware Version: v" + this.device.GetDongleFWVer();
@@ -231,8 +219,7 @@ namespace DriverCore.ViewModel
 			devicePage.lbPnpID.Text = this.device.pnpID;
 			devicePage.lbHidPath.Text = this.device.targetDev.DevicePath;
 			this.RefreshBat(devicePage);
-			bool flag13 = profileID == 0;
-			if (flag13)
+			if (profileID == 0)
 			{
 				// The handler is detached while the profile list is rebuilt. Otherwise clearing
 				// and selecting items would fire a profile switch back to the device.
@@ -248,8 +235,7 @@ namespace DriverCore.ViewModel
 				// characters are trimmed. The default names are replaced by the localized "Profile
 				// n" label.
 				string profileName1 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
-				bool flag15 = profileName1 == "Profile 1" || profileName1 == "倀爀漀昀椀氀攀\u2000\u3100";
-				if (flag15)
+				if (profileName1 == "Profile 1" || profileName1 == "倀爀漀昀椀氀攀\u2000\u3100")
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 1");
 				}
@@ -261,8 +247,7 @@ namespace DriverCore.ViewModel
 				this.device.fwProtocol.GetProfileName(2, ref profileNameBytes);
 				Thread.Sleep(100);
 				string profileName2 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
-				bool flag16 = profileName2 == "Profile 2" || profileName2 == "倀爀漀昀椀氀攀\u2000㈀";
-				if (flag16)
+				if (profileName2 == "Profile 2" || profileName2 == "倀爀漀昀椀氀攀\u2000㈀")
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 2");
 				}
@@ -274,8 +259,7 @@ namespace DriverCore.ViewModel
 				this.device.fwProtocol.GetProfileName(3, ref profileNameBytes);
 				Thread.Sleep(100);
 				string profileName3 = unicodeEncoding.GetString(profileNameBytes).TrimEnd(new char[1]);
-				bool flag17 = profileName3 == "Profile 3" || profileName3 == "倀爀漀昀椀氀攀\u2000㌀";
-				if (flag17)
+				if (profileName3 == "Profile 3" || profileName3 == "倀爀漀昀椀氀攀\u2000㌀")
 				{
 					devicePage.comboxProfile.Items.Add(IniLanguageData.getInstance().strProfile + " 3");
 				}
@@ -286,8 +270,7 @@ namespace DriverCore.ViewModel
 				// profileID 0 means "read the active profile from the device". The device reports
 				// it 1-based, so it is converted to a combo index by subtracting 1.
 				this.device.GetProfileID(ref profileID);
-				bool flag18 = profileID != 0;
-				if (flag18)
+				if (profileID != 0)
 				{
 					devicePage.comboxProfile.SelectedIndex = profileID - 1;
 				}
@@ -315,8 +298,7 @@ namespace DriverCore.ViewModel
 			}
 			byte pollingRate = 0;
 			this.device.GetPollingRate(profileID, ref pollingRate);
-			bool flag19 = this.device.dicPollingRate.ContainsKey(pollingRate);
-			if (flag19)
+			if (this.device.dicPollingRate.ContainsKey(pollingRate))
 			{
 				devicePage.comboxPollingRate.Text = this.device.dicPollingRate[pollingRate].ToString() + IniLanguageData.getInstance().strHz;
 				UIButton uibutton = devicePage.flowLayoutPanelPollingRate.Controls["btn" + this.device.dicPollingRate[pollingRate].ToString() + "Hz"] as UIButton;
@@ -334,33 +316,28 @@ namespace DriverCore.ViewModel
 			devicePage.btnMiddle.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Middle", "");
 			devicePage.btnBackward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Backward", "");
 			devicePage.btnForward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Forward", "");
-			bool flag20 = IniLanguageData.getInstance().strReceiverKeyBind == "1";
-			if (flag20)
+			if (IniLanguageData.getInstance().strReceiverKeyBind == "1")
 			{
 				devicePage.btnReceiverPollingRate.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverPollingRate", "");
 				devicePage.btnReceiverDPI.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverDPI", "");
 				// Receiver key labels get an order prefix: "01.", "02." or "03.". Checking
 				// Contains first keeps a repeated refresh from adding the prefix twice.
-				bool flag21 = !devicePage.btnReceiverDPI.Text.Contains("02.");
-				if (flag21)
+				if (!devicePage.btnReceiverDPI.Text.Contains("02."))
 				{
 					devicePage.btnReceiverDPI.Text = "02." + devicePage.btnReceiverDPI.Text;
 				}
 				devicePage.btnReceiverLOD.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverLOD", "");
 				// In UI folders containing "YING", the polling-rate and LOD receiver buttons swap
 				// sides (x 787 and x 25) and also swap their 01 and 03 prefixes.
-				bool flag22 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
-				if (flag22)
+				if (IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING"))
 				{
 					devicePage.btnReceiverPollingRate.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
 					devicePage.btnReceiverLOD.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
-					bool flag23 = !devicePage.btnReceiverLOD.Text.Contains("01.");
-					if (flag23)
+					if (!devicePage.btnReceiverLOD.Text.Contains("01."))
 					{
 						devicePage.btnReceiverLOD.Text = "01." + devicePage.btnReceiverLOD.Text;
 					}
-					bool flag24 = !devicePage.btnReceiverPollingRate.Text.Contains("03.");
-					if (flag24)
+					if (!devicePage.btnReceiverPollingRate.Text.Contains("03."))
 					{
 						devicePage.btnReceiverPollingRate.Text = "03." + devicePage.btnReceiverPollingRate.Text;
 					}
@@ -369,13 +346,11 @@ namespace DriverCore.ViewModel
 				{
 					devicePage.btnReceiverPollingRate.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
 					devicePage.btnReceiverLOD.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
-					bool flag25 = !devicePage.btnReceiverLOD.Text.Contains("03.");
-					if (flag25)
+					if (!devicePage.btnReceiverLOD.Text.Contains("03."))
 					{
 						devicePage.btnReceiverLOD.Text = "03." + devicePage.btnReceiverLOD.Text;
 					}
-					bool flag26 = !devicePage.btnReceiverPollingRate.Text.Contains("01.");
-					if (flag26)
+					if (!devicePage.btnReceiverPollingRate.Text.Contains("01."))
 					{
 						devicePage.btnReceiverPollingRate.Text = "01." + devicePage.btnReceiverPollingRate.Text;
 					}
@@ -428,8 +403,7 @@ namespace DriverCore.ViewModel
 			enable = 0;
 			this.device.fwProtocol.GetHyperModeOnOff(profileID, ref enable);
 			// The tracking-mode switch can only be used while hyper mode is on.
-			bool flag27 = enable == 1;
-			if (flag27)
+			if (enable == 1)
 			{
 				devicePage.chkHyperMode.Active = true;
 				devicePage.chkTrackingMode.Enabled = true;
@@ -441,8 +415,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetTrackingModeOnOff(profileID, ref enable);
-			bool flag28 = enable == 1;
-			if (flag28)
+			if (enable == 1)
 			{
 				devicePage.chkTrackingMode.Active = true;
 			}
@@ -452,8 +425,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetAngleSnapOnOff(profileID, ref enable);
-			bool flag29 = enable == 1;
-			if (flag29)
+			if (enable == 1)
 			{
 				devicePage.chkAngleSnap.Active = true;
 			}
@@ -463,8 +435,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetDPIXYOnOff(profileID, ref enable);
-			bool flag30 = enable == 1;
-			if (flag30)
+			if (enable == 1)
 			{
 				devicePage.chkDPIXY.Active = true;
 				devicePage.ResetUIEnableXY(true);
@@ -476,8 +447,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetButtonCombineOnOff(profileID, ref enable);
-			bool flag31 = enable == 1;
-			if (flag31)
+			if (enable == 1)
 			{
 				devicePage.chkButtonCombine.Active = true;
 			}
@@ -488,8 +458,7 @@ namespace DriverCore.ViewModel
 			// enable is not reset before this read. If the call leaves it unchanged, the
 			// button-combine value is reused.
 			this.device.fwProtocol.GetRippleControlOnOff(profileID, ref enable);
-			bool flag32 = enable == 1;
-			if (flag32)
+			if (enable == 1)
 			{
 				devicePage.chkRippleControl.Active = true;
 			}
@@ -499,8 +468,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetMotionSyncOnOff(profileID, ref enable);
-			bool flag33 = enable == 1;
-			if (flag33)
+			if (enable == 1)
 			{
 				devicePage.chkMotionSync.Active = true;
 			}
@@ -510,8 +478,7 @@ namespace DriverCore.ViewModel
 			}
 			enable = 0;
 			this.device.fwProtocol.GetDeviceLightControlRelatedMouseMove(profileID, ref enable);
-			bool flag34 = enable == 1;
-			if (flag34)
+			if (enable == 1)
 			{
 				devicePage.chkDeviceLightControlMouseMove.Active = true;
 			}
@@ -527,8 +494,7 @@ namespace DriverCore.ViewModel
 			devicePage.chkRippleControl.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkRippleControl_ValueChanged);
 			devicePage.chkHyperMode.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkHyperMode_ValueChanged);
 			devicePage.chkTrackingMode.ValueChanged += new UISwitch.OnValueChanged(devicePage.chkTrackingMode_ValueChanged);
-			bool flag35 = devicePage.lbCustomerModel.Text.Contains("ML903") || devicePage.lbCustomerModel.Text.Contains("Model O Wireless");
-			if (flag35)
+			if (devicePage.lbCustomerModel.Text.Contains("ML903") || devicePage.lbCustomerModel.Text.Contains("Model O Wireless"))
 			{
 				devicePage.chkDeviceLightControlMouseMove.Visible = true;
 				devicePage.lbDeviceLightControlMouseMove.Visible = true;
@@ -562,22 +528,19 @@ namespace DriverCore.ViewModel
 			Console.WriteLine(((Device.EffectList)this.effect).ToString());
 			// Effect code 0 is matched to dicEffect key "8", and codes 1 to 8 to keys "0" to "7".
 			// This is the reverse of the index-to-code table in RefreshLightUI.
-			bool flag36 = this.effect == (byte)Device.EffectList.OFF;
-			if (flag36)
+			if (this.effect == (byte)Device.EffectList.OFF)
 			{
 				num = 8;
 			}
 			else
 			{
-				bool flag37 = this.effect >= 1 && this.effect <= 8;
-				if (flag37)
+				if (this.effect >= 1 && this.effect <= 8)
 				{
 					num = this.effect - 1;
 				}
 			}
 			this.dicEffect.Clear();
-			bool flag38 = (IniLanguageData.getInstance().strCustomerMode ?? "") != "";
-			if (flag38)
+			if ((IniLanguageData.getInstance().strCustomerMode ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
 				{
@@ -593,8 +556,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag39 = (IniLanguageData.getInstance().strSeamlessBreathing ?? "") != "";
-			if (flag39)
+			if ((IniLanguageData.getInstance().strSeamlessBreathing ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
 				{
@@ -608,8 +570,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag40 = (IniLanguageData.getInstance().strBreathingRGB ?? "") != "";
-			if (flag40)
+			if ((IniLanguageData.getInstance().strBreathingRGB ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
 				{
@@ -623,8 +584,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag41 = (IniLanguageData.getInstance().strSingleColor ?? "") != "";
-			if (flag41)
+			if ((IniLanguageData.getInstance().strSingleColor ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strSingleColor.Split(new char[]
 				{
@@ -638,8 +598,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag42 = (IniLanguageData.getInstance().strBreathingSingleColor ?? "") != "";
-			if (flag42)
+			if ((IniLanguageData.getInstance().strBreathingSingleColor ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
 				{
@@ -653,8 +612,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag43 = (IniLanguageData.getInstance().strTail ?? "") != "";
-			if (flag43)
+			if ((IniLanguageData.getInstance().strTail ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strTail.Split(new char[]
 				{
@@ -668,8 +626,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag44 = (IniLanguageData.getInstance().strRave ?? "") != "";
-			if (flag44)
+			if ((IniLanguageData.getInstance().strRave ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strRave.Split(new char[]
 				{
@@ -683,8 +640,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag45 = (IniLanguageData.getInstance().strWave ?? "") != "";
-			if (flag45)
+			if ((IniLanguageData.getInstance().strWave ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strWave.Split(new char[]
 				{
@@ -698,8 +654,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[0] ?? "");
 			}
-			bool flag46 = (IniLanguageData.getInstance().strOFF ?? "") != "";
-			if (flag46)
+			if ((IniLanguageData.getInstance().strOFF ?? "") != "")
 			{
 				devicePage.comboxEffect.Items.Add(IniLanguageData.getInstance().strOFF.Split(new char[]
 				{
@@ -720,8 +675,7 @@ namespace DriverCore.ViewModel
 				// Finds the dicEffect entry whose key equals the effect index. The combo box items
 				// were added in the same order as dicEffect, so the position found here is also
 				// the item index.
-				bool flag47 = this.dicEffect.Keys.ToArray<string>()[num5] == num.ToString();
-				if (flag47)
+				if (this.dicEffect.Keys.ToArray<string>()[num5] == num.ToString())
 				{
 					break;
 				}
@@ -736,8 +690,7 @@ namespace DriverCore.ViewModel
 			devicePage.comboxInsertType.Items.Clear();
 			devicePage.comboxInsertSingleEvent.Items.Clear();
 			devicePage.comboxInsertSingleEvent.SelectedIndexChanged -= new EventHandler(devicePage.comboxInsertSingleEvent_SelectedIndexChanged);
-			bool flag48 = IniLanguageData.getInstance().strLanguage == "EN";
-			if (flag48)
+			if (IniLanguageData.getInstance().strLanguage == "EN")
 			{
 				devicePage.lbInsert.Text = "Insert";
 				devicePage.comboxInsertType.Items.Add("a delay before this");
@@ -757,8 +710,7 @@ namespace DriverCore.ViewModel
 				devicePage.comboxInsertSingleEvent.Items.Add("Forward Key");
 				devicePage.comboxInsertSingleEvent.Items.Add("Backward Key");
 			}
-			bool flag49 = IniLanguageData.getInstance().strLanguage == "CN";
-			if (flag49)
+			if (IniLanguageData.getInstance().strLanguage == "CN")
 			{
 				devicePage.lbInsert.Text = "插入";
 				devicePage.comboxInsertType.Items.Add("在此之前插入延迟");
@@ -778,8 +730,7 @@ namespace DriverCore.ViewModel
 				devicePage.comboxInsertSingleEvent.Items.Add("前进键");
 				devicePage.comboxInsertSingleEvent.Items.Add("后退键");
 			}
-			bool flag50 = IniLanguageData.getInstance().strLanguage == "JP";
-			if (flag50)
+			if (IniLanguageData.getInstance().strLanguage == "JP")
 			{
 				devicePage.lbInsert.Text = "挿入します";
 				devicePage.comboxInsertType.Items.Add("その前に遅延を挿入");
@@ -799,8 +750,7 @@ namespace DriverCore.ViewModel
 				devicePage.comboxInsertSingleEvent.Items.Add("Forward Key");
 				devicePage.comboxInsertSingleEvent.Items.Add("Backward Key");
 			}
-			bool flag51 = IniLanguageData.getInstance().strLanguage == "KR";
-			if (flag51)
+			if (IniLanguageData.getInstance().strLanguage == "KR")
 			{
 				devicePage.lbInsert.Text = "삽입";
 				devicePage.comboxInsertType.Items.Add("그 전에 지연을 삽입합니다");
@@ -825,8 +775,7 @@ namespace DriverCore.ViewModel
 			devicePage.comboxInsertSingleEvent.SelectedIndexChanged += new EventHandler(devicePage.comboxInsertSingleEvent_SelectedIndexChanged);
 			devicePage.EnableInsertMacroBtns(false);
 			// Customer folders containing "Evririo" hide DPI stage 6 and the sleep switch.
-			bool flag52 = this.strCustomerUIImageFolder.Contains("Evririo");
-			if (flag52)
+			if (this.strCustomerUIImageFolder.Contains("Evririo"))
 			{
 				devicePage.btnDPI6.Visible = false;
 				devicePage.chkSleepEnable.Visible = false;
@@ -849,8 +798,7 @@ namespace DriverCore.ViewModel
 				// bytes 0x06 0x40 give 1600. Stages whose X is 0 are left out, so the returned
 				// array can be shorter than the count byte.
 				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
-				bool flag = num != 0;
-				if (flag)
+				if (num != 0)
 				{
 					list.Add(num.ToString());
 				}
@@ -870,13 +818,11 @@ namespace DriverCore.ViewModel
 				// dpisX and dpisY can end up with different lengths.
 				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
 				int num2 = (dpistageInfo[11 + 4 * i] << 8) + dpistageInfo[12 + 4 * i];
-				bool flag = num != 0;
-				if (flag)
+				if (num != 0)
 				{
 					dpisX.Add(num.ToString());
 				}
-				bool flag2 = num2 != 0;
-				if (flag2)
+				if (num2 != 0)
 				{
 					dpisY.Add(num2.ToString());
 				}
@@ -890,8 +836,7 @@ namespace DriverCore.ViewModel
 			string[] arrayDPIList = this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
 			foreach (string stageDPI in arrayDPIList)
 			{
-				bool flag = stageDPI == dpi;
-				if (flag)
+				if (stageDPI == dpi)
 				{
 					return true;
 				}
@@ -958,11 +903,9 @@ namespace DriverCore.ViewModel
 			// active stage is pulled back. It goes to 1 when only one stage exists, otherwise to
 			// the last stage. For example, with 4 stages and active stage 6, the active stage is
 			// set to 4.
-			bool flag = dpistageInfo.Length < activeStage;
-			if (flag)
+			if (dpistageInfo.Length < activeStage)
 			{
-				bool flag2 = dpistageInfo.Length == 1;
-				if (flag2)
+				if (dpistageInfo.Length == 1)
 				{
 					this.device.fwProtocol.SetActiveDPI(profileID, 1);
 				}
@@ -970,8 +913,7 @@ namespace DriverCore.ViewModel
 				{
 					byte b2 = 0;
 					this.device.fwProtocol.GetActiveDPI(ref profileID, ref b2);
-					bool flag3 = b2 > dpistageInfo.Length;
-					if (flag3)
+					if (b2 > dpistageInfo.Length)
 					{
 						b2 = (byte)dpistageInfo.Length;
 						this.device.fwProtocol.SetActiveDPI(profileID, b2);
@@ -984,8 +926,7 @@ namespace DriverCore.ViewModel
 				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
 			}
 			// An active stage of 0 with a single stage is corrected to stage 1.
-			bool flag4 = activeStage == 0 && dpistageInfo.Length == 1;
-			if (flag4)
+			if (activeStage == 0 && dpistageInfo.Length == 1)
 			{
 				this.device.fwProtocol.SetActiveDPI(profileID, 1);
 				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
@@ -1022,8 +963,7 @@ namespace DriverCore.ViewModel
 			// over. Both hold 255 entries.
 			this.device.fwProtocol.GetExistMacroInfo(ref this.macroCnt, this.existIDList, this.existSizeList);
 			devicePage.tbMacroCnt.Text = this.macroCnt.ToString();
-			bool flag = this.macroCnt != 0;
-			if (flag)
+			if (this.macroCnt != 0)
 			{
 				ushort[] existIDList = this.existIDList;
 				int num = 0;
@@ -1034,15 +974,13 @@ namespace DriverCore.ViewModel
 					devicePage.listBoxExistMacroID.Items.Add(num2.ToString(""));
 					// Stops once macroCnt IDs have been listed. The 255-entry array is not ended
 					// by a zero, so the count is what marks the end.
-					bool flag2 = devicePage.comboxExistIDList.Items.Count == this.macroCnt;
-					if (flag2)
+					if (devicePage.comboxExistIDList.Items.Count == this.macroCnt)
 					{
 						break;
 					}
 					num++;
 				}
-				bool flag3 = devicePage.comboxExistIDList.Items.Count > 0;
-				if (flag3)
+				if (devicePage.comboxExistIDList.Items.Count > 0)
 				{
 					devicePage.comboxExistIDList.SelectedIndex = 0;
 				}
@@ -1060,8 +998,7 @@ namespace DriverCore.ViewModel
 			devicePage.chkSleepEnable.ValueChanged -= new UISwitch.OnValueChanged(devicePage.SleepEnableChanged);
 			// Sleep time is in seconds, from 60 to 1800. 0, 0xFF00 and 0xFFFF all mean sleep is
 			// off. The label shows whole minutes, so 90 shows as 1.
-			bool flag = sleepTime != ushort.MaxValue && sleepTime != 65280 && sleepTime > 0;
-			if (flag)
+			if (sleepTime != ushort.MaxValue && sleepTime != 65280 && sleepTime > 0)
 			{
 				devicePage.trackBarSleepTime.Value = sleepTime;
 				devicePage.lbSleepTime1.Text = (sleepTime / 60).ToString() + IniLanguageData.getInstance().strMins;
@@ -1159,11 +1096,9 @@ namespace DriverCore.ViewModel
 			// the icon is left unchanged.
 			this.device.GetBat(ref chargeStatus, ref batPer);
 			devicePage.lbBatPer.Text = ((int)batPer).ToString("F0") + "%";
-			bool flag = batPer > 0 && batPer <= 20;
-			if (flag)
+			if (batPer > 0 && batPer <= 20)
 			{
-				bool flag2 = chargeStatus == 1;
-				if (flag2)
+				if (chargeStatus == 1)
 				{
 					devicePage.picBat.Image = Resources.Charge0To20();
 				}
@@ -1174,11 +1109,9 @@ namespace DriverCore.ViewModel
 			}
 			else
 			{
-				bool flag3 = batPer > 20 && batPer <= 40;
-				if (flag3)
+				if (batPer > 20 && batPer <= 40)
 				{
-					bool flag4 = chargeStatus == 1;
-					if (flag4)
+					if (chargeStatus == 1)
 					{
 						devicePage.picBat.Image = Resources.Charge20To40();
 					}
@@ -1189,11 +1122,9 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					bool flag5 = batPer > 40 && batPer <= 60;
-					if (flag5)
+					if (batPer > 40 && batPer <= 60)
 					{
-						bool flag6 = chargeStatus == 1;
-						if (flag6)
+						if (chargeStatus == 1)
 						{
 							devicePage.picBat.Image = Resources.Charge40To60();
 						}
@@ -1204,11 +1135,9 @@ namespace DriverCore.ViewModel
 					}
 					else
 					{
-						bool flag7 = batPer > 60 && batPer <= 80;
-						if (flag7)
+						if (batPer > 60 && batPer <= 80)
 						{
-							bool flag8 = chargeStatus == 1;
-							if (flag8)
+							if (chargeStatus == 1)
 							{
 								devicePage.picBat.Image = Resources.Charge60To80();
 							}
@@ -1219,11 +1148,9 @@ namespace DriverCore.ViewModel
 						}
 						else
 						{
-							bool flag9 = batPer > 80 && batPer < 100;
-							if (flag9)
+							if (batPer > 80 && batPer < 100)
 							{
-								bool flag10 = chargeStatus == 1;
-								if (flag10)
+								if (chargeStatus == 1)
 								{
 									devicePage.picBat.Image = Resources.Charge80To100();
 								}
@@ -1234,8 +1161,7 @@ namespace DriverCore.ViewModel
 							}
 							else
 							{
-								bool flag11 = batPer == 100;
-								if (flag11)
+								if (batPer == 100)
 								{
 									devicePage.picBat.Image = Resources.Battery100Percent();
 								}
@@ -1255,29 +1181,24 @@ namespace DriverCore.ViewModel
 			devicePage.btnBackward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Backward", "");
 			devicePage.btnForward.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "Forward", "");
 			devicePage.btnDPILoopUp.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "DPI", "");
-			bool flag = IniLanguageData.getInstance().strReceiverKeyBind == "1";
-			if (flag)
+			if (IniLanguageData.getInstance().strReceiverKeyBind == "1")
 			{
 				devicePage.btnReceiverPollingRate.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverPollingRate", "");
 				devicePage.btnReceiverDPI.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverDPI", "");
-				bool flag2 = !devicePage.btnReceiverDPI.Text.Contains("02.");
-				if (flag2)
+				if (!devicePage.btnReceiverDPI.Text.Contains("02."))
 				{
 					devicePage.btnReceiverDPI.Text = "02." + devicePage.btnReceiverDPI.Text;
 				}
 				devicePage.btnReceiverLOD.Text = this.GetButton(devicePage, devicePage.comboxProfile.Text, "ReceiverLOD", "");
-				bool flag3 = IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING");
-				if (flag3)
+				if (IniLanguageData.getInstance().strDefaultUIFolder.Contains("YING"))
 				{
 					devicePage.btnReceiverPollingRate.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
 					devicePage.btnReceiverLOD.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
-					bool flag4 = !devicePage.btnReceiverLOD.Text.Contains("01.");
-					if (flag4)
+					if (!devicePage.btnReceiverLOD.Text.Contains("01."))
 					{
 						devicePage.btnReceiverLOD.Text = "01." + devicePage.btnReceiverLOD.Text;
 					}
-					bool flag5 = !devicePage.btnReceiverPollingRate.Text.Contains("03.");
-					if (flag5)
+					if (!devicePage.btnReceiverPollingRate.Text.Contains("03."))
 					{
 						devicePage.btnReceiverPollingRate.Text = "03." + devicePage.btnReceiverPollingRate.Text;
 					}
@@ -1286,13 +1207,11 @@ namespace DriverCore.ViewModel
 				{
 					devicePage.btnReceiverPollingRate.Location = new Point(25, devicePage.btnReceiverLOD.Location.Y);
 					devicePage.btnReceiverLOD.Location = new Point(787, devicePage.btnReceiverLOD.Location.Y);
-					bool flag6 = !devicePage.btnReceiverLOD.Text.Contains("03.");
-					if (flag6)
+					if (!devicePage.btnReceiverLOD.Text.Contains("03."))
 					{
 						devicePage.btnReceiverLOD.Text = "03." + devicePage.btnReceiverLOD.Text;
 					}
-					bool flag7 = !devicePage.btnReceiverPollingRate.Text.Contains("01.");
-					if (flag7)
+					if (!devicePage.btnReceiverPollingRate.Text.Contains("01."))
 					{
 						devicePage.btnReceiverPollingRate.Text = "01." + devicePage.btnReceiverPollingRate.Text;
 					}
@@ -1578,71 +1497,61 @@ namespace DriverCore.ViewModel
 			// The checks are order-sensitive because they use Contains. "ReceiverDPI" must be
 			// matched before the plain "DPI" test, and "DPILoopDown" must be matched before "DPI"
 			// too, or both would map to 20. A name matching none of these returns 0.
-			bool flag = buttonID.Contains("Left");
-			if (flag)
+			if (buttonID.Contains("Left"))
 			{
 				byteButtonID = (byte)Device.ButtonID.LeftButton;
 			}
 			else
 			{
-				bool flag2 = buttonID.Contains("Right");
-				if (flag2)
+				if (buttonID.Contains("Right"))
 				{
 					byteButtonID = (byte)Device.ButtonID.RightButton;
 				}
 				else
 				{
-					bool flag3 = buttonID.Contains("Middle");
-					if (flag3)
+					if (buttonID.Contains("Middle"))
 					{
 						byteButtonID = (byte)Device.ButtonID.MiddleButton;
 					}
 					else
 					{
-						bool flag4 = buttonID.Contains("Backward");
-						if (flag4)
+						if (buttonID.Contains("Backward"))
 						{
 							byteButtonID = (byte)Device.ButtonID.BackwardButton;
 						}
 						else
 						{
-							bool flag5 = buttonID.Contains("Forward");
-							if (flag5)
+							if (buttonID.Contains("Forward"))
 							{
 								byteButtonID = (byte)Device.ButtonID.ForwardButton;
 							}
 							else
 							{
-								bool flag6 = buttonID.Contains("ReceiverPollingRate");
-								if (flag6)
+								if (buttonID.Contains("ReceiverPollingRate"))
 								{
 									byteButtonID = (byte)Device.ButtonID.DongleBtn1;
 								}
 								else
 								{
-									bool flag7 = buttonID.Contains("ReceiverDPI");
-									if (flag7)
+									if (buttonID.Contains("ReceiverDPI"))
 									{
 										byteButtonID = (byte)Device.ButtonID.DongleBtn2;
 									}
 									else
 									{
-										bool flag8 = buttonID.Contains("ReceiverLOD");
-										if (flag8)
+										if (buttonID.Contains("ReceiverLOD"))
 										{
 											byteButtonID = (byte)Device.ButtonID.DongleBtn3;
 										}
 										else
 										{
-											bool flag9 = buttonID.Contains("DPILoopDown");
-											if (flag9)
+											if (buttonID.Contains("DPILoopDown"))
 											{
 												byteButtonID = (byte)Device.ButtonID.DPILoopDown;
 											}
 											else
 											{
-												bool flag10 = buttonID.Contains("DPI");
-												if (flag10)
+												if (buttonID.Contains("DPI"))
 												{
 													byteButtonID = (byte)Device.ButtonID.DPILoopUp;
 												}
@@ -1668,13 +1577,11 @@ namespace DriverCore.ViewModel
 			byte b2 = 0;
 			byte buttonID2 = this.GetButtonID(buttonID);
 			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
-			bool flag = functionID2 != byte.MaxValue;
-			if (flag)
+			if (functionID2 != byte.MaxValue)
 			{
 				// Receiver buttons are written through the device-ID command, using the decimal
 				// device ID from the language INI. All other buttons go through Device.SetButton.
-				bool flag2 = buttonID.Contains("Receiver");
-				if (flag2)
+				if (buttonID.Contains("Receiver"))
 				{
 					byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 					this.device.fwProtocol.SetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
@@ -1696,8 +1603,7 @@ namespace DriverCore.ViewModel
 			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
 			byte[] array2 = new byte[65];
 			byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
-			bool flag = buttonID.Contains("Receiver");
-			if (flag)
+			if (buttonID.Contains("Receiver"))
 			{
 				array2 = this.device.fwProtocol.GetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
 			}
@@ -1713,50 +1619,43 @@ namespace DriverCore.ViewModel
 			if (flag2)
 			{
 				Device.ButtonID buttonID3 = (Device.ButtonID)array2[12];
-				bool flag3 = buttonID3 == Device.ButtonID.LeftButton;
-				if (flag3)
+				if (buttonID3 == Device.ButtonID.LeftButton)
 				{
 					result = IniLanguageData.getInstance().strLeftButton;
 				}
 				else
 				{
-					bool flag4 = buttonID3 == Device.ButtonID.RightButton;
-					if (flag4)
+					if (buttonID3 == Device.ButtonID.RightButton)
 					{
 						result = IniLanguageData.getInstance().strRightButton;
 					}
 					else
 					{
-						bool flag5 = buttonID3 == Device.ButtonID.MiddleButton;
-						if (flag5)
+						if (buttonID3 == Device.ButtonID.MiddleButton)
 						{
 							result = IniLanguageData.getInstance().strMiddleButton;
 						}
 						else
 						{
-							bool flag6 = buttonID3 == Device.ButtonID.ForwardButton;
-							if (flag6)
+							if (buttonID3 == Device.ButtonID.ForwardButton)
 							{
 								result = IniLanguageData.getInstance().strForward;
 							}
 							else
 							{
-								bool flag7 = buttonID3 == Device.ButtonID.BackwardButton;
-								if (flag7)
+								if (buttonID3 == Device.ButtonID.BackwardButton)
 								{
 									result = IniLanguageData.getInstance().strBackward;
 								}
 								else
 								{
-									bool flag8 = buttonID3 == Device.ButtonID.ScrollUp;
-									if (flag8)
+									if (buttonID3 == Device.ButtonID.ScrollUp)
 									{
 										result = IniLanguageData.getInstance().strScrollUp;
 									}
 									else
 									{
-										bool flag9 = buttonID3 == Device.ButtonID.ScrollDown;
-										if (flag9)
+										if (buttonID3 == Device.ButtonID.ScrollDown)
 										{
 											result = IniLanguageData.getInstance().strScrollDown;
 										}
@@ -1773,48 +1672,41 @@ namespace DriverCore.ViewModel
 			}
 			else
 			{
-				bool flag10 = functionID3 == Device.FunctionID.OFF;
-				if (flag10)
+				if (functionID3 == Device.FunctionID.OFF)
 				{
 					result = IniLanguageData.getInstance().strDisable;
 				}
 				else
 				{
-					bool flag11 = functionID3 == Device.FunctionID.X_Click;
-					if (flag11)
+					if (functionID3 == Device.FunctionID.X_Click)
 					{
 						Device.ButtonID buttonID3 = (Device.ButtonID)array2[13];
 						string text = "";
-						bool flag12 = buttonID3 == Device.ButtonID.LeftButton;
-						if (flag12)
+						if (buttonID3 == Device.ButtonID.LeftButton)
 						{
 							text = IniLanguageData.getInstance().strLeftButton;
 						}
 						else
 						{
-							bool flag13 = buttonID3 == Device.ButtonID.RightButton;
-							if (flag13)
+							if (buttonID3 == Device.ButtonID.RightButton)
 							{
 								text = IniLanguageData.getInstance().strRightButton;
 							}
 							else
 							{
-								bool flag14 = buttonID3 == Device.ButtonID.MiddleButton;
-								if (flag14)
+								if (buttonID3 == Device.ButtonID.MiddleButton)
 								{
 									text = IniLanguageData.getInstance().strMiddleButton;
 								}
 								else
 								{
-									bool flag15 = buttonID3 == Device.ButtonID.ForwardButton;
-									if (flag15)
+									if (buttonID3 == Device.ButtonID.ForwardButton)
 									{
 										text = IniLanguageData.getInstance().strForward;
 									}
 									else
 									{
-										bool flag16 = buttonID3 == Device.ButtonID.BackwardButton;
-										if (flag16)
+										if (buttonID3 == Device.ButtonID.BackwardButton)
 										{
 											text = IniLanguageData.getInstance().strBackward;
 										}
@@ -1830,27 +1722,23 @@ namespace DriverCore.ViewModel
 					}
 					else
 					{
-						bool flag17 = functionID3 == Device.FunctionID.KeyboardCode;
-						if (flag17)
+						if (functionID3 == Device.FunctionID.KeyboardCode)
 						{
 							Device.Modifier arg = (Device.Modifier)array2[12];
 							string arg2 = this.keyNameMapper.GetUsageKeyName(array2[13]);
-							bool flag18 = arg == Device.Modifier.L_GUI;
-							if (flag18)
+							if (arg == Device.Modifier.L_GUI)
 							{
 								result = "L_Win " + arg2;
 							}
 							else
 							{
-								bool flag19 = arg == Device.Modifier.R_GUI;
-								if (flag19)
+								if (arg == Device.Modifier.R_GUI)
 								{
 									result = "R_Win " + arg2;
 								}
 								else
 								{
-									bool flag20 = arg == Device.Modifier.NOMODIFIER;
-									if (flag20)
+									if (arg == Device.Modifier.NOMODIFIER)
 									{
 										result = (arg2 ?? "");
 									}
@@ -1863,148 +1751,127 @@ namespace DriverCore.ViewModel
 						}
 						else
 						{
-							bool flag21 = functionID3 == Device.FunctionID.ConsumerKeys;
-							if (flag21)
+							if (functionID3 == Device.FunctionID.ConsumerKeys)
 							{
 								// Consumer keys are two bytes, high byte first. For example, bytes
 								// 0x00 0xE9 give 0x00E9. An unknown code leaves the label empty.
 								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((array2[12] << 8) + array2[13]);
 								string text2 = "";
-								bool flag22 = consumerKey == Device.ConsumerKey.MediaSelect;
-								if (flag22)
+								if (consumerKey == Device.ConsumerKey.MediaSelect)
 								{
 									text2 = IniLanguageData.getInstance().strMediaPlayer;
 								}
 								else
 								{
-									bool flag23 = consumerKey == Device.ConsumerKey.MediaPlayPause;
-									if (flag23)
+									if (consumerKey == Device.ConsumerKey.MediaPlayPause)
 									{
 										text2 = IniLanguageData.getInstance().strMediaPlayPause;
 									}
 									else
 									{
-										bool flag24 = consumerKey == Device.ConsumerKey.NextTrack;
-										if (flag24)
+										if (consumerKey == Device.ConsumerKey.NextTrack)
 										{
 											text2 = IniLanguageData.getInstance().strMediaNext;
 										}
 										else
 										{
-											bool flag25 = consumerKey == Device.ConsumerKey.PreviousTrack;
-											if (flag25)
+											if (consumerKey == Device.ConsumerKey.PreviousTrack)
 											{
 												text2 = IniLanguageData.getInstance().strMediaPrevious;
 											}
 											else
 											{
-												bool flag26 = consumerKey == Device.ConsumerKey.VolumeUp;
-												if (flag26)
+												if (consumerKey == Device.ConsumerKey.VolumeUp)
 												{
 													text2 = IniLanguageData.getInstance().strVolUp;
 												}
 												else
 												{
-													bool flag27 = consumerKey == Device.ConsumerKey.VolumeDown;
-													if (flag27)
+													if (consumerKey == Device.ConsumerKey.VolumeDown)
 													{
 														text2 = IniLanguageData.getInstance().strVolDown;
 													}
 													else
 													{
-														bool flag28 = consumerKey == Device.ConsumerKey.MuteSound;
-														if (flag28)
+														if (consumerKey == Device.ConsumerKey.MuteSound)
 														{
 															text2 = IniLanguageData.getInstance().strMute;
 														}
 														else
 														{
-															bool flag29 = consumerKey == Device.ConsumerKey.MediaStop;
-															if (flag29)
+															if (consumerKey == Device.ConsumerKey.MediaStop)
 															{
 																text2 = IniLanguageData.getInstance().strMediaStop;
 															}
 															else
 															{
-																bool flag30 = consumerKey == Device.ConsumerKey.Calc;
-																if (flag30)
+																if (consumerKey == Device.ConsumerKey.Calc)
 																{
 																	text2 = IniLanguageData.getInstance().strCalc;
 																}
 																else
 																{
-																	bool flag31 = consumerKey == Device.ConsumerKey.MyComputer;
-																	if (flag31)
+																	if (consumerKey == Device.ConsumerKey.MyComputer)
 																	{
 																		text2 = IniLanguageData.getInstance().strMyPC;
 																	}
 																	else
 																	{
-																		bool flag32 = consumerKey == Device.ConsumerKey.WWWHome;
-																		if (flag32)
+																		if (consumerKey == Device.ConsumerKey.WWWHome)
 																		{
 																			text2 = IniLanguageData.getInstance().strShortCutHome;
 																		}
 																		else
 																		{
-																			bool flag33 = consumerKey == Device.ConsumerKey.WWWRefresh;
-																			if (flag33)
+																			if (consumerKey == Device.ConsumerKey.WWWRefresh)
 																			{
 																				text2 = IniLanguageData.getInstance().strRefresh;
 																			}
 																			else
 																			{
-																				bool flag34 = consumerKey == Device.ConsumerKey.MyExplorer;
-																				if (flag34)
+																				if (consumerKey == Device.ConsumerKey.MyExplorer)
 																				{
 																					text2 = IniLanguageData.getInstance().strExplorer;
 																				}
 																				else
 																				{
-																					bool flag35 = consumerKey == Device.ConsumerKey.MyMail;
-																					if (flag35)
+																					if (consumerKey == Device.ConsumerKey.MyMail)
 																					{
 																						text2 = IniLanguageData.getInstance().strEmail;
 																					}
 																					else
 																					{
-																						bool flag36 = consumerKey == Device.ConsumerKey.LightingUp;
-																						if (flag36)
+																						if (consumerKey == Device.ConsumerKey.LightingUp)
 																						{
 																							text2 = IniLanguageData.getInstance().strLightUp;
 																						}
 																						else
 																						{
-																							bool flag37 = consumerKey == Device.ConsumerKey.LightingDown;
-																							if (flag37)
+																							if (consumerKey == Device.ConsumerKey.LightingDown)
 																							{
 																								text2 = IniLanguageData.getInstance().strLightDown;
 																							}
 																							else
 																							{
-																								bool flag38 = consumerKey == Device.ConsumerKey.SelectApp;
-																								if (flag38)
+																								if (consumerKey == Device.ConsumerKey.SelectApp)
 																								{
 																									text2 = IniLanguageData.getInstance().strSwitchApp;
 																								}
 																								else
 																								{
-																									bool flag39 = consumerKey == Device.ConsumerKey.MyCopy;
-																									if (flag39)
+																									if (consumerKey == Device.ConsumerKey.MyCopy)
 																									{
 																										text2 = IniLanguageData.getInstance().strCopy;
 																									}
 																									else
 																									{
-																										bool flag40 = consumerKey == Device.ConsumerKey.MyCut;
-																										if (flag40)
+																										if (consumerKey == Device.ConsumerKey.MyCut)
 																										{
 																											text2 = IniLanguageData.getInstance().strCut;
 																										}
 																										else
 																										{
-																											bool flag41 = consumerKey == Device.ConsumerKey.MyPaste;
-																											if (flag41)
+																											if (consumerKey == Device.ConsumerKey.MyPaste)
 																											{
 																												text2 = IniLanguageData.getInstance().strPaste;
 																											}
@@ -2031,23 +1898,19 @@ namespace DriverCore.ViewModel
 							}
 							else
 							{
-								bool flag42 = functionID3 == Device.FunctionID.PowerKeys;
-								if (flag42)
+								if (functionID3 == Device.FunctionID.PowerKeys)
 								{
 									Device.PowerKey powerKey = (Device.PowerKey)array2[12];
 									result = powerKey.ToString();
 								}
 								else
 								{
-									bool flag43 = functionID3 == Device.FunctionID.DPI;
-									if (flag43)
+									if (functionID3 == Device.FunctionID.DPI)
 									{
 										Device.DPI dpi = (Device.DPI)array2[12];
-										bool flag44 = IniLanguageData.getInstance().strLanguage == "EN";
-										if (flag44)
+										if (IniLanguageData.getInstance().strLanguage == "EN")
 										{
-											bool flag45 = dpi == Device.DPI.DPIStageLock;
-											if (flag45)
+											if (dpi == Device.DPI.DPIStageLock)
 											{
 												// The lock DPI comes back big-endian in bytes 13 and
 												// 14. For example, 0x06 0x40 shows "… Lock 1600".
@@ -2055,22 +1918,19 @@ namespace DriverCore.ViewModel
 											}
 											else
 											{
-												bool flag46 = dpi == Device.DPI.DPIStageCycleUp;
-												if (flag46)
+												if (dpi == Device.DPI.DPIStageCycleUp)
 												{
 													result = IniLanguageData.getInstance().strDPILoop;
 												}
 												else
 												{
-													bool flag47 = dpi == Device.DPI.DPIStageDown;
-													if (flag47)
+													if (dpi == Device.DPI.DPIStageDown)
 													{
 														result = IniLanguageData.getInstance().strDPILoopDown;
 													}
 													else
 													{
-														bool flag48 = dpi == Device.DPI.DPIStageUp;
-														if (flag48)
+														if (dpi == Device.DPI.DPIStageUp)
 														{
 															result = IniLanguageData.getInstance().strDPILoopUp;
 														}
@@ -2084,32 +1944,27 @@ namespace DriverCore.ViewModel
 										}
 										else
 										{
-											bool flag49 = IniLanguageData.getInstance().strLanguage == "CN";
-											if (flag49)
+											if (IniLanguageData.getInstance().strLanguage == "CN")
 											{
-												bool flag50 = dpi == Device.DPI.DPIStageLock;
-												if (flag50)
+												if (dpi == Device.DPI.DPIStageLock)
 												{
 													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (array2[13] << 8) + array2[14]);
 												}
 												else
 												{
-													bool flag51 = dpi == Device.DPI.DPIStageCycleUp;
-													if (flag51)
+													if (dpi == Device.DPI.DPIStageCycleUp)
 													{
 														result = IniLanguageData.getInstance().strDPILoop;
 													}
 													else
 													{
-														bool flag52 = dpi == Device.DPI.DPIStageDown;
-														if (flag52)
+														if (dpi == Device.DPI.DPIStageDown)
 														{
 															result = IniLanguageData.getInstance().strDPILoopDown;
 														}
 														else
 														{
-															bool flag53 = dpi == Device.DPI.DPIStageUp;
-															if (flag53)
+															if (dpi == Device.DPI.DPIStageUp)
 															{
 																result = IniLanguageData.getInstance().strDPILoopUp;
 															}
@@ -2123,29 +1978,25 @@ namespace DriverCore.ViewModel
 											}
 											else
 											{
-												bool flag54 = dpi == Device.DPI.DPIStageLock;
-												if (flag54)
+												if (dpi == Device.DPI.DPIStageLock)
 												{
 													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (array2[13] << 8) + array2[14]);
 												}
 												else
 												{
-													bool flag55 = dpi == Device.DPI.DPIStageCycleUp;
-													if (flag55)
+													if (dpi == Device.DPI.DPIStageCycleUp)
 													{
 														result = IniLanguageData.getInstance().strDPILoop;
 													}
 													else
 													{
-														bool flag56 = dpi == Device.DPI.DPIStageDown;
-														if (flag56)
+														if (dpi == Device.DPI.DPIStageDown)
 														{
 															result = IniLanguageData.getInstance().strDPILoopDown;
 														}
 														else
 														{
-															bool flag57 = dpi == Device.DPI.DPIStageUp;
-															if (flag57)
+															if (dpi == Device.DPI.DPIStageUp)
 															{
 																result = IniLanguageData.getInstance().strDPILoopUp;
 															}
@@ -2161,19 +2012,16 @@ namespace DriverCore.ViewModel
 									}
 									else
 									{
-										bool flag58 = functionID3 == Device.FunctionID.Profile;
-										if (flag58)
+										if (functionID3 == Device.FunctionID.Profile)
 										{
 											result = IniLanguageData.getInstance().strProfile;
 										}
 										else
 										{
-											bool flag59 = functionID3 == Device.FunctionID.ReportRate;
-											if (flag59)
+											if (functionID3 == Device.FunctionID.ReportRate)
 											{
 												Device.PollingRate pollingRate = (Device.PollingRate)array2[12];
-												bool flag60 = pollingRate == Device.PollingRate.LoopUp;
-												if (flag60)
+												if (pollingRate == Device.PollingRate.LoopUp)
 												{
 													result = IniLanguageData.getInstance().strPollingRate;
 												}
@@ -2184,12 +2032,10 @@ namespace DriverCore.ViewModel
 											}
 											else
 											{
-												bool flag61 = functionID3 == Device.FunctionID.LOD;
-												if (flag61)
+												if (functionID3 == Device.FunctionID.LOD)
 												{
 													Device.LOD lod = (Device.LOD)array2[12];
-													bool flag62 = lod == Device.LOD.LoopUp;
-													if (flag62)
+													if (lod == Device.LOD.LoopUp)
 													{
 														result = IniLanguageData.getInstance().strLiftOffDistance;
 													}
@@ -2200,16 +2046,14 @@ namespace DriverCore.ViewModel
 												}
 												else
 												{
-													bool flag63 = functionID3 == Device.FunctionID.BatButton;
-													if (flag63)
+													if (functionID3 == Device.FunctionID.BatButton)
 													{
 														Device.BatButton batButton = (Device.BatButton)array2[12];
 														result = batButton.ToString();
 													}
 													else
 													{
-														bool flag64 = functionID3 == Device.FunctionID.MacroI;
-														if (flag64)
+														if (functionID3 == Device.FunctionID.MacroI)
 														{
 															// The macro ID is big-endian in bytes 12 and 13. The
 															// prefix I, II or III tells the three macro function
@@ -2219,16 +2063,14 @@ namespace DriverCore.ViewModel
 														}
 														else
 														{
-															bool flag65 = functionID3 == Device.FunctionID.MacroII;
-															if (flag65)
+															if (functionID3 == Device.FunctionID.MacroII)
 															{
 																ushort num = (ushort)((array2[12] << 8) + array2[13]);
 																result = string.Format("{0} II-{1}", IniLanguageData.getInstance().strMacro, num);
 															}
 															else
 															{
-																bool flag66 = functionID3 == Device.FunctionID.MacroIII;
-																if (flag66)
+																if (functionID3 == Device.FunctionID.MacroIII)
 																{
 																	ushort num = (ushort)((array2[12] << 8) + array2[13]);
 																	result = string.Format("{0} III-{1}", IniLanguageData.getInstance().strMacro, num);
@@ -2328,38 +2170,32 @@ namespace DriverCore.ViewModel
 				color5 = devicePage.btnDPI5.FillColor;
 				fillColor = devicePage.btnDPI6.FillColor;
 			}
-			bool flag = color != Color.WhiteSmoke;
-			if (flag)
+			if (color != Color.WhiteSmoke)
 			{
 				num = 0;
 				this.AddRGB(color, num, array);
 			}
-			bool flag2 = color2 != Color.WhiteSmoke;
-			if (flag2)
+			if (color2 != Color.WhiteSmoke)
 			{
 				num = 3;
 				this.AddRGB(color2, num, array);
 			}
-			bool flag3 = color3 != Color.WhiteSmoke;
-			if (flag3)
+			if (color3 != Color.WhiteSmoke)
 			{
 				num = 6;
 				this.AddRGB(color3, num, array);
 			}
-			bool flag4 = color4 != Color.WhiteSmoke;
-			if (flag4)
+			if (color4 != Color.WhiteSmoke)
 			{
 				num = 9;
 				this.AddRGB(color4, num, array);
 			}
-			bool flag5 = color5 != Color.WhiteSmoke;
-			if (flag5)
+			if (color5 != Color.WhiteSmoke)
 			{
 				num = 12;
 				this.AddRGB(color5, num, array);
 			}
-			bool flag6 = fillColor != Color.WhiteSmoke;
-			if (flag6)
+			if (fillColor != Color.WhiteSmoke)
 			{
 				num = 15;
 				this.AddRGB(fillColor, num, array);
@@ -2400,110 +2236,93 @@ namespace DriverCore.ViewModel
 				}
 				// When the Y box is hidden, the X value is sent as Y as well. This keeps every
 				// visible stage at 4 bytes in the buffer.
-				bool visible2 = devicePage.tbY_1.Visible;
-				if (visible2)
+				if (devicePage.tbY_1.Visible)
 				{
 					array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_1.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible3 = devicePage.tbX_1.Visible;
-					if (visible3)
+					if (devicePage.tbX_1.Visible)
 					{
 						array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				bool visible4 = devicePage.tbX_2.Visible;
-				if (visible4)
+				if (devicePage.tbX_2.Visible)
 				{
 					num++;
 					array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
-				bool visible5 = devicePage.tbY_2.Visible;
-				if (visible5)
+				if (devicePage.tbY_2.Visible)
 				{
 					array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible6 = devicePage.tbX_2.Visible;
-					if (visible6)
+					if (devicePage.tbX_2.Visible)
 					{
 						array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				bool visible7 = devicePage.tbX_3.Visible;
-				if (visible7)
+				if (devicePage.tbX_3.Visible)
 				{
 					num++;
 					array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
-				bool visible8 = devicePage.tbY_3.Visible;
-				if (visible8)
+				if (devicePage.tbY_3.Visible)
 				{
 					array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible9 = devicePage.tbX_3.Visible;
-					if (visible9)
+					if (devicePage.tbX_3.Visible)
 					{
 						array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				bool visible10 = devicePage.tbX_4.Visible;
-				if (visible10)
+				if (devicePage.tbX_4.Visible)
 				{
 					num++;
 					array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
-				bool visible11 = devicePage.tbY_4.Visible;
-				if (visible11)
+				if (devicePage.tbY_4.Visible)
 				{
 					array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible12 = devicePage.tbX_4.Visible;
-					if (visible12)
+					if (devicePage.tbX_4.Visible)
 					{
 						array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				bool visible13 = devicePage.tbX_5.Visible;
-				if (visible13)
+				if (devicePage.tbX_5.Visible)
 				{
 					num++;
 					array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
-				bool visible14 = devicePage.tbY_5.Visible;
-				if (visible14)
+				if (devicePage.tbY_5.Visible)
 				{
 					array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible15 = devicePage.tbX_5.Visible;
-					if (visible15)
+					if (devicePage.tbX_5.Visible)
 					{
 						array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				bool visible16 = devicePage.tbX_6.Visible;
-				if (visible16)
+				if (devicePage.tbX_6.Visible)
 				{
 					num++;
 					array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
-				bool visible17 = devicePage.tbY_6.Visible;
-				if (visible17)
+				if (devicePage.tbY_6.Visible)
 				{
 					array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
-					bool visible18 = devicePage.tbX_6.Visible;
-					if (visible18)
+					if (devicePage.tbX_6.Visible)
 					{
 						array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
@@ -2516,74 +2335,62 @@ namespace DriverCore.ViewModel
 				array14[0] = b;
 				array14[1] = (byte)num;
 				int num2 = 2;
-				bool flag = array != null;
-				if (flag)
+				if (array != null)
 				{
 					array14[num2++] = array[0];
 					array14[num2++] = array[1];
 				}
-				bool flag2 = array2 != null;
-				if (flag2)
+				if (array2 != null)
 				{
 					array14[num2++] = array2[0];
 					array14[num2++] = array2[1];
 				}
-				bool flag3 = array3 != null;
-				if (flag3)
+				if (array3 != null)
 				{
 					array14[num2++] = array3[0];
 					array14[num2++] = array3[1];
 				}
-				bool flag4 = array4 != null;
-				if (flag4)
+				if (array4 != null)
 				{
 					array14[num2++] = array4[0];
 					array14[num2++] = array4[1];
 				}
-				bool flag5 = array5 != null;
-				if (flag5)
+				if (array5 != null)
 				{
 					array14[num2++] = array5[0];
 					array14[num2++] = array5[1];
 				}
-				bool flag6 = array6 != null;
-				if (flag6)
+				if (array6 != null)
 				{
 					array14[num2++] = array6[0];
 					array14[num2++] = array6[1];
 				}
-				bool flag7 = array7 != null;
-				if (flag7)
+				if (array7 != null)
 				{
 					array14[num2++] = array7[0];
 					array14[num2++] = array7[1];
 				}
-				bool flag8 = array8 != null;
-				if (flag8)
+				if (array8 != null)
 				{
 					array14[num2++] = array8[0];
 					array14[num2++] = array8[1];
 				}
-				bool flag9 = array9 != null;
-				if (flag9)
+				if (array9 != null)
 				{
 					array14[num2++] = array9[0];
 					array14[num2++] = array9[1];
 				}
-				bool flag10 = array10 != null;
-				if (flag10)
+				if (array10 != null)
 				{
 					array14[num2++] = array10[0];
 					array14[num2++] = array10[1];
 				}
-				bool flag11 = array11 != null;
-				if (flag11)
+				if (array11 != null)
 				{
 					array14[num2++] = array11[0];
 					array14[num2++] = array11[1];
 				}
-				bool flag12 = array12 != null;
-				if (flag12)
+				if (array12 != null)
 				{
 					array14[num2++] = array12[0];
 					array14[num2++] = array12[1];
@@ -2616,8 +2423,7 @@ namespace DriverCore.ViewModel
 			byte[] array12 = null;
 			// A button filled with WhiteSmoke counts as a disabled stage: it is neither counted
 			// nor sent. Enabled stages send their text value as both X and Y.
-			bool flag = devicePage.btnDPI1.FillColor != Color.WhiteSmoke;
-			if (flag)
+			if (devicePage.btnDPI1.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				// The button text must be a plain decimal value up to 65535, or Convert throws.
@@ -2625,36 +2431,31 @@ namespace DriverCore.ViewModel
 				array = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
 				array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			bool flag2 = devicePage.btnDPI2.FillColor != Color.WhiteSmoke;
-			if (flag2)
+			if (devicePage.btnDPI2.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
 				array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			bool flag3 = devicePage.btnDPI3.FillColor != Color.WhiteSmoke;
-			if (flag3)
+			if (devicePage.btnDPI3.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
 				array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			bool flag4 = devicePage.btnDPI4.FillColor != Color.WhiteSmoke;
-			if (flag4)
+			if (devicePage.btnDPI4.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
 				array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			bool flag5 = devicePage.btnDPI5.FillColor != Color.WhiteSmoke;
-			if (flag5)
+			if (devicePage.btnDPI5.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
 				array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			bool flag6 = devicePage.btnDPI6.FillColor != Color.WhiteSmoke;
-			if (flag6)
+			if (devicePage.btnDPI6.FillColor != Color.WhiteSmoke)
 			{
 				num++;
 				array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
@@ -2667,74 +2468,62 @@ namespace DriverCore.ViewModel
 			array14[0] = b;
 			array14[1] = (byte)num;
 			int num2 = 2;
-			bool flag7 = array != null;
-			if (flag7)
+			if (array != null)
 			{
 				array14[num2++] = array[0];
 				array14[num2++] = array[1];
 			}
-			bool flag8 = array2 != null;
-			if (flag8)
+			if (array2 != null)
 			{
 				array14[num2++] = array2[0];
 				array14[num2++] = array2[1];
 			}
-			bool flag9 = array3 != null;
-			if (flag9)
+			if (array3 != null)
 			{
 				array14[num2++] = array3[0];
 				array14[num2++] = array3[1];
 			}
-			bool flag10 = array4 != null;
-			if (flag10)
+			if (array4 != null)
 			{
 				array14[num2++] = array4[0];
 				array14[num2++] = array4[1];
 			}
-			bool flag11 = array5 != null;
-			if (flag11)
+			if (array5 != null)
 			{
 				array14[num2++] = array5[0];
 				array14[num2++] = array5[1];
 			}
-			bool flag12 = array6 != null;
-			if (flag12)
+			if (array6 != null)
 			{
 				array14[num2++] = array6[0];
 				array14[num2++] = array6[1];
 			}
-			bool flag13 = array7 != null;
-			if (flag13)
+			if (array7 != null)
 			{
 				array14[num2++] = array7[0];
 				array14[num2++] = array7[1];
 			}
-			bool flag14 = array8 != null;
-			if (flag14)
+			if (array8 != null)
 			{
 				array14[num2++] = array8[0];
 				array14[num2++] = array8[1];
 			}
-			bool flag15 = array9 != null;
-			if (flag15)
+			if (array9 != null)
 			{
 				array14[num2++] = array9[0];
 				array14[num2++] = array9[1];
 			}
-			bool flag16 = array10 != null;
-			if (flag16)
+			if (array10 != null)
 			{
 				array14[num2++] = array10[0];
 				array14[num2++] = array10[1];
 			}
-			bool flag17 = array11 != null;
-			if (flag17)
+			if (array11 != null)
 			{
 				array14[num2++] = array11[0];
 				array14[num2++] = array11[1];
 			}
-			bool flag18 = array12 != null;
-			if (flag18)
+			if (array12 != null)
 			{
 				array14[num2++] = array12[0];
 				array14[num2++] = array12[1];
@@ -2755,14 +2544,11 @@ namespace DriverCore.ViewModel
 			// wireless mode (either spelling of the mode string), where it sends the main form
 			// back to the home page. Any exception from that navigation is swallowed so that
 			// handling a notification never throws.
-			bool flag = !(array[1] == "06") || !(array[2] == "01");
-			if (flag)
+			if (!(array[1] == "06") || !(array[2] == "01"))
 			{
-				bool flag2 = array[1] == "06" && array[2] == "00";
-				if (flag2)
+				if (array[1] == "06" && array[2] == "00")
 				{
-					bool flag3 = this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线";
-					if (flag3)
+					if (this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线")
 					{
 						try
 						{
@@ -2852,8 +2638,7 @@ namespace DriverCore.ViewModel
 			bool flag = this.effect != (byte)Device.EffectList.Single_Color;
 			if (flag)
 			{
-				bool flag2 = this.effect == (byte)Device.EffectList.Seamless_Breathing;
-				if (flag2)
+				if (this.effect == (byte)Device.EffectList.Seamless_Breathing)
 				{
 					// For effect 2, the raw speed value moves in steps of 20 from 28 to 128 and is
 					// mapped to slider steps 1 to 6. For example, 68 becomes 3. Any other raw
@@ -2884,8 +2669,7 @@ namespace DriverCore.ViewModel
 			devicePage.trackBarSpeed.Value = effectParam;
 			devicePage.lbSpeed.Text = string.Format("{0}", devicePage.trackBarSpeed.Value);
 			byte deviceType = 0;
-			bool flag3 = this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线";
-			if (flag3)
+			if (this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线")
 			{
 				deviceType = 0;
 			}
@@ -2903,8 +2687,7 @@ namespace DriverCore.ViewModel
 			// name_effectIndex_speedFlag_brightnessFlag_colourCount, and a flag of 1 shows the
 			// matching group box. The trailing "_" in the match stops one effect name from
 			// matching the prefix of a longer one.
-			bool flag4 = IniLanguageData.getInstance().strCustomerMode.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag4)
+			if (IniLanguageData.getInstance().strCustomerMode.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
 				{
@@ -2939,8 +2722,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag7 = IniLanguageData.getInstance().strSeamlessBreathing.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag7)
+			if (IniLanguageData.getInstance().strSeamlessBreathing.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
 				{
@@ -2975,8 +2757,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag10 = IniLanguageData.getInstance().strBreathingRGB.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag10)
+			if (IniLanguageData.getInstance().strBreathingRGB.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
 				{
@@ -3011,8 +2792,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag13 = IniLanguageData.getInstance().strBreathingSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag13)
+			if (IniLanguageData.getInstance().strBreathingSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
 				{
@@ -3047,8 +2827,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag16 = IniLanguageData.getInstance().strSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag16)
+			if (IniLanguageData.getInstance().strSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
 				{
@@ -3083,8 +2862,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag19 = IniLanguageData.getInstance().strTail.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag19)
+			if (IniLanguageData.getInstance().strTail.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
 				{
@@ -3119,8 +2897,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag22 = IniLanguageData.getInstance().strRave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag22)
+			if (IniLanguageData.getInstance().strRave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
 				{
@@ -3155,8 +2932,7 @@ namespace DriverCore.ViewModel
 					'_'
 				})[4], 10);
 			}
-			bool flag25 = IniLanguageData.getInstance().strWave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag25)
+			if (IniLanguageData.getInstance().strWave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
 				{
@@ -3193,8 +2969,7 @@ namespace DriverCore.ViewModel
 			}
 			// The OFF entry sets only the effect index. Speed, brightness and colour count keep
 			// their defaults, so those panels end up hidden.
-			bool flag28 = IniLanguageData.getInstance().strOFF.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_");
-			if (flag28)
+			if (IniLanguageData.getInstance().strOFF.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
 				num2 = Convert.ToInt32(IniLanguageData.getInstance().strOFF.Split(new char[]
 				{
@@ -3295,64 +3070,55 @@ namespace DriverCore.ViewModel
 			// Converts the INI effect index back to the device effect code. Index 0 uses the hex
 			// CustomerEffectListID. Indexes 3 and 4 map to codes 4 and 5 (not in the order of the
 			// other steps), and index 8 maps to code 0. An unlisted index leaves effect unchanged.
-			bool flag29 = num2 == 0;
-			if (flag29)
+			if (num2 == 0)
 			{
 				this.effect = Convert.ToByte(this.device.CustomerEffectListID, 16);
 			}
 			else
 			{
-				bool flag30 = num2 == 1;
-				if (flag30)
+				if (num2 == 1)
 				{
 					this.effect = (byte)Device.EffectList.Seamless_Breathing;
 				}
 				else
 				{
-					bool flag31 = num2 == 2;
-					if (flag31)
+					if (num2 == 2)
 					{
 						this.effect = (byte)Device.EffectList.Breathing_RGB;
 					}
 					else
 					{
-						bool flag32 = num2 == 4;
-						if (flag32)
+						if (num2 == 4)
 						{
 							this.effect = (byte)Device.EffectList.Breathing_Single_Color;
 						}
 						else
 						{
-							bool flag33 = num2 == 3;
-							if (flag33)
+							if (num2 == 3)
 							{
 								this.effect = (byte)Device.EffectList.Single_Color;
 							}
 							else
 							{
-								bool flag34 = num2 == 5;
-								if (flag34)
+								if (num2 == 5)
 								{
 									this.effect = (byte)Device.EffectList.Tail;
 								}
 								else
 								{
-									bool flag35 = num2 == 6;
-									if (flag35)
+									if (num2 == 6)
 									{
 										this.effect = (byte)Device.EffectList.Rave;
 									}
 									else
 									{
-										bool flag36 = num2 == 7;
-										if (flag36)
+										if (num2 == 7)
 										{
 											this.effect = (byte)Device.EffectList.Wave;
 										}
 										else
 										{
-											bool flag37 = num2 == 8;
-											if (flag37)
+											if (num2 == 8)
 											{
 												this.effect = (byte)Device.EffectList.OFF;
 											}

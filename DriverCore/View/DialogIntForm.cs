@@ -24,7 +24,7 @@ public class DialogIntForm : UIForm
         InitializeComponent();
     }
 
-    private void BtnSetDPIStageValue_Click(object e, EventArgs g)
+    private void BtnSetDPIStageValue_Click(object sender, EventArgs e)
     {
         try
         {

@@ -26,7 +26,7 @@ public class DialogStringForm : UIForm
         InitializeComponent();
     }
 
-    private void BtnSetProfileName_Click(object e, EventArgs g)
+    private void BtnSetProfileName_Click(object sender, EventArgs e)
     {
         try
         {
@@ -92,7 +92,7 @@ public class DialogStringForm : UIForm
         }
     }
 
-    private void TbEditProfileName_TextChanged(object e, EventArgs g)
+    private void TbEditProfileName_TextChanged(object sender, EventArgs e)
     {
         // The box is multiline with AcceptsReturn, so Enter inserts "\r\n". That is treated as a
         // submit. Removing it first keeps the break out of the name, and the re-raised TextChanged
@@ -105,7 +105,7 @@ public class DialogStringForm : UIForm
         }
     }
 
-    private void DialogStringForm_Shown(object e, EventArgs g)
+    private void DialogStringForm_Shown(object sender, EventArgs e)
     {
         tbEditProfileName.Focus();
     }

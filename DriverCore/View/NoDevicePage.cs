@@ -17,13 +17,13 @@ namespace DriverCore.View
             InitializeComponent();
         }
 
-        private void imageButton_Close_Click(object e, EventArgs g)
+        private void imageButton_Close_Click(object sender, EventArgs e)
         {
             // Ends the whole process, not only this page.
             Environment.Exit(0);
         }
 
-        private void imageButton_Mini_Click(object e, EventArgs g)
+        private void imageButton_Mini_Click(object sender, EventArgs e)
         {
             mainForm.WindowState = FormWindowState.Minimized;
         }

@@ -495,11 +495,11 @@ namespace DriverCore.View
         #region  拾色器事件处理
         //左侧2D颜色拾色器事件
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void colorBox2D_ColorChanged(object e, ColorChangedEventArgs g)
+        private void colorBox2D_ColorChanged(object sender, ColorChangedEventArgs e)
         {
             // A null sender marks a call coming from tbNumRGB_TextChanged, which leaves
             // bChangeRGBEnable alone; any real box event clears it.
-            if (e != null)
+            if (sender != null)
                 bChangeRGBEnable = false;
             //如果不是当前正在使用三维颜色拾色器，拾色【左侧拾色器和 右侧拾色条】 则不做操作，反之同理
             if (bInternalChange == false)
@@ -522,7 +522,7 @@ namespace DriverCore.View
         #region 界面控件事件处理
         //右侧彩色条位置改变事件
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void colorSlider_ColorChanged(object e, ColorChangedEventArgs g)
+        private void colorSlider_ColorChanged(object sender, ColorChangedEventArgs e)
         {
             //如果不是当前正在使用三维颜色拾色器，拾色【左侧拾色器和 右侧拾色条】 则不做操作，反之同理
             if (bInternalChange == false)
@@ -544,7 +544,7 @@ namespace DriverCore.View
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnSetDPIStageColor_Click(object e, EventArgs g)
+        private void btnSetDPIStageColor_Click(object sender, EventArgs e)
         {
             // The caller reads Confirmed after the form closes to tell the Apply button apart from
             // the window being closed another way.
@@ -553,7 +553,7 @@ namespace DriverCore.View
         }
         //RGB文本框值被改变时应用颜色
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tbNumRGB_TextChanged(object e, EventArgs g)
+        private void tbNumRGB_TextChanged(object sender, EventArgs e)
         {
             try
             {
@@ -629,7 +629,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void winformTextBox_MouseUp(object e, MouseEventArgs g)
+        void winformTextBox_MouseUp(object sender, MouseEventArgs e)
         {
             // Any mouse release in an RGB text box marks the next change as typed input. This
             // lasts until the 2D box raises its own event.

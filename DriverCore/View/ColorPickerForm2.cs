@@ -112,15 +112,15 @@ namespace DriverCore.View
 
 
 
-		private void ColorChangedIgnored(object e, ColorChangedEventArgs g)
+		private void ColorChangedIgnored(object sender, ColorChangedEventArgs e)
 		{
 		}
 
-		private void EventIgnored(object e, EventArgs g)
+		private void EventIgnored(object sender, EventArgs e)
 		{
 		}
 
-		private void colorSlider_ColorChanged(object e, ColorChangedEventArgs g)
+		private void colorSlider_ColorChanged(object sender, ColorChangedEventArgs e)
 		{
 			// isUpdating stops the echo: setting the other control's ColorHSL raises its
 			// ColorChanged, which would otherwise re-enter and overwrite currentHsl with its own
@@ -139,7 +139,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void colorBox2D_ColorChanged(object e, ColorChangedEventArgs g)
+		private void colorBox2D_ColorChanged(object sender, ColorChangedEventArgs e)
 		{
 			if (!isUpdating)
 			{
@@ -156,29 +156,29 @@ namespace DriverCore.View
 			}
 		}
 
-		private void radioColorMode_CheckedChanged(object e, EventArgs g)
+		private void radioColorMode_CheckedChanged(object sender, EventArgs e)
 		{
-			if (e == radioRed)
+			if (sender == radioRed)
 			{
 				colorMode = ColorModes.Red;
 			}
-			else if (e == radioGreen)
+			else if (sender == radioGreen)
 			{
 				colorMode = ColorModes.Green;
 			}
-			else if (e == radioBlue)
+			else if (sender == radioBlue)
 			{
 				colorMode = ColorModes.Blue;
 			}
-			else if (e == radioHue)
+			else if (sender == radioHue)
 			{
 				colorMode = ColorModes.Hue;
 			}
-			else if (e == radioSaturation)
+			else if (sender == radioSaturation)
 			{
 				colorMode = ColorModes.Saturation;
 			}
-			else if (e == radioLuminance)
+			else if (sender == radioLuminance)
 			{
 				colorMode = ColorModes.Luminance;
 			}
@@ -252,7 +252,7 @@ namespace DriverCore.View
 			colorBox2D.ColorHSL = currentHsl;
 		}
 
-		private void numHue_ValueChanged(object e, EventArgs g)
+		private void numHue_ValueChanged(object sender, EventArgs e)
 		{
 			if (!isUpdating)
 			{
@@ -263,7 +263,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void numSaturation_ValueChanged(object e, EventArgs g)
+		private void numSaturation_ValueChanged(object sender, EventArgs e)
 		{
 			if (!isUpdating)
 			{
@@ -272,7 +272,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void numLuminance_ValueChanged(object e, EventArgs g)
+		private void numLuminance_ValueChanged(object sender, EventArgs e)
 		{
 			if (!isUpdating)
 			{
@@ -281,7 +281,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void btnSetDPIStageColor_Click(object e, EventArgs g)
+		private void btnSetDPIStageColor_Click(object sender, EventArgs e)
 		{
 			// bOK tells the caller the choice was confirmed; closing any other way leaves it
 			// false, while colorRgb holds the last picked colour either way.
@@ -289,15 +289,15 @@ namespace DriverCore.View
 			Close();
 		}
 
-		private void labelHex_Click(object e, EventArgs g)
+		private void labelHex_Click(object sender, EventArgs e)
 		{
 		}
 
-		private void ColorPickerForm2_Load(object e, EventArgs g)
+		private void ColorPickerForm2_Load(object sender, EventArgs e)
 		{
 		}
 
-		private void tbNum_MouseUp(object e, MouseEventArgs g)
+		private void tbNum_MouseUp(object sender, MouseEventArgs e)
 		{
 			bChangeRGBEnable = true;
 		}
@@ -318,7 +318,7 @@ namespace DriverCore.View
 			return false;
 		}
 
-		private void tbNum_TextChanged(object e, EventArgs g)
+		private void tbNum_TextChanged(object sender, EventArgs e)
 		{
 			// bChangeRGBEnable stays false until the user clicks a field, so the programmatic
 			// writes in UpdateTextBoxes do not feed back into the colour box before then.
@@ -354,7 +354,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void numRed_ValueChanged(object e, EventArgs g)
+		private void numRed_ValueChanged(object sender, EventArgs e)
 		{
 			if (bChangeRGBEnable)
 			{
@@ -364,7 +364,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void numGreen_ValueChanged(object e, EventArgs g)
+		private void numGreen_ValueChanged(object sender, EventArgs e)
 		{
 			if (bChangeRGBEnable)
 			{
@@ -374,7 +374,7 @@ namespace DriverCore.View
 			}
 		}
 
-		private void numBlue_ValueChanged(object e, EventArgs g)
+		private void numBlue_ValueChanged(object sender, EventArgs e)
 		{
 			if (bChangeRGBEnable)
 			{
@@ -384,11 +384,11 @@ namespace DriverCore.View
 			}
 		}
 
-		private void btnDefaultColor_Click(object e, EventArgs g)
+		private void btnDefaultColor_Click(object sender, EventArgs e)
 		{
 			// Every preset swatch shares this handler; the sender's FillColor is the colour
 			// applied, so a new swatch only needs its FillColor set and its Click wired here.
-			UIButton uIButton = (UIButton)e;
+			UIButton uIButton = (UIButton)sender;
 			colorBox2D.SetRGBValue(uIButton.FillColor);
 			colorBox2D_ColorChanged(null, null);
 		}

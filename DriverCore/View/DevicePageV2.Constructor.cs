@@ -191,7 +191,7 @@ namespace DriverCore.View
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnRefreshTimerTick(object e, EventArgs g)
+		private void OnRefreshTimerTick(object sender, EventArgs e)
 		{
 			// The timer is stopped before the reload, so each start of the timer gives exactly one
 			// reload.
@@ -201,7 +201,7 @@ namespace DriverCore.View
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnBatteryPollTick(object e, EventArgs g)
+		private void OnBatteryPollTick(object sender, EventArgs e)
 		{
 			// The battery only refreshes in the Normal state, so both minimized and maximized
 			// windows skip it.

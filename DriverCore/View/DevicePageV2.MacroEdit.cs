@@ -10,13 +10,13 @@ namespace DriverCore.View
     public partial class DevicePageV2 : UIPage
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnSpeedTrackBarValueChanged(object e, EventArgs g)
+        void OnSpeedTrackBarValueChanged(object sender, EventArgs e)
         {
             lbSpeed.Text = $"{trackBarSpeed.Value}";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnBrightnessTrackBarValueChanged(object e, EventArgs g)
+        void OnBrightnessTrackBarValueChanged(object sender, EventArgs e)
         {
             lbBrightness.Text = $"{trackBarBrightness.Value} %";
         }
@@ -63,12 +63,12 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnPanelMouseUp(object e, MouseEventArgs g)
+        void OnPanelMouseUp(object sender, MouseEventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void UpdateKeyDownHook(object e, EventArgs g)
+        void UpdateKeyDownHook(object sender, EventArgs e)
         {
             if (chkKB.Checked == true && chkMouse.Checked == true || chkMouse.Checked == true && chkKB.Checked == false || chkMSAndKB.Checked == true)
             {
@@ -107,7 +107,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void UpdateKeyUpHook(object e, EventArgs g)
+        void UpdateKeyUpHook(object sender, EventArgs e)
         {
             if (chkKB.Checked == true && chkMouse.Checked == true || chkMouse.Checked == true && chkKB.Checked == false || chkMSAndKB.Checked == true)
             {
@@ -166,12 +166,12 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DevicePageV2_KeyDown(object e, KeyEventArgs g)
+        void DevicePageV2_KeyDown(object sender, KeyEventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DevicePageV2_KeyUp(object e, KeyEventArgs g)
+        void DevicePageV2_KeyUp(object sender, KeyEventArgs e)
         {
             // Key-up events are handled one at a time, so one Escape press cannot toggle recording
             // twice.
@@ -197,7 +197,7 @@ namespace DriverCore.View
 
                         // Escape starts recording only when the step list is empty and btnRecord
                         // shows symbol 61543.
-                        if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Start)
+                        if ("Escape" == e.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Start)
                         {
                             if (this.listView_MacroRecord.Items.Count == 0)
                             {
@@ -209,7 +209,7 @@ namespace DriverCore.View
                         {
                             // Escape stops recording only when btnRecord shows symbol 61516 and at
                             // least one step has been recorded.
-                            if ("Escape" == g.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Stop)
+                            if ("Escape" == e.KeyCode.ToString() && this.btnRecord.Symbol == (int)RecordBtn.Stop)
                             {
                                 if (this.listView_MacroRecord.Items.Count > 0)
                                 {
@@ -226,7 +226,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnDeleteAllMacrosClick(object e, EventArgs g)
+        void OnDeleteAllMacrosClick(object sender, EventArgs e)
         {
             CenterProgressForm();
             this.progressForm.Show();
@@ -255,7 +255,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRgbInputMouseDown(object e, MouseEventArgs g)
+        void OnRgbInputMouseDown(object sender, MouseEventArgs e)
         {
             this.deviceViewModel.bChangeRGBEnable = true;
         }
@@ -278,7 +278,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRgbTextBoxLeave(object e, EventArgs g)
+        void OnRgbTextBoxLeave(object sender, EventArgs e)
         {
             if (this.deviceViewModel.bChangeRGBEnable)
             {
@@ -310,7 +310,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnRedValueChanged(object e, EventArgs g)
+        void OnRedValueChanged(object sender, EventArgs e)
         {
             // The numeric boxes only apply a colour after an RGB input has set bChangeRGBEnable.
             if (this.deviceViewModel.bChangeRGBEnable == true)
@@ -324,7 +324,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnGreenValueChanged(object e, EventArgs g)
+        void OnGreenValueChanged(object sender, EventArgs e)
         {
             if (this.deviceViewModel.bChangeRGBEnable == true)
             {
@@ -335,7 +335,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnBlueValueChanged(object e, EventArgs g)
+        void OnBlueValueChanged(object sender, EventArgs e)
         {
             if (this.deviceViewModel.bChangeRGBEnable == true)
             {
@@ -346,7 +346,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnInsertMacroClick(object e, EventArgs g)
+        void OnInsertMacroClick(object sender, EventArgs e)
         {
             this.deviceViewModel.bInsertMacro = true;
             // The delay box holds milliseconds and the step list shows seconds. For example, 250
@@ -624,9 +624,9 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMacroListMouseUp(object e, MouseEventArgs g)
+        void OnMacroListMouseUp(object sender, MouseEventArgs e)
         {
-            if (g.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right)
             {
                 try
                 {
@@ -634,9 +634,9 @@ namespace DriverCore.View
                     Console.WriteLine(rect.Y);
                     // The context menu opens only when the click lands within 25 px below the top
                     // of the selected item. Errors, such as having no selection, are ignored.
-                    if (g.Y - rect.Y < 25)
+                    if (e.Y - rect.Y < 25)
                     {
-                        Point mm = this.listView_MacroRecord.PointToScreen(new Point(g.X + 20, rect.Y));
+                        Point mm = this.listView_MacroRecord.PointToScreen(new Point(e.X + 20, rect.Y));
                         this.contextMenuStripInsertSingleEvent.Show(mm.X + 10, mm.Y);
                     }
                 }
@@ -647,19 +647,19 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnInsertMenuItemClicked(object e, ToolStripItemClickedEventArgs g)
+        void OnInsertMenuItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnSearchTextChanged(object e, EventArgs g)
+        void OnSearchTextChanged(object sender, EventArgs e)
         {
             // Editing the search text restarts the search from the first step.
             this.deviceViewModel.nSearchIndex = 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnSearchButtonClick(object e, EventArgs g)
+        void OnSearchButtonClick(object sender, EventArgs e)
         {
             // The search resumes from nSearchIndex and compares case-insensitively. An empty
             // search text matches every step.
@@ -690,7 +690,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void btnMacroRemove_Click(object e, EventArgs g)
+        void btnMacroRemove_Click(object sender, EventArgs e)
         {
             if (this.listView_MacroRecord.SelectedItems.Count != 0)
             {
@@ -716,7 +716,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMoveUpClick(object e, EventArgs g)
+        void OnMoveUpClick(object sender, EventArgs e)
         {
             try
             {
@@ -748,7 +748,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMoveDownClick(object e, EventArgs g)
+        void OnMoveDownClick(object sender, EventArgs e)
         {
             try
             {
@@ -780,7 +780,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void btnMacroSearch_Click(object e, EventArgs g)
+        void btnMacroSearch_Click(object sender, EventArgs e)
         {
             this.btnMacroSearch.Enabled = false;
             this.btnKeyDown.Enabled = false;
@@ -807,7 +807,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMacroSelectionChanged(object e, EventArgs g)
+        void OnMacroSelectionChanged(object sender, EventArgs e)
         {
             if (this.listView_MacroRecord.SelectedItems.Count != 0)
             {
@@ -818,12 +818,12 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMacroListMouseDown(object e, MouseEventArgs g)
+        void OnMacroListMouseDown(object sender, MouseEventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnInsertTypeTextChanged(object e, EventArgs g)
+        void OnInsertTypeTextChanged(object sender, EventArgs e)
         {
             // Choosing an insert type performs the insert immediately, without a separate button
             // press.
@@ -831,7 +831,7 @@ namespace DriverCore.View
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnPlaceholderClick(object e, EventArgs g)
+        void OnPlaceholderClick(object sender, EventArgs e)
         {
         }
     }

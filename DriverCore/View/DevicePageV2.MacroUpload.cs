@@ -326,7 +326,7 @@ namespace DriverCore.View
                 List<Byte[]> lb = SplitIntoChunks(encodedMacroData, 51);
                 short groupNum = 0;
                 int resend = 3;
-                foreach (byte[] array1 in lb)
+                foreach (byte[] chunk in lb)
                 {
                     groupNum++;
                     this.sendCount = 0;
@@ -338,7 +338,7 @@ namespace DriverCore.View
                         saveWorker.ReportProgress((groupNum - 1) * 5100 / encodedMacroData.Length);
                         this.sendCount++;
 
-                        deviceViewModel.device.fwProtocol.SetMacroData(macroID, (uint)((groupNum - 1) * 51), (byte)array1.Length, array1);
+                        deviceViewModel.device.fwProtocol.SetMacroData(macroID, (uint)((groupNum - 1) * 51), (byte)chunk.Length, chunk);
 
                     } while (flag != 2 && this.sendCount != resend && flag != 3);
                 }

@@ -308,10 +308,10 @@ namespace DriverCore.View
 		/// </summary>
 		public bool CheckRGBValue()
 		{
-			bool flag = Convert.ToInt32(tbNumR.Text, 10) >= 0 && Convert.ToInt32(tbNumR.Text, 10) <= 255;
-			bool flag2 = Convert.ToInt32(tbNumG.Text, 10) >= 0 && Convert.ToInt32(tbNumG.Text, 10) <= 255;
-			bool flag3 = Convert.ToInt32(tbNumB.Text, 10) >= 0 && Convert.ToInt32(tbNumB.Text, 10) <= 255;
-			if (flag && flag2 && flag3)
+			bool bRedInRange = Convert.ToInt32(tbNumR.Text, 10) >= 0 && Convert.ToInt32(tbNumR.Text, 10) <= 255;
+			bool bGreenInRange = Convert.ToInt32(tbNumG.Text, 10) >= 0 && Convert.ToInt32(tbNumG.Text, 10) <= 255;
+			bool bBlueInRange = Convert.ToInt32(tbNumB.Text, 10) >= 0 && Convert.ToInt32(tbNumB.Text, 10) <= 255;
+			if (bRedInRange && bGreenInRange && bBlueInRange)
 			{
 				return true;
 			}

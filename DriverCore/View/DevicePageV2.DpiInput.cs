@@ -83,17 +83,17 @@ namespace DriverCore.View
 			if (e.Button == MouseButtons.Left)
 			{
 				Control control = (Control)sender;
-				byte b = Convert.ToByte(comboxProfile.SelectedIndex + 1);
+				byte profileID = Convert.ToByte(comboxProfile.SelectedIndex + 1);
 				// The stage number comes from the panel's name suffix, so panels must keep the
 				// "panelDPI_<n>" naming with n from 1 to 6.
 				byte dpiid = Convert.ToByte(control.Name.Split('_')[1], 10);
-				deviceViewModel.device.fwProtocol.SetActiveDPI(b, dpiid);
+				deviceViewModel.device.fwProtocol.SetActiveDPI(profileID, dpiid);
 				ResetUIDPIStagesNoInit();
 			}
 			else if (e.Button == MouseButtons.Right)
 			{
-				Control control2 = (Control)sender;
-				ControlEx.ShowContextMenuStrip(control2, contextMenuStripDPI, 0, control2.Height);
+				Control control = (Control)sender;
+				ControlEx.ShowContextMenuStrip(control, contextMenuStripDPI, 0, control.Height);
 			}
 		}
 

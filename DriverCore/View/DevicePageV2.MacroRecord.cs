@@ -382,8 +382,8 @@ namespace DriverCore.View
             KeysConverter kc = new KeysConverter();
             AddDelayRecord();
             // Converts the Keys value to its display name, then to the label used in the list.
-            string temp =  keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
-            AddKeyRecord("KeyUp", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
+            string keyName =  keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
+            AddKeyRecord("KeyUp", e.KeyValue.ToString(), keyName, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
             lastKeyName = "";
             lastEventTime = DateTime.Now;
         }
@@ -405,8 +405,8 @@ namespace DriverCore.View
             {
                 InsertDelayIfNeeded();
 
-                string temp = keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
-                AddKeyRecord("KeyDown", e.KeyValue.ToString(), temp, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
+                string keyName = keyNameMapper.ToDisplayKeyName(kc.ConvertToString(e.KeyCode));
+                AddKeyRecord("KeyDown", e.KeyValue.ToString(), keyName, e.Shift.ToString(), e.Alt.ToString(), e.Control.ToString());
 
                 lastKeyName = currentKeyName;
                 lastEventTime = DateTime.Now;

@@ -665,9 +665,9 @@ namespace DriverCore.View
             // search text matches every step.
             for (int i = this.deviceViewModel.nSearchIndex; i < listView_MacroRecord.Items.Count; i++)
             {
-                string text = listView_MacroRecord.Items[i].Text;
-                string t = tbSearchText.Text;
-                bool isDo = text.ToLowerInvariant().Contains(t.ToLowerInvariant());
+                string itemText = listView_MacroRecord.Items[i].Text;
+                string searchText = tbSearchText.Text;
+                bool isDo = itemText.ToLowerInvariant().Contains(searchText.ToLowerInvariant());
                 if (isDo == true)
                 {
                     break;

@@ -52,16 +52,16 @@ namespace DriverCore.View
 			listView_MacroRecord.View = System.Windows.Forms.View.Details;
 			listView_MacroRecord.FullRowSelect = true;
 			listView_MacroRecord.HeaderStyle = ColumnHeaderStyle.None;
-			ColumnHeader columnHeader = new ColumnHeader();
-			columnHeader.Text = "KeyName";
+			ColumnHeader keyNameHeader = new ColumnHeader();
+			keyNameHeader.Text = "KeyName";
 			// The first column takes the whole client width, so the second column's width works
 			// out to 0 and the KeyCode column stays hidden.
-			columnHeader.Width = listView_MacroRecord.ClientSize.Width;
-			listView_MacroRecord.Columns.Add(columnHeader);
-			ColumnHeader columnHeader2 = new ColumnHeader();
-			columnHeader2.Text = "KeyCode";
-			columnHeader2.Width = listView_MacroRecord.ClientSize.Width - columnHeader.Width;
-			listView_MacroRecord.Columns.Add(columnHeader2);
+			keyNameHeader.Width = listView_MacroRecord.ClientSize.Width;
+			listView_MacroRecord.Columns.Add(keyNameHeader);
+			ColumnHeader keyCodeHeader = new ColumnHeader();
+			keyCodeHeader.Text = "KeyCode";
+			keyCodeHeader.Width = listView_MacroRecord.ClientSize.Width - keyNameHeader.Width;
+			listView_MacroRecord.Columns.Add(keyCodeHeader);
 			listView_MacroRecord.Scrollable = true;
 			imageList_MacroRecord.ColorDepth = ColorDepth.Depth32Bit;
 			imageList_MacroRecord.ImageSize = new Size(28, 19);

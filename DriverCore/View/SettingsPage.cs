@@ -662,10 +662,10 @@ namespace DriverCore.View
             {
                 strCustomerUIImageFolder = IniLanguageData.getInstance().strDefaultUIFolder;
             }
-            string path = strConfigPath + strCustomerUIImageFolder + strEIDFolder + "\\ReceiverMask.png";
+            string strReceiverMaskPath = strConfigPath + strCustomerUIImageFolder + strEIDFolder + "\\ReceiverMask.png";
             // ReceiverMask.png and DeviceMask.png must exist in the model folder, or the Bitmap
             // constructor throws.
-            picPairReceiver.BackgroundImage = new Bitmap(path);
+            picPairReceiver.BackgroundImage = new Bitmap(strReceiverMaskPath);
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
             picPairReceiver.Visible = true;
@@ -673,8 +673,8 @@ namespace DriverCore.View
             {
                 strCustomerUIImageFolder = IniLanguageData.getInstance().strDefaultUIFolder;
             }
-            string path2 = strConfigPath + strCustomerUIImageFolder + strEIDFolder + "\\DeviceMask.png";
-            picPairMouse.BackgroundImage = new Bitmap(path2);
+            string strDeviceMaskPath = strConfigPath + strCustomerUIImageFolder + strEIDFolder + "\\DeviceMask.png";
+            picPairMouse.BackgroundImage = new Bitmap(strDeviceMaskPath);
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
             picPairMouse.Visible = true;
@@ -1441,11 +1441,11 @@ namespace DriverCore.View
                     }
                 }
                 strCustomerUIImageFolder = this.strModelUIImageFolder;
-                string path = strConfigPath + strModelUIImageFolder + "\\ReceiverMask.png";
-                picPairReceiver.BackgroundImage = new Bitmap(path);
+                string strReceiverMaskPath = strConfigPath + strModelUIImageFolder + "\\ReceiverMask.png";
+                picPairReceiver.BackgroundImage = new Bitmap(strReceiverMaskPath);
                 picPairReceiver.Visible = true;
-                string path2 = strConfigPath + strModelUIImageFolder + "\\DeviceMask.png";
-                picPairMouse.BackgroundImage = new Bitmap(path2);
+                string strDeviceMaskPath = strConfigPath + strModelUIImageFolder + "\\DeviceMask.png";
+                picPairMouse.BackgroundImage = new Bitmap(strDeviceMaskPath);
                 picPairMouse.Visible = true;
                 picPairStatus.BackgroundImage = Resources.UnPair();
                 System.GC.Collect();

@@ -14,10 +14,10 @@ namespace DriverCore.Utils
     public class ImgUtils
     {
         /// <summary>
-        /// flag is the JPEG quality and size is the limit in KB. sfsc lets a file already under the
+        /// quality is the JPEG quality and size is the limit in KB. sfsc lets a file already under the
         /// limit be copied unchanged.
         /// </summary>
-        public static bool CompressImage(string sFile, string dFile, int flag = 90, int size = 300, bool sfsc = true)
+        public static bool CompressImage(string sFile, string dFile, int quality = 90, int size = 300, bool sfsc = true)
         {
             FileInfo firstFileInfo = new FileInfo(sFile);
             // The limit is in KB: size 300 means 307200 bytes. CopyTo throws if dFile exists, and
@@ -81,9 +81,9 @@ namespace DriverCore.Utils
             g.Dispose();
 
             EncoderParameters ep = new EncoderParameters();
-            // The Quality encoder parameter takes a long array, so flag is widened here.
+            // The Quality encoder parameter takes a long array, so quality is widened here.
             long[] qy = new long[1];
-            qy[0] = flag;
+            qy[0] = quality;
             EncoderParameter eParam = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, qy);
             ep.Param[0] = eParam;
 
@@ -111,8 +111,8 @@ namespace DriverCore.Utils
                     // retry's result is returned.
                     if (new FileInfo(dFile).Length > 1024 * size)
                     {
-                        flag = flag - 10;
-                        return CompressImage(sFile, dFile, flag, size, false);
+                        quality = quality - 10;
+                        return CompressImage(sFile, dFile, quality, size, false);
                     }
                 }
                 else

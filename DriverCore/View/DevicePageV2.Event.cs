@@ -510,12 +510,12 @@ namespace DriverCore.View
                 UnicodeEncoding converter = new UnicodeEncoding();
                 // The name is encoded as UTF-16 little-endian, two bytes per character, and read
                 // back with the same byte length.
-                Byte[] strName = converter.GetBytes(fo.tbEditProfileName.Text);
-                deviceViewModel.device.fwProtocol.SetProfileName((byte)(u.SelectedIndex + 1), strName);
+                Byte[] nameBytes = converter.GetBytes(fo.tbEditProfileName.Text);
+                deviceViewModel.device.fwProtocol.SetProfileName((byte)(u.SelectedIndex + 1), nameBytes);
 
-                Byte[] strName1 = new byte[strName.Length];
-                deviceViewModel.device.fwProtocol.GetProfileName((byte)(u.SelectedIndex + 1), ref strName1);
-                string name = converter.GetString(strName1);
+                Byte[] readBackBytes = new byte[nameBytes.Length];
+                deviceViewModel.device.fwProtocol.GetProfileName((byte)(u.SelectedIndex + 1), ref readBackBytes);
+                string name = converter.GetString(readBackBytes);
 
                 string itemName;
                 int index = u.SelectedIndex;

@@ -134,19 +134,19 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					string str2 = "";
+					string receiverImagePath = "";
 					// For this PID, the receiver image comes from an EID_ subfolder given by the
 					// receiver's own EID. Other devices use Receiver.png from the base folder.
 					if (this.device.PID == 43128)
 					{
 						byte receiverEID = this.device.fwProtocol.GetReceiverEID(1);
-						str2 = this.strCustomerUIImageFolder + "\\EID_" + receiverEID.ToString("X2") + "\\Receiver.png";
+						receiverImagePath = this.strCustomerUIImageFolder + "\\EID_" + receiverEID.ToString("X2") + "\\Receiver.png";
 					}
 					else
 					{
-						str2 = this.strCustomerUIImageFolder + "\\Receiver.png";
+						receiverImagePath = this.strCustomerUIImageFolder + "\\Receiver.png";
 					}
-					devicePage.picDeviceLight.BackgroundImage = new Bitmap(str2);
+					devicePage.picDeviceLight.BackgroundImage = new Bitmap(receiverImagePath);
 				}
 				devicePage.picDeviceLight.BackgroundImageLayout = ImageLayout.Zoom;
 				string strConfigPath = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
@@ -506,37 +506,37 @@ namespace DriverCore.ViewModel
 			}
 			devicePage.comboxEffect.SelectedIndexChanged -= new EventHandler(devicePage.comboxEffect_SelectedIndexChanged);
 			devicePage.comboxEffect.Items.Clear();
-			int num = 0;
-			int num2 = 0;
-			byte b3 = byte.MaxValue;
-			byte b4 = 0;
-			byte b5 = 0;
-			byte[] array2 = new byte[21];
+			int effectIndex = 0;
+			int colorLength = 0;
+			byte zones = byte.MaxValue;
+			byte direction = 0;
+			byte speed = 0;
+			byte[] colorData = new byte[21];
 			// The second field of strLighting decides the lighting device ID: "2" means ID 2,
 			// otherwise the decimal strLightDeviceID is used. A value without "_" throws here.
 			int num3 = (Sunny.UI.StringEx.Split(IniLanguageData.getInstance().strLighting, "_", false)[1].Trim() == "2") ? 2 : 1;
-			byte b6;
+			byte lightDeviceID;
 			if (num3 == 2)
 			{
-				b6 = 2;
+				lightDeviceID = 2;
 			}
 			else
 			{
-				b6 = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+				lightDeviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 			}
-			this.device.fwProtocol.GetLightingEffect(b6, ref profileID, ref b3, ref this.effect, ref b4, ref b5, ref array2, ref num2);
+			this.device.fwProtocol.GetLightingEffect(lightDeviceID, ref profileID, ref zones, ref this.effect, ref direction, ref speed, ref colorData, ref colorLength);
 			Console.WriteLine(((Device.EffectList)this.effect).ToString());
 			// Effect code 0 is matched to dicEffect key "8", and codes 1 to 8 to keys "0" to "7".
 			// This is the reverse of the index-to-code table in RefreshLightUI.
 			if (this.effect == (byte)Device.EffectList.OFF)
 			{
-				num = 8;
+				effectIndex = 8;
 			}
 			else
 			{
 				if (this.effect >= 1 && this.effect <= 8)
 				{
-					num = this.effect - 1;
+					effectIndex = this.effect - 1;
 				}
 			}
 			this.dicEffect.Clear();
@@ -669,20 +669,20 @@ namespace DriverCore.ViewModel
 				})[0] ?? "");
 			}
 			devicePage.comboxEffect.SelectedIndexChanged += new EventHandler(devicePage.comboxEffect_SelectedIndexChanged);
-			int num5 = 0;
-			while (num5 < this.dicEffect.Count)
+			int itemIndex = 0;
+			while (itemIndex < this.dicEffect.Count)
 			{
 				// Finds the dicEffect entry whose key equals the effect index. The combo box items
 				// were added in the same order as dicEffect, so the position found here is also
 				// the item index.
-				if (this.dicEffect.Keys.ToArray<string>()[num5] == num.ToString())
+				if (this.dicEffect.Keys.ToArray<string>()[itemIndex] == effectIndex.ToString())
 				{
 					break;
 				}
-				num5++;
+				itemIndex++;
 			}
-			// If no key matches, num5 equals the item count and no effect is selected.
-			devicePage.comboxEffect.SelectedIndex = num5 < this.dicEffect.Count ? num5 : -1;
+			// If no key matches, itemIndex equals the item count and no effect is selected.
+			devicePage.comboxEffect.SelectedIndex = itemIndex < this.dicEffect.Count ? itemIndex : -1;
 			devicePage.lbLODLow.Text = (IniLanguageData.getInstance().strLODLeft ?? "");
 			devicePage.lbLODHigh.Text = (IniLanguageData.getInstance().strLODRight ?? "");
 			devicePage.listView_MacroRecord.Items.Clear();
@@ -790,20 +790,20 @@ namespace DriverCore.ViewModel
 		{
 			byte profileID2 = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			byte[] dpistageInfo = this.device.GetDPIStageInfo(profileID2, 6, ref activeStage);
-			List<string> list = new List<string>();
+			List<string> dpis = new List<string>();
 			for (int i = 0; i < dpistageInfo[8]; i++)
 			{
 				// Each stage record is 4 bytes and the records start at offset 9. The stage count
 				// is at offset 8. X is big-endian in the first two bytes of a record; for example,
 				// bytes 0x06 0x40 give 1600. Stages whose X is 0 are left out, so the returned
 				// array can be shorter than the count byte.
-				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
-				if (num != 0)
+				int dpiX = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
+				if (dpiX != 0)
 				{
-					list.Add(num.ToString());
+					dpis.Add(dpiX.ToString());
 				}
 			}
-			return list.ToArray();
+			return dpis.ToArray();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -816,15 +816,15 @@ namespace DriverCore.ViewModel
 				// Same record layout as GetDPIStageInfo: X is at offsets 9+4i and 10+4i, and Y at
 				// 11+4i and 12+4i, both big-endian. A zero X or zero Y is skipped on its own, so
 				// dpisX and dpisY can end up with different lengths.
-				int num = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
-				int num2 = (dpistageInfo[11 + 4 * i] << 8) + dpistageInfo[12 + 4 * i];
-				if (num != 0)
+				int dpiX = (dpistageInfo[9 + 4 * i] << 8) + dpistageInfo[10 + 4 * i];
+				int dpiY = (dpistageInfo[11 + 4 * i] << 8) + dpistageInfo[12 + 4 * i];
+				if (dpiX != 0)
 				{
-					dpisX.Add(num.ToString());
+					dpisX.Add(dpiX.ToString());
 				}
-				if (num2 != 0)
+				if (dpiY != 0)
 				{
-					dpisY.Add(num2.ToString());
+					dpisY.Add(dpiY.ToString());
 				}
 			}
 		}
@@ -911,16 +911,16 @@ namespace DriverCore.ViewModel
 				}
 				else
 				{
-					byte b2 = 0;
-					this.device.fwProtocol.GetActiveDPI(ref profileID, ref b2);
-					if (b2 > dpistageInfo.Length)
+					byte activeDPIStage = 0;
+					this.device.fwProtocol.GetActiveDPI(ref profileID, ref activeDPIStage);
+					if (activeDPIStage > dpistageInfo.Length)
 					{
-						b2 = (byte)dpistageInfo.Length;
-						this.device.fwProtocol.SetActiveDPI(profileID, b2);
+						activeDPIStage = (byte)dpistageInfo.Length;
+						this.device.fwProtocol.SetActiveDPI(profileID, activeDPIStage);
 					}
 					else
 					{
-						this.device.fwProtocol.SetActiveDPI(profileID, b2);
+						this.device.fwProtocol.SetActiveDPI(profileID, activeDPIStage);
 					}
 				}
 				this.GetDPIStageInfo(devicePage, devicePage.comboxProfile.Text, 6, ref activeStage);
@@ -966,19 +966,19 @@ namespace DriverCore.ViewModel
 			if (this.macroCnt != 0)
 			{
 				ushort[] existIDList = this.existIDList;
-				int num = 0;
-				while (num < existIDList.Length)
+				int index = 0;
+				while (index < existIDList.Length)
 				{
-					ushort num2 = existIDList[num];
-					devicePage.comboxExistIDList.Items.Add(num2.ToString(""));
-					devicePage.listBoxExistMacroID.Items.Add(num2.ToString(""));
+					ushort existID = existIDList[index];
+					devicePage.comboxExistIDList.Items.Add(existID.ToString(""));
+					devicePage.listBoxExistMacroID.Items.Add(existID.ToString(""));
 					// Stops once macroCnt IDs have been listed. The 255-entry array is not ended
 					// by a zero, so the count is what marks the end.
 					if (devicePage.comboxExistIDList.Items.Count == this.macroCnt)
 					{
 						break;
 					}
-					num++;
+					index++;
 				}
 				if (devicePage.comboxExistIDList.Items.Count > 0)
 				{

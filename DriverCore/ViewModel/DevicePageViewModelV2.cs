@@ -1572,23 +1572,23 @@ namespace DriverCore.ViewModel
 		{
 			// The profile is the combo box index plus 1. The profileID string argument is not
 			// used.
-			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			byte[] array = new byte[255];
-			byte b2 = 0;
-			byte buttonID2 = this.GetButtonID(buttonID);
-			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
-			if (functionID2 != byte.MaxValue)
+			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] dataP = new byte[255];
+			byte dataPSize = 0;
+			byte byteButtonID = this.GetButtonID(buttonID);
+			byte byteFunctionID = this.GetFunctionID(functionID, ref dataP, ref dataPSize);
+			if (byteFunctionID != byte.MaxValue)
 			{
 				// Receiver buttons are written through the device-ID command, using the decimal
 				// device ID from the language INI. All other buttons go through Device.SetButton.
 				if (buttonID.Contains("Receiver"))
 				{
 					byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
-					this.device.fwProtocol.SetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
+					this.device.fwProtocol.SetButtonByDeviceID(profile, deviceID, byteButtonID, byteFunctionID, dataP, dataPSize);
 				}
 				else
 				{
-					this.device.SetButton(b, buttonID2, functionID2, array, b2);
+					this.device.SetButton(profile, byteButtonID, byteFunctionID, dataP, dataPSize);
 				}
 			}
 		}
@@ -1596,72 +1596,72 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetButton(DevicePageV2 devicePage, string profileID, string buttonID, string functionID)
 		{
-			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			byte[] array = new byte[255];
-			byte b2 = 0;
-			byte buttonID2 = this.GetButtonID(buttonID);
-			byte functionID2 = this.GetFunctionID(functionID, ref array, ref b2);
-			byte[] array2 = new byte[65];
+			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte[] dataP = new byte[255];
+			byte dataPSize = 0;
+			byte byteButtonID = this.GetButtonID(buttonID);
+			byte byteFunctionID = this.GetFunctionID(functionID, ref dataP, ref dataPSize);
+			byte[] buttonSetting = new byte[65];
 			byte deviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 			if (buttonID.Contains("Receiver"))
 			{
-				array2 = this.device.fwProtocol.GetButtonByDeviceID(b, deviceID, buttonID2, functionID2, array, b2);
+				buttonSetting = this.device.fwProtocol.GetButtonByDeviceID(profile, deviceID, byteButtonID, byteFunctionID, dataP, dataPSize);
 			}
 			else
 			{
-				array2 = this.device.GetButton(b, buttonID2, functionID2, array, b2);
+				buttonSetting = this.device.GetButton(profile, byteButtonID, byteFunctionID, dataP, dataPSize);
 			}
 			// In the reply, byte 10 holds the function ID and its parameters start at byte 12.
 			// Each branch below reads only the bytes that its function uses.
-			Device.FunctionID functionID3 = (Device.FunctionID)array2[10];
-			bool flag2 = functionID3 == Device.FunctionID.ButtonCode;
+			Device.FunctionID assignedFunction = (Device.FunctionID)buttonSetting[10];
+			bool flag2 = assignedFunction == Device.FunctionID.ButtonCode;
 			string result;
 			if (flag2)
 			{
-				Device.ButtonID buttonID3 = (Device.ButtonID)array2[12];
-				if (buttonID3 == Device.ButtonID.LeftButton)
+				Device.ButtonID assignedButton = (Device.ButtonID)buttonSetting[12];
+				if (assignedButton == Device.ButtonID.LeftButton)
 				{
 					result = IniLanguageData.getInstance().strLeftButton;
 				}
 				else
 				{
-					if (buttonID3 == Device.ButtonID.RightButton)
+					if (assignedButton == Device.ButtonID.RightButton)
 					{
 						result = IniLanguageData.getInstance().strRightButton;
 					}
 					else
 					{
-						if (buttonID3 == Device.ButtonID.MiddleButton)
+						if (assignedButton == Device.ButtonID.MiddleButton)
 						{
 							result = IniLanguageData.getInstance().strMiddleButton;
 						}
 						else
 						{
-							if (buttonID3 == Device.ButtonID.ForwardButton)
+							if (assignedButton == Device.ButtonID.ForwardButton)
 							{
 								result = IniLanguageData.getInstance().strForward;
 							}
 							else
 							{
-								if (buttonID3 == Device.ButtonID.BackwardButton)
+								if (assignedButton == Device.ButtonID.BackwardButton)
 								{
 									result = IniLanguageData.getInstance().strBackward;
 								}
 								else
 								{
-									if (buttonID3 == Device.ButtonID.ScrollUp)
+									if (assignedButton == Device.ButtonID.ScrollUp)
 									{
 										result = IniLanguageData.getInstance().strScrollUp;
 									}
 									else
 									{
-										if (buttonID3 == Device.ButtonID.ScrollDown)
+										if (assignedButton == Device.ButtonID.ScrollDown)
 										{
 											result = IniLanguageData.getInstance().strScrollDown;
 										}
 										else
 										{
-											result = buttonID3.ToString().Replace("Button", " Button");
+											result = assignedButton.ToString().Replace("Button", " Button");
 										}
 									}
 								}
@@ -1672,208 +1672,208 @@ namespace DriverCore.ViewModel
 			}
 			else
 			{
-				if (functionID3 == Device.FunctionID.OFF)
+				if (assignedFunction == Device.FunctionID.OFF)
 				{
 					result = IniLanguageData.getInstance().strDisable;
 				}
 				else
 				{
-					if (functionID3 == Device.FunctionID.X_Click)
+					if (assignedFunction == Device.FunctionID.X_Click)
 					{
-						Device.ButtonID buttonID3 = (Device.ButtonID)array2[13];
-						string text = "";
-						if (buttonID3 == Device.ButtonID.LeftButton)
+						Device.ButtonID assignedButton = (Device.ButtonID)buttonSetting[13];
+						string buttonName = "";
+						if (assignedButton == Device.ButtonID.LeftButton)
 						{
-							text = IniLanguageData.getInstance().strLeftButton;
+							buttonName = IniLanguageData.getInstance().strLeftButton;
 						}
 						else
 						{
-							if (buttonID3 == Device.ButtonID.RightButton)
+							if (assignedButton == Device.ButtonID.RightButton)
 							{
-								text = IniLanguageData.getInstance().strRightButton;
+								buttonName = IniLanguageData.getInstance().strRightButton;
 							}
 							else
 							{
-								if (buttonID3 == Device.ButtonID.MiddleButton)
+								if (assignedButton == Device.ButtonID.MiddleButton)
 								{
-									text = IniLanguageData.getInstance().strMiddleButton;
+									buttonName = IniLanguageData.getInstance().strMiddleButton;
 								}
 								else
 								{
-									if (buttonID3 == Device.ButtonID.ForwardButton)
+									if (assignedButton == Device.ButtonID.ForwardButton)
 									{
-										text = IniLanguageData.getInstance().strForward;
+										buttonName = IniLanguageData.getInstance().strForward;
 									}
 									else
 									{
-										if (buttonID3 == Device.ButtonID.BackwardButton)
+										if (assignedButton == Device.ButtonID.BackwardButton)
 										{
-											text = IniLanguageData.getInstance().strBackward;
+											buttonName = IniLanguageData.getInstance().strBackward;
 										}
 										else
 										{
-											text = buttonID3.ToString().Replace("Button", " Button");
+											buttonName = assignedButton.ToString().Replace("Button", " Button");
 										}
 									}
 								}
 							}
 						}
-						result = text + " " + IniLanguageData.getInstance().strXClick;
+						result = buttonName + " " + IniLanguageData.getInstance().strXClick;
 					}
 					else
 					{
-						if (functionID3 == Device.FunctionID.KeyboardCode)
+						if (assignedFunction == Device.FunctionID.KeyboardCode)
 						{
-							Device.Modifier arg = (Device.Modifier)array2[12];
-							string arg2 = this.keyNameMapper.GetUsageKeyName(array2[13]);
-							if (arg == Device.Modifier.L_GUI)
+							Device.Modifier modifier = (Device.Modifier)buttonSetting[12];
+							string keyName = this.keyNameMapper.GetUsageKeyName(buttonSetting[13]);
+							if (modifier == Device.Modifier.L_GUI)
 							{
-								result = "L_Win " + arg2;
+								result = "L_Win " + keyName;
 							}
 							else
 							{
-								if (arg == Device.Modifier.R_GUI)
+								if (modifier == Device.Modifier.R_GUI)
 								{
-									result = "R_Win " + arg2;
+									result = "R_Win " + keyName;
 								}
 								else
 								{
-									if (arg == Device.Modifier.NOMODIFIER)
+									if (modifier == Device.Modifier.NOMODIFIER)
 									{
-										result = (arg2 ?? "");
+										result = (keyName ?? "");
 									}
 									else
 									{
-										result = string.Format("{0} {1}", arg, arg2);
+										result = string.Format("{0} {1}", modifier, keyName);
 									}
 								}
 							}
 						}
 						else
 						{
-							if (functionID3 == Device.FunctionID.ConsumerKeys)
+							if (assignedFunction == Device.FunctionID.ConsumerKeys)
 							{
 								// Consumer keys are two bytes, high byte first. For example, bytes
 								// 0x00 0xE9 give 0x00E9. An unknown code leaves the label empty.
-								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((array2[12] << 8) + array2[13]);
-								string text2 = "";
+								Device.ConsumerKey consumerKey = (Device.ConsumerKey)((buttonSetting[12] << 8) + buttonSetting[13]);
+								string consumerKeyName = "";
 								if (consumerKey == Device.ConsumerKey.MediaSelect)
 								{
-									text2 = IniLanguageData.getInstance().strMediaPlayer;
+									consumerKeyName = IniLanguageData.getInstance().strMediaPlayer;
 								}
 								else
 								{
 									if (consumerKey == Device.ConsumerKey.MediaPlayPause)
 									{
-										text2 = IniLanguageData.getInstance().strMediaPlayPause;
+										consumerKeyName = IniLanguageData.getInstance().strMediaPlayPause;
 									}
 									else
 									{
 										if (consumerKey == Device.ConsumerKey.NextTrack)
 										{
-											text2 = IniLanguageData.getInstance().strMediaNext;
+											consumerKeyName = IniLanguageData.getInstance().strMediaNext;
 										}
 										else
 										{
 											if (consumerKey == Device.ConsumerKey.PreviousTrack)
 											{
-												text2 = IniLanguageData.getInstance().strMediaPrevious;
+												consumerKeyName = IniLanguageData.getInstance().strMediaPrevious;
 											}
 											else
 											{
 												if (consumerKey == Device.ConsumerKey.VolumeUp)
 												{
-													text2 = IniLanguageData.getInstance().strVolUp;
+													consumerKeyName = IniLanguageData.getInstance().strVolUp;
 												}
 												else
 												{
 													if (consumerKey == Device.ConsumerKey.VolumeDown)
 													{
-														text2 = IniLanguageData.getInstance().strVolDown;
+														consumerKeyName = IniLanguageData.getInstance().strVolDown;
 													}
 													else
 													{
 														if (consumerKey == Device.ConsumerKey.MuteSound)
 														{
-															text2 = IniLanguageData.getInstance().strMute;
+															consumerKeyName = IniLanguageData.getInstance().strMute;
 														}
 														else
 														{
 															if (consumerKey == Device.ConsumerKey.MediaStop)
 															{
-																text2 = IniLanguageData.getInstance().strMediaStop;
+																consumerKeyName = IniLanguageData.getInstance().strMediaStop;
 															}
 															else
 															{
 																if (consumerKey == Device.ConsumerKey.Calc)
 																{
-																	text2 = IniLanguageData.getInstance().strCalc;
+																	consumerKeyName = IniLanguageData.getInstance().strCalc;
 																}
 																else
 																{
 																	if (consumerKey == Device.ConsumerKey.MyComputer)
 																	{
-																		text2 = IniLanguageData.getInstance().strMyPC;
+																		consumerKeyName = IniLanguageData.getInstance().strMyPC;
 																	}
 																	else
 																	{
 																		if (consumerKey == Device.ConsumerKey.WWWHome)
 																		{
-																			text2 = IniLanguageData.getInstance().strShortCutHome;
+																			consumerKeyName = IniLanguageData.getInstance().strShortCutHome;
 																		}
 																		else
 																		{
 																			if (consumerKey == Device.ConsumerKey.WWWRefresh)
 																			{
-																				text2 = IniLanguageData.getInstance().strRefresh;
+																				consumerKeyName = IniLanguageData.getInstance().strRefresh;
 																			}
 																			else
 																			{
 																				if (consumerKey == Device.ConsumerKey.MyExplorer)
 																				{
-																					text2 = IniLanguageData.getInstance().strExplorer;
+																					consumerKeyName = IniLanguageData.getInstance().strExplorer;
 																				}
 																				else
 																				{
 																					if (consumerKey == Device.ConsumerKey.MyMail)
 																					{
-																						text2 = IniLanguageData.getInstance().strEmail;
+																						consumerKeyName = IniLanguageData.getInstance().strEmail;
 																					}
 																					else
 																					{
 																						if (consumerKey == Device.ConsumerKey.LightingUp)
 																						{
-																							text2 = IniLanguageData.getInstance().strLightUp;
+																							consumerKeyName = IniLanguageData.getInstance().strLightUp;
 																						}
 																						else
 																						{
 																							if (consumerKey == Device.ConsumerKey.LightingDown)
 																							{
-																								text2 = IniLanguageData.getInstance().strLightDown;
+																								consumerKeyName = IniLanguageData.getInstance().strLightDown;
 																							}
 																							else
 																							{
 																								if (consumerKey == Device.ConsumerKey.SelectApp)
 																								{
-																									text2 = IniLanguageData.getInstance().strSwitchApp;
+																									consumerKeyName = IniLanguageData.getInstance().strSwitchApp;
 																								}
 																								else
 																								{
 																									if (consumerKey == Device.ConsumerKey.MyCopy)
 																									{
-																										text2 = IniLanguageData.getInstance().strCopy;
+																										consumerKeyName = IniLanguageData.getInstance().strCopy;
 																									}
 																									else
 																									{
 																										if (consumerKey == Device.ConsumerKey.MyCut)
 																										{
-																											text2 = IniLanguageData.getInstance().strCut;
+																											consumerKeyName = IniLanguageData.getInstance().strCut;
 																										}
 																										else
 																										{
 																											if (consumerKey == Device.ConsumerKey.MyPaste)
 																											{
-																												text2 = IniLanguageData.getInstance().strPaste;
+																												consumerKeyName = IniLanguageData.getInstance().strPaste;
 																											}
 																										}
 																									}
@@ -1894,27 +1894,27 @@ namespace DriverCore.ViewModel
 										}
 									}
 								}
-								result = text2;
+								result = consumerKeyName;
 							}
 							else
 							{
-								if (functionID3 == Device.FunctionID.PowerKeys)
+								if (assignedFunction == Device.FunctionID.PowerKeys)
 								{
-									Device.PowerKey powerKey = (Device.PowerKey)array2[12];
+									Device.PowerKey powerKey = (Device.PowerKey)buttonSetting[12];
 									result = powerKey.ToString();
 								}
 								else
 								{
-									if (functionID3 == Device.FunctionID.DPI)
+									if (assignedFunction == Device.FunctionID.DPI)
 									{
-										Device.DPI dpi = (Device.DPI)array2[12];
+										Device.DPI dpi = (Device.DPI)buttonSetting[12];
 										if (IniLanguageData.getInstance().strLanguage == "EN")
 										{
 											if (dpi == Device.DPI.DPIStageLock)
 											{
 												// The lock DPI comes back big-endian in bytes 13 and
 												// 14. For example, 0x06 0x40 shows "… Lock 1600".
-												result = IniLanguageData.getInstance().strDPI + " Lock" + string.Format(" {0}", (array2[13] << 8) + array2[14]);
+												result = IniLanguageData.getInstance().strDPI + " Lock" + string.Format(" {0}", (buttonSetting[13] << 8) + buttonSetting[14]);
 											}
 											else
 											{
@@ -1948,7 +1948,7 @@ namespace DriverCore.ViewModel
 											{
 												if (dpi == Device.DPI.DPIStageLock)
 												{
-													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (array2[13] << 8) + array2[14]);
+													result = IniLanguageData.getInstance().strDPI + " 锁定" + string.Format(" {0}", (buttonSetting[13] << 8) + buttonSetting[14]);
 												}
 												else
 												{
@@ -1980,7 +1980,7 @@ namespace DriverCore.ViewModel
 											{
 												if (dpi == Device.DPI.DPIStageLock)
 												{
-													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (array2[13] << 8) + array2[14]);
+													result = IniLanguageData.getInstance().strDPI + " " + string.Format(" {0}", (buttonSetting[13] << 8) + buttonSetting[14]);
 												}
 												else
 												{
@@ -2012,15 +2012,15 @@ namespace DriverCore.ViewModel
 									}
 									else
 									{
-										if (functionID3 == Device.FunctionID.Profile)
+										if (assignedFunction == Device.FunctionID.Profile)
 										{
 											result = IniLanguageData.getInstance().strProfile;
 										}
 										else
 										{
-											if (functionID3 == Device.FunctionID.ReportRate)
+											if (assignedFunction == Device.FunctionID.ReportRate)
 											{
-												Device.PollingRate pollingRate = (Device.PollingRate)array2[12];
+												Device.PollingRate pollingRate = (Device.PollingRate)buttonSetting[12];
 												if (pollingRate == Device.PollingRate.LoopUp)
 												{
 													result = IniLanguageData.getInstance().strPollingRate;
@@ -2032,9 +2032,9 @@ namespace DriverCore.ViewModel
 											}
 											else
 											{
-												if (functionID3 == Device.FunctionID.LOD)
+												if (assignedFunction == Device.FunctionID.LOD)
 												{
-													Device.LOD lod = (Device.LOD)array2[12];
+													Device.LOD lod = (Device.LOD)buttonSetting[12];
 													if (lod == Device.LOD.LoopUp)
 													{
 														result = IniLanguageData.getInstance().strLiftOffDistance;
@@ -2046,33 +2046,33 @@ namespace DriverCore.ViewModel
 												}
 												else
 												{
-													if (functionID3 == Device.FunctionID.BatButton)
+													if (assignedFunction == Device.FunctionID.BatButton)
 													{
-														Device.BatButton batButton = (Device.BatButton)array2[12];
+														Device.BatButton batButton = (Device.BatButton)buttonSetting[12];
 														result = batButton.ToString();
 													}
 													else
 													{
-														if (functionID3 == Device.FunctionID.MacroI)
+														if (assignedFunction == Device.FunctionID.MacroI)
 														{
 															// The macro ID is big-endian in bytes 12 and 13. The
 															// prefix I, II or III tells the three macro function
 															// types apart.
-															ushort num = (ushort)((array2[12] << 8) + array2[13]);
+															ushort num = (ushort)((buttonSetting[12] << 8) + buttonSetting[13]);
 															result = string.Format("{0} I-{1}", IniLanguageData.getInstance().strMacro, num);
 														}
 														else
 														{
-															if (functionID3 == Device.FunctionID.MacroII)
+															if (assignedFunction == Device.FunctionID.MacroII)
 															{
-																ushort num = (ushort)((array2[12] << 8) + array2[13]);
+																ushort num = (ushort)((buttonSetting[12] << 8) + buttonSetting[13]);
 																result = string.Format("{0} II-{1}", IniLanguageData.getInstance().strMacro, num);
 															}
 															else
 															{
-																if (functionID3 == Device.FunctionID.MacroIII)
+																if (assignedFunction == Device.FunctionID.MacroIII)
 																{
-																	ushort num = (ushort)((array2[12] << 8) + array2[13]);
+																	ushort num = (ushort)((buttonSetting[12] << 8) + buttonSetting[13]);
 																	result = string.Format("{0} III-{1}", IniLanguageData.getInstance().strMacro, num);
 																}
 																else

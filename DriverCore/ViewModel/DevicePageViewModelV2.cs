@@ -2119,88 +2119,88 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetDPIStageColor(DevicePageV2 devicePage, bool bInit)
 		{
-			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			// 6 stages × 3 RGB bytes = 18 bytes.
-			byte[] array = new byte[18];
+			byte[] dpiColors = new byte[18];
 			// The current device colours are read first. Any stage skipped below (WhiteSmoke)
 			// therefore keeps the colour the device already had.
-			this.device.fwProtocol.GetDPIStageColors(b, ref array, array.Length);
-			int num = 0;
-			Color color;
-			Color color2;
-			Color color3;
-			Color color4;
-			Color color5;
-			Color fillColor;
+			this.device.fwProtocol.GetDPIStageColors(profile, ref dpiColors, dpiColors.Length);
+			int index = 0;
+			Color dpi1Color;
+			Color dpi2Color;
+			Color dpi3Color;
+			Color dpi4Color;
+			Color dpi5Color;
+			Color dpi6Color;
 			if (bInit)
 			{
 				// On init, strDPIColors must hold six ';'-separated hex ARGB values, one per
 				// stage. Fewer than six fields throws here.
-				color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi1Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[0], 16));
-				color2 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi2Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[1], 16));
-				color3 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi3Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[2], 16));
-				color4 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi4Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[3], 16));
-				color5 = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi5Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[4], 16));
-				fillColor = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
+				dpi6Color = Color.FromArgb(Convert.ToInt32(this.strDPIColors.Split(new char[]
 				{
 					';'
 				})[5], 16));
 			}
 			else
 			{
-				color = devicePage.btnDPI1.FillColor;
-				color2 = devicePage.btnDPI2.FillColor;
-				color3 = devicePage.btnDPI3.FillColor;
-				color4 = devicePage.btnDPI4.FillColor;
-				color5 = devicePage.btnDPI5.FillColor;
-				fillColor = devicePage.btnDPI6.FillColor;
+				dpi1Color = devicePage.btnDPI1.FillColor;
+				dpi2Color = devicePage.btnDPI2.FillColor;
+				dpi3Color = devicePage.btnDPI3.FillColor;
+				dpi4Color = devicePage.btnDPI4.FillColor;
+				dpi5Color = devicePage.btnDPI5.FillColor;
+				dpi6Color = devicePage.btnDPI6.FillColor;
 			}
-			if (color != Color.WhiteSmoke)
+			if (dpi1Color != Color.WhiteSmoke)
 			{
-				num = 0;
-				this.AddRGB(color, num, array);
+				index = 0;
+				this.AddRGB(dpi1Color, index, dpiColors);
 			}
-			if (color2 != Color.WhiteSmoke)
+			if (dpi2Color != Color.WhiteSmoke)
 			{
-				num = 3;
-				this.AddRGB(color2, num, array);
+				index = 3;
+				this.AddRGB(dpi2Color, index, dpiColors);
 			}
-			if (color3 != Color.WhiteSmoke)
+			if (dpi3Color != Color.WhiteSmoke)
 			{
-				num = 6;
-				this.AddRGB(color3, num, array);
+				index = 6;
+				this.AddRGB(dpi3Color, index, dpiColors);
 			}
-			if (color4 != Color.WhiteSmoke)
+			if (dpi4Color != Color.WhiteSmoke)
 			{
-				num = 9;
-				this.AddRGB(color4, num, array);
+				index = 9;
+				this.AddRGB(dpi4Color, index, dpiColors);
 			}
-			if (color5 != Color.WhiteSmoke)
+			if (dpi5Color != Color.WhiteSmoke)
 			{
-				num = 12;
-				this.AddRGB(color5, num, array);
+				index = 12;
+				this.AddRGB(dpi5Color, index, dpiColors);
 			}
-			if (fillColor != Color.WhiteSmoke)
+			if (dpi6Color != Color.WhiteSmoke)
 			{
-				num = 15;
-				this.AddRGB(fillColor, num, array);
+				index = 15;
+				this.AddRGB(dpi6Color, index, dpiColors);
 			}
-			this.device.fwProtocol.SetDPIStageColors(b, array);
+			this.device.fwProtocol.SetDPIStageColors(profile, dpiColors);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2209,193 +2209,193 @@ namespace DriverCore.ViewModel
 			bool result;
 			try
 			{
-				int num = 0;
-				byte[] array = null;
-				byte[] array2 = null;
-				byte[] array3 = null;
-				byte[] array4 = null;
-				byte[] array5 = null;
-				byte[] array6 = null;
-				byte[] array7 = null;
-				byte[] array8 = null;
-				byte[] array9 = null;
-				byte[] array10 = null;
-				byte[] array11 = null;
-				byte[] array12 = null;
+				int stageCount = 0;
+				byte[] stage1X = null;
+				byte[] stage1Y = null;
+				byte[] stage2X = null;
+				byte[] stage2Y = null;
+				byte[] stage3X = null;
+				byte[] stage3Y = null;
+				byte[] stage4X = null;
+				byte[] stage4Y = null;
+				byte[] stage5X = null;
+				byte[] stage5Y = null;
+				byte[] stage6X = null;
+				byte[] stage6Y = null;
 				bool visible = devicePage.tbX_1.Visible;
 				if (visible)
 				{
-					// num counts only the stages whose X box is visible. It becomes the
+					// stageCount counts only the stages whose X box is visible. It becomes the
 					// stage-count byte sent to the device.
-					num++;
+					stageCount++;
 					// BitConverter gives little-endian bytes on Windows, so Reverse makes them
 					// big-endian as the device expects. For example, 800 = 0x0320 becomes {0x03,
 					// 0x20}. Text outside 0..65535 or not a number throws, and the catch below
 					// then returns false.
-					array = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage1X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				// When the Y box is hidden, the X value is sent as Y as well. This keeps every
 				// visible stage at 4 bytes in the buffer.
 				if (devicePage.tbY_1.Visible)
 				{
-					array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage1Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_1.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_1.Visible)
 					{
-						array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage1Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_1.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
 				if (devicePage.tbX_2.Visible)
 				{
-					num++;
-					array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stageCount++;
+					stage2X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				if (devicePage.tbY_2.Visible)
 				{
-					array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage2Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_2.Visible)
 					{
-						array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage2Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_2.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
 				if (devicePage.tbX_3.Visible)
 				{
-					num++;
-					array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stageCount++;
+					stage3X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				if (devicePage.tbY_3.Visible)
 				{
-					array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage3Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_3.Visible)
 					{
-						array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage3Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_3.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
 				if (devicePage.tbX_4.Visible)
 				{
-					num++;
-					array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stageCount++;
+					stage4X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				if (devicePage.tbY_4.Visible)
 				{
-					array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage4Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_4.Visible)
 					{
-						array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage4Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_4.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
 				if (devicePage.tbX_5.Visible)
 				{
-					num++;
-					array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stageCount++;
+					stage5X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				if (devicePage.tbY_5.Visible)
 				{
-					array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage5Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_5.Visible)
 					{
-						array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage5Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_5.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
 				if (devicePage.tbX_6.Visible)
 				{
-					num++;
-					array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stageCount++;
+					stage6X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				if (devicePage.tbY_6.Visible)
 				{
-					array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+					stage6Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbY_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 				}
 				else
 				{
 					if (devicePage.tbX_6.Visible)
 					{
-						array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
+						stage6Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.tbX_6.Text, 10)).Reverse<byte>().ToArray<byte>();
 					}
 				}
-				byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+				byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 				// Layout is [profile, stage count, then X hi, X lo, Y hi, Y lo per stage]. That is
 				// 2 + 6 stages × 4 bytes = 26 bytes. Hidden stages are skipped rather than
 				// zero-filled, so later stages move forward and unused bytes at the end stay 0.
-				byte[] array14 = new byte[26];
-				array14[0] = b;
-				array14[1] = (byte)num;
-				int num2 = 2;
-				if (array != null)
+				byte[] dpiStageInfo = new byte[26];
+				dpiStageInfo[0] = profile;
+				dpiStageInfo[1] = (byte)stageCount;
+				int offset = 2;
+				if (stage1X != null)
 				{
-					array14[num2++] = array[0];
-					array14[num2++] = array[1];
+					dpiStageInfo[offset++] = stage1X[0];
+					dpiStageInfo[offset++] = stage1X[1];
 				}
-				if (array2 != null)
+				if (stage1Y != null)
 				{
-					array14[num2++] = array2[0];
-					array14[num2++] = array2[1];
+					dpiStageInfo[offset++] = stage1Y[0];
+					dpiStageInfo[offset++] = stage1Y[1];
 				}
-				if (array3 != null)
+				if (stage2X != null)
 				{
-					array14[num2++] = array3[0];
-					array14[num2++] = array3[1];
+					dpiStageInfo[offset++] = stage2X[0];
+					dpiStageInfo[offset++] = stage2X[1];
 				}
-				if (array4 != null)
+				if (stage2Y != null)
 				{
-					array14[num2++] = array4[0];
-					array14[num2++] = array4[1];
+					dpiStageInfo[offset++] = stage2Y[0];
+					dpiStageInfo[offset++] = stage2Y[1];
 				}
-				if (array5 != null)
+				if (stage3X != null)
 				{
-					array14[num2++] = array5[0];
-					array14[num2++] = array5[1];
+					dpiStageInfo[offset++] = stage3X[0];
+					dpiStageInfo[offset++] = stage3X[1];
 				}
-				if (array6 != null)
+				if (stage3Y != null)
 				{
-					array14[num2++] = array6[0];
-					array14[num2++] = array6[1];
+					dpiStageInfo[offset++] = stage3Y[0];
+					dpiStageInfo[offset++] = stage3Y[1];
 				}
-				if (array7 != null)
+				if (stage4X != null)
 				{
-					array14[num2++] = array7[0];
-					array14[num2++] = array7[1];
+					dpiStageInfo[offset++] = stage4X[0];
+					dpiStageInfo[offset++] = stage4X[1];
 				}
-				if (array8 != null)
+				if (stage4Y != null)
 				{
-					array14[num2++] = array8[0];
-					array14[num2++] = array8[1];
+					dpiStageInfo[offset++] = stage4Y[0];
+					dpiStageInfo[offset++] = stage4Y[1];
 				}
-				if (array9 != null)
+				if (stage5X != null)
 				{
-					array14[num2++] = array9[0];
-					array14[num2++] = array9[1];
+					dpiStageInfo[offset++] = stage5X[0];
+					dpiStageInfo[offset++] = stage5X[1];
 				}
-				if (array10 != null)
+				if (stage5Y != null)
 				{
-					array14[num2++] = array10[0];
-					array14[num2++] = array10[1];
+					dpiStageInfo[offset++] = stage5Y[0];
+					dpiStageInfo[offset++] = stage5Y[1];
 				}
-				if (array11 != null)
+				if (stage6X != null)
 				{
-					array14[num2++] = array11[0];
-					array14[num2++] = array11[1];
+					dpiStageInfo[offset++] = stage6X[0];
+					dpiStageInfo[offset++] = stage6X[1];
 				}
-				if (array12 != null)
+				if (stage6Y != null)
 				{
-					array14[num2++] = array12[0];
-					array14[num2++] = array12[1];
+					dpiStageInfo[offset++] = stage6Y[0];
+					dpiStageInfo[offset++] = stage6Y[1];
 				}
-				this.device.fwProtocol.SetDPIStageInfo(array14, (byte)array14.Length);
+				this.device.fwProtocol.SetDPIStageInfo(dpiStageInfo, (byte)dpiStageInfo.Length);
 				result = true;
 			}
 			catch (Exception)
@@ -2408,127 +2408,127 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SetDPIStage(DevicePageV2 devicePage)
 		{
-			int num = 0;
-			byte[] array = null;
-			byte[] array2 = null;
-			byte[] array3 = null;
-			byte[] array4 = null;
-			byte[] array5 = null;
-			byte[] array6 = null;
-			byte[] array7 = null;
-			byte[] array8 = null;
-			byte[] array9 = null;
-			byte[] array10 = null;
-			byte[] array11 = null;
-			byte[] array12 = null;
+			int stageCount = 0;
+			byte[] stage1X = null;
+			byte[] stage1Y = null;
+			byte[] stage2X = null;
+			byte[] stage2Y = null;
+			byte[] stage3X = null;
+			byte[] stage3Y = null;
+			byte[] stage4X = null;
+			byte[] stage4Y = null;
+			byte[] stage5X = null;
+			byte[] stage5Y = null;
+			byte[] stage6X = null;
+			byte[] stage6Y = null;
 			// A button filled with WhiteSmoke counts as a disabled stage: it is neither counted
 			// nor sent. Enabled stages send their text value as both X and Y.
 			if (devicePage.btnDPI1.FillColor != Color.WhiteSmoke)
 			{
-				num++;
+				stageCount++;
 				// The button text must be a plain decimal value up to 65535, or Convert throws.
 				// Unlike SetDPIStageNum, this method has no catch.
-				array = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array2 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage1X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage1Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI1.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
 			if (devicePage.btnDPI2.FillColor != Color.WhiteSmoke)
 			{
-				num++;
-				array3 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array4 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stageCount++;
+				stage2X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage2Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI2.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
 			if (devicePage.btnDPI3.FillColor != Color.WhiteSmoke)
 			{
-				num++;
-				array5 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array6 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stageCount++;
+				stage3X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage3Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI3.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
 			if (devicePage.btnDPI4.FillColor != Color.WhiteSmoke)
 			{
-				num++;
-				array7 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array8 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stageCount++;
+				stage4X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage4Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI4.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
 			if (devicePage.btnDPI5.FillColor != Color.WhiteSmoke)
 			{
-				num++;
-				array9 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array10 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stageCount++;
+				stage5X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage5Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI5.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
 			if (devicePage.btnDPI6.FillColor != Color.WhiteSmoke)
 			{
-				num++;
-				array11 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
-				array12 = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stageCount++;
+				stage6X = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
+				stage6Y = BitConverter.GetBytes(Convert.ToUInt16(devicePage.btnDPI6.Text, 10)).Reverse<byte>().ToArray<byte>();
 			}
-			byte b = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
+			byte profile = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			// Same 26-byte layout as SetDPIStageNum: profile, count, then 4 big-endian bytes per
 			// enabled stage, packed with no gaps.
-			byte[] array14 = new byte[26];
-			array14[0] = b;
-			array14[1] = (byte)num;
-			int num2 = 2;
-			if (array != null)
+			byte[] dpiStageInfo = new byte[26];
+			dpiStageInfo[0] = profile;
+			dpiStageInfo[1] = (byte)stageCount;
+			int offset = 2;
+			if (stage1X != null)
 			{
-				array14[num2++] = array[0];
-				array14[num2++] = array[1];
+				dpiStageInfo[offset++] = stage1X[0];
+				dpiStageInfo[offset++] = stage1X[1];
 			}
-			if (array2 != null)
+			if (stage1Y != null)
 			{
-				array14[num2++] = array2[0];
-				array14[num2++] = array2[1];
+				dpiStageInfo[offset++] = stage1Y[0];
+				dpiStageInfo[offset++] = stage1Y[1];
 			}
-			if (array3 != null)
+			if (stage2X != null)
 			{
-				array14[num2++] = array3[0];
-				array14[num2++] = array3[1];
+				dpiStageInfo[offset++] = stage2X[0];
+				dpiStageInfo[offset++] = stage2X[1];
 			}
-			if (array4 != null)
+			if (stage2Y != null)
 			{
-				array14[num2++] = array4[0];
-				array14[num2++] = array4[1];
+				dpiStageInfo[offset++] = stage2Y[0];
+				dpiStageInfo[offset++] = stage2Y[1];
 			}
-			if (array5 != null)
+			if (stage3X != null)
 			{
-				array14[num2++] = array5[0];
-				array14[num2++] = array5[1];
+				dpiStageInfo[offset++] = stage3X[0];
+				dpiStageInfo[offset++] = stage3X[1];
 			}
-			if (array6 != null)
+			if (stage3Y != null)
 			{
-				array14[num2++] = array6[0];
-				array14[num2++] = array6[1];
+				dpiStageInfo[offset++] = stage3Y[0];
+				dpiStageInfo[offset++] = stage3Y[1];
 			}
-			if (array7 != null)
+			if (stage4X != null)
 			{
-				array14[num2++] = array7[0];
-				array14[num2++] = array7[1];
+				dpiStageInfo[offset++] = stage4X[0];
+				dpiStageInfo[offset++] = stage4X[1];
 			}
-			if (array8 != null)
+			if (stage4Y != null)
 			{
-				array14[num2++] = array8[0];
-				array14[num2++] = array8[1];
+				dpiStageInfo[offset++] = stage4Y[0];
+				dpiStageInfo[offset++] = stage4Y[1];
 			}
-			if (array9 != null)
+			if (stage5X != null)
 			{
-				array14[num2++] = array9[0];
-				array14[num2++] = array9[1];
+				dpiStageInfo[offset++] = stage5X[0];
+				dpiStageInfo[offset++] = stage5X[1];
 			}
-			if (array10 != null)
+			if (stage5Y != null)
 			{
-				array14[num2++] = array10[0];
-				array14[num2++] = array10[1];
+				dpiStageInfo[offset++] = stage5Y[0];
+				dpiStageInfo[offset++] = stage5Y[1];
 			}
-			if (array11 != null)
+			if (stage6X != null)
 			{
-				array14[num2++] = array11[0];
-				array14[num2++] = array11[1];
+				dpiStageInfo[offset++] = stage6X[0];
+				dpiStageInfo[offset++] = stage6X[1];
 			}
-			if (array12 != null)
+			if (stage6Y != null)
 			{
-				array14[num2++] = array12[0];
-				array14[num2++] = array12[1];
+				dpiStageInfo[offset++] = stage6Y[0];
+				dpiStageInfo[offset++] = stage6Y[1];
 			}
-			this.device.fwProtocol.SetDPIStageInfo(array14, (byte)array14.Length);
+			this.device.fwProtocol.SetDPIStageInfo(dpiStageInfo, (byte)dpiStageInfo.Length);
 			return true;
 		}
 

@@ -2535,7 +2535,7 @@ namespace DriverCore.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DeviceNtf(DevicePageV2 devicePage, string ntfData)
 		{
-			string[] array = ntfData.Split(new char[]
+			string[] ntfTokens = ntfData.Split(new char[]
 			{
 				' '
 			});
@@ -2544,9 +2544,9 @@ namespace DriverCore.ViewModel
 			// wireless mode (either spelling of the mode string), where it sends the main form
 			// back to the home page. Any exception from that navigation is swallowed so that
 			// handling a notification never throws.
-			if (!(array[1] == "06") || !(array[2] == "01"))
+			if (!(ntfTokens[1] == "06") || !(ntfTokens[2] == "01"))
 			{
-				if (array[1] == "06" && array[2] == "00")
+				if (ntfTokens[1] == "06" && ntfTokens[2] == "00")
 				{
 					if (this.strDeviceMode == "Wireless" || this.strDeviceMode == "无线")
 					{
@@ -2612,29 +2612,29 @@ namespace DriverCore.ViewModel
 			devicePage.btnColor7.Visible = true;
 			Console.WriteLine(devicePage.comboxEffect.SelectedItem.ToString());
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
-			byte b = byte.MaxValue;
+			byte zones = byte.MaxValue;
 			byte deviceID = Convert.ToByte(this.device.CustomerEffectListID, 16);
 			byte effectList = 0;
 			byte effectParam = (byte)devicePage.trackBarSpeed.Value;
-			byte[] array = new byte[21];
-			int num = 0;
-			bool active = false;
-			bool active2 = false;
-			int num2 = 0;
-			int num3 = 21;
+			byte[] colorData = new byte[21];
+			int colorCount = 0;
+			bool speedVisible = false;
+			bool brightnessVisible = false;
+			int effectIndex = 0;
+			int colorLength = 21;
 			// The strLighting INI value must contain "_". A second field of "2" selects device ID
 			// 2; anything else uses the decimal strLightDeviceID.
 			int num4 = (Sunny.UI.StringEx.Split(IniLanguageData.getInstance().strLighting, "_", false)[1].Trim() == "2") ? 2 : 1;
-			byte b2;
+			byte lightDeviceID;
 			if (num4 == 2)
 			{
-				b2 = 2;
+				lightDeviceID = 2;
 			}
 			else
 			{
-				b2 = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
+				lightDeviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 			}
-			this.device.fwProtocol.GetLightingEffect(b2, ref profileID, ref b, ref this.effect, ref effectList, ref effectParam, ref array, ref num3);
+			this.device.fwProtocol.GetLightingEffect(lightDeviceID, ref profileID, ref zones, ref this.effect, ref effectList, ref effectParam, ref colorData, ref colorLength);
 			bool flag = this.effect != (byte)Device.EffectList.Single_Color;
 			if (flag)
 			{
@@ -2677,11 +2677,11 @@ namespace DriverCore.ViewModel
 			{
 				deviceType = 1;
 			}
-			byte effectParam2 = 0;
-			this.device.fwProtocol.GetLightingBrightness(b2, ref profileID, ref deviceType, ref effectParam2);
+			byte brightness = 0;
+			this.device.fwProtocol.GetLightingBrightness(lightDeviceID, ref profileID, ref deviceType, ref brightness);
 			// The device reports brightness as 0..255, and it is shown as a rounded percentage.
 			// For example, 128 × 100 / 255 = 50.2, which shows as 50.
-			devicePage.trackBarBrightness.Value = (int)Math.Round((double)effectParam2 * 100.0 / 255.0, 0);
+			devicePage.trackBarBrightness.Value = (int)Math.Round((double)brightness * 100.0 / 255.0, 0);
 			devicePage.lbBrightness.Text = string.Format("{0} %", devicePage.trackBarBrightness.Value);
 			// Each lighting INI entry has the form
 			// name_effectIndex_speedFlag_brightnessFlag_colourCount, and a flag of 1 shows the
@@ -2689,7 +2689,7 @@ namespace DriverCore.ViewModel
 			// matching the prefix of a longer one.
 			if (IniLanguageData.getInstance().strCustomerMode.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2699,11 +2699,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag5)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag6 = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
 				{
@@ -2711,20 +2711,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag6)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strCustomerMode.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strSeamlessBreathing.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2734,11 +2734,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag8)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag9 = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
 				{
@@ -2746,20 +2746,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag9)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strSeamlessBreathing.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strBreathingRGB.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2769,11 +2769,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag11)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag12 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
 				{
@@ -2781,20 +2781,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag12)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strBreathingRGB.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strBreathingSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2804,11 +2804,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag14)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag15 = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
 				{
@@ -2816,20 +2816,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag15)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strBreathingSingleColor.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strSingleColor.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2839,11 +2839,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag17)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag18 = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
 				{
@@ -2851,20 +2851,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag18)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strSingleColor.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strTail.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2874,11 +2874,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag20)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag21 = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
 				{
@@ -2886,20 +2886,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag21)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strTail.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strRave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2909,11 +2909,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag23)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag24 = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
 				{
@@ -2921,20 +2921,20 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag24)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strRave.Split(new char[]
 				{
 					'_'
 				})[4], 10);
 			}
 			if (IniLanguageData.getInstance().strWave.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
 				{
 					'_'
 				})[1], 10);
@@ -2944,11 +2944,11 @@ namespace DriverCore.ViewModel
 				})[2], 10) == 1;
 				if (flag26)
 				{
-					active = true;
+					speedVisible = true;
 				}
 				else
 				{
-					active = false;
+					speedVisible = false;
 				}
 				bool flag27 = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
 				{
@@ -2956,13 +2956,13 @@ namespace DriverCore.ViewModel
 				})[3], 10) == 1;
 				if (flag27)
 				{
-					active2 = true;
+					brightnessVisible = true;
 				}
 				else
 				{
-					active2 = false;
+					brightnessVisible = false;
 				}
-				num = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
+				colorCount = Convert.ToInt32(IniLanguageData.getInstance().strWave.Split(new char[]
 				{
 					'_'
 				})[4], 10);
@@ -2971,30 +2971,30 @@ namespace DriverCore.ViewModel
 			// their defaults, so those panels end up hidden.
 			if (IniLanguageData.getInstance().strOFF.Contains(devicePage.comboxEffect.SelectedItem.ToString() + "_"))
 			{
-				num2 = Convert.ToInt32(IniLanguageData.getInstance().strOFF.Split(new char[]
+				effectIndex = Convert.ToInt32(IniLanguageData.getInstance().strOFF.Split(new char[]
 				{
 					'_'
 				})[1], 10);
 			}
-			devicePage.gboxSpeed.Visible = active;
-			devicePage.gboxBrightness.Visible = active2;
+			devicePage.gboxSpeed.Visible = speedVisible;
+			devicePage.gboxBrightness.Visible = brightnessVisible;
 			// The colour count picks how many colour buttons show, from 1 to 7. A count of 0 or
 			// less hides the colour box.
-			devicePage.gboxColor.Visible = (num > 0);
-			int num7 = 0;
-			switch (num)
+			devicePage.gboxColor.Visible = (colorCount > 0);
+			int colorOffset = 0;
+			switch (colorCount)
 			{
 			case 1:
 				devicePage.btnColor1.Visible = true;
 				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor1.Name.Replace("btnColor", ""), 10);
 				// The colour data is 3 bytes (R, G, B) per colour, packed in order. The second
 				// colour therefore starts at offset 3.
-				devicePage.btnColor1.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
+				devicePage.btnColor1.FillColor = Color.FromArgb(colorData[colorOffset], colorData[colorOffset + 1], colorData[colorOffset + 2]);
 				devicePage.btnColor1.Symbol = 61453;
-				devicePage.tbNumR.Text = array[num7].ToString();
-				devicePage.tbNumG.Text = array[num7 + 1].ToString();
-				devicePage.tbNumB.Text = array[num7 + 2].ToString();
-				devicePage.lbColorHex.Text = "#" + array[num7].ToString("X2") + array[num7 + 1].ToString("X2") + array[num7 + 2].ToString("X2");
+				devicePage.tbNumR.Text = colorData[colorOffset].ToString();
+				devicePage.tbNumG.Text = colorData[colorOffset + 1].ToString();
+				devicePage.tbNumB.Text = colorData[colorOffset + 2].ToString();
+				devicePage.lbColorHex.Text = "#" + colorData[colorOffset].ToString("X2") + colorData[colorOffset + 1].ToString("X2") + colorData[colorOffset + 2].ToString("X2");
 				devicePage.btnColor2.Visible = false;
 				devicePage.btnColor3.Visible = false;
 				devicePage.btnColor4.Visible = false;
@@ -3006,13 +3006,13 @@ namespace DriverCore.ViewModel
 				devicePage.btnColor1.Visible = true;
 				devicePage.btnColor2.Visible = true;
 				devicePage.curSelectColorBtnIndex = Convert.ToInt32(devicePage.btnColor2.Name.Replace("btnColor", ""), 10);
-				devicePage.btnColor1.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
-				num7 += 3;
-				devicePage.btnColor2.FillColor = Color.FromArgb(array[num7], array[num7 + 1], array[num7 + 2]);
-				devicePage.tbNumR.Text = array[num7].ToString();
-				devicePage.tbNumG.Text = array[num7 + 1].ToString();
-				devicePage.tbNumB.Text = array[num7 + 2].ToString();
-				devicePage.lbColorHex.Text = "#" + array[num7].ToString("X2") + array[num7 + 1].ToString("X2") + array[num7 + 2].ToString("X2");
+				devicePage.btnColor1.FillColor = Color.FromArgb(colorData[colorOffset], colorData[colorOffset + 1], colorData[colorOffset + 2]);
+				colorOffset += 3;
+				devicePage.btnColor2.FillColor = Color.FromArgb(colorData[colorOffset], colorData[colorOffset + 1], colorData[colorOffset + 2]);
+				devicePage.tbNumR.Text = colorData[colorOffset].ToString();
+				devicePage.tbNumG.Text = colorData[colorOffset + 1].ToString();
+				devicePage.tbNumB.Text = colorData[colorOffset + 2].ToString();
+				devicePage.lbColorHex.Text = "#" + colorData[colorOffset].ToString("X2") + colorData[colorOffset + 1].ToString("X2") + colorData[colorOffset + 2].ToString("X2");
 				devicePage.btnColor1.Symbol = 61453;
 				devicePage.btnColor2.Symbol = 61453;
 				devicePage.btnColor3.Visible = false;
@@ -3070,55 +3070,55 @@ namespace DriverCore.ViewModel
 			// Converts the INI effect index back to the device effect code. Index 0 uses the hex
 			// CustomerEffectListID. Indexes 3 and 4 map to codes 4 and 5 (not in the order of the
 			// other steps), and index 8 maps to code 0. An unlisted index leaves effect unchanged.
-			if (num2 == 0)
+			if (effectIndex == 0)
 			{
 				this.effect = Convert.ToByte(this.device.CustomerEffectListID, 16);
 			}
 			else
 			{
-				if (num2 == 1)
+				if (effectIndex == 1)
 				{
 					this.effect = (byte)Device.EffectList.Seamless_Breathing;
 				}
 				else
 				{
-					if (num2 == 2)
+					if (effectIndex == 2)
 					{
 						this.effect = (byte)Device.EffectList.Breathing_RGB;
 					}
 					else
 					{
-						if (num2 == 4)
+						if (effectIndex == 4)
 						{
 							this.effect = (byte)Device.EffectList.Breathing_Single_Color;
 						}
 						else
 						{
-							if (num2 == 3)
+							if (effectIndex == 3)
 							{
 								this.effect = (byte)Device.EffectList.Single_Color;
 							}
 							else
 							{
-								if (num2 == 5)
+								if (effectIndex == 5)
 								{
 									this.effect = (byte)Device.EffectList.Tail;
 								}
 								else
 								{
-									if (num2 == 6)
+									if (effectIndex == 6)
 									{
 										this.effect = (byte)Device.EffectList.Rave;
 									}
 									else
 									{
-										if (num2 == 7)
+										if (effectIndex == 7)
 										{
 											this.effect = (byte)Device.EffectList.Wave;
 										}
 										else
 										{
-											if (num2 == 8)
+											if (effectIndex == 8)
 											{
 												this.effect = (byte)Device.EffectList.OFF;
 											}

@@ -2614,7 +2614,7 @@ namespace DriverCore.ViewModel
 			byte profileID = byte.Parse((devicePage.comboxProfile.SelectedIndex + 1).ToString());
 			byte zones = byte.MaxValue;
 			byte deviceID = Convert.ToByte(this.device.CustomerEffectListID, 16);
-			byte effectList = 0;
+			byte direction = 0;
 			byte effectParam = (byte)devicePage.trackBarSpeed.Value;
 			byte[] colorData = new byte[21];
 			int colorCount = 0;
@@ -2634,7 +2634,7 @@ namespace DriverCore.ViewModel
 			{
 				lightDeviceID = Convert.ToByte(IniLanguageData.getInstance().strLightDeviceID, 10);
 			}
-			this.device.fwProtocol.GetLightingEffect(lightDeviceID, ref profileID, ref zones, ref this.effect, ref effectList, ref effectParam, ref colorData, ref colorLength);
+			this.device.fwProtocol.GetLightingEffect(lightDeviceID, ref profileID, ref zones, ref this.effect, ref direction, ref effectParam, ref colorData, ref colorLength);
 			bool flag = this.effect != (byte)Device.EffectList.Single_Color;
 			if (flag)
 			{
